@@ -1,0 +1,460 @@
+using System;
+
+namespace Model
+{
+    #region 枚举类
+
+    /// <summary>
+    /// Members carry explicit integer values, so any code that stores or compares these enums as
+    /// integers depends on them. Add new members with new values rather than renumbering.
+    /// </summary>
+    public enum EmFJWJLX
+    {
+        XSQ = 0,
+        ZJWJ = 1,
+        TZS = 2
+    }
+    public enum EmTXMS
+    {
+        XSQ = 0,
+        DFBZ = 1,
+        ZDTJ = 2,
+        KJSW = 3
+    }
+
+    public enum EmAJLX
+    {
+        XSQ = 0,
+        ZJWJ = 1
+    }
+
+    /// <summary>
+    /// Values run 0 to 6. The last member is lower-case, so code that matches member names as text
+    /// must use that exact spelling.
+    /// </summary>
+    public enum DownloadStaus { NotDownload = 0, WaitForDownload = 1, Downloading = 2, StopDownload = 3, DownloadFinish = 4, DownloadError = 5, notreply = 6 }
+
+    public enum EmWJZT
+    {
+        WBJ = 0,
+        YBJ = 1
+    }
+
+    public enum EmCJLX
+    {
+        NEW = 0,
+        IMPORT = 1
+    }
+
+    /// <summary>
+    /// The explicit values 0 to 6 fix the integer each case maps to. Inserting a member in the
+    /// middle would shift nothing here, but reusing a value would make two cases equal.
+    /// </summary>
+    public enum EmSQLX
+    {
+        PTSQFM = 0,
+        PTSQXX = 1,
+        PTSQWG = 2,
+        PCTFM = 3,
+        PCTXX = 4,
+        FS = 5,
+        WX = 6
+
+    }
+
+    public enum EmWSQLX
+    {
+        PTSQ = 0,
+        PCT = 1,
+        FSWX = 2
+    }
+
+    public enum EmSQXXZT
+    {
+        XSQ = 0,
+        SLBTG = 1,
+        SLTG = 2,
+        SCZ = 3
+    }
+
+    /// <summary>
+    /// An unset EmTZSZT field defaults to 0, which is WCK.
+    /// </summary>
+    public enum EmTZSZT
+    {
+        WCK =0,
+        YCK = 1,
+        YDF =2,
+        FKSB = 3
+    }
+
+    /// <summary>
+    /// A new instance without an explicit state gets BJ, because BJ is 0.
+    /// </summary>
+    public enum EmAJZT
+    {
+        BJ = 0,
+        DFS = 1,
+        FSCG = 2,
+        FSSB = 3,
+        FWQJS = 4,
+        YSC = 5,
+        YSDHZ = 6
+    }
+
+    public enum EmWJLX
+    {
+        XSQ = 0,
+        FJWJ = 1,
+        ZJWJ = 2,
+        XGYW = 3,
+        XGWB = 4,
+        BZWJ = 5
+    }
+
+
+
+    /// <summary>
+    /// 附件文件类型
+    /// </summary>
+    public enum EmFJLX
+    {
+              
+        /// <summary>
+        /// This member is kept so that later members keep their numbers. Removing it would make
+        /// XGZLWX 0 unless it were given an explicit value.
+        /// </summary>
+        NOUSE0 = 0, //己经作废
+      
+        /// <summary>
+        /// Only this member has an explicit value. The following members count up from it, so
+        /// XGFZLWX = 2, JSBG = 3, NOUSE4 = 4 and HCWB = 5.
+        /// </summary>
+        XGZLWX = 1,//相关资料文献
+        XGFZLWX,//相关非专利文献
+        JSBG,
+        /// <summary>
+        /// NOUSE4 holds the value 4 so that HCWB stays at 5. Removing it would move HCWB to 4.
+        /// </summary>
+        NOUSE4,
+        HCWB//申请文件下载完成后将会形成一个文件，以便项目经理上传
+    }
+
+    public enum EmSFSC
+    {
+        WSC=0,
+        YSC=1
+    }
+
+    #endregion
+
+    #region 通知书类
+
+    /// <summary>
+    /// 通知书集合
+    /// </summary>
+    public class TongZhiShu
+    {
+        /// <summary>
+        /// Only this string starts as empty. Every other string field in the class starts as null
+        /// until it is assigned.
+        /// </summary>
+        private string _neibubh = "";
+        public TongZhiShu() { }
+
+        #region DaoChuZT
+        private string _daochuzt;
+
+        public string DaoChuZT
+        {
+            get { return _daochuzt; }
+            set { _daochuzt = value; }
+        }
+        #endregion
+
+        #region NEIBUBH
+        public string NEIBUBH
+        {
+            get
+            {
+                return _neibubh;
+            }
+            set
+            {
+                _neibubh = value;
+            }
+        }
+
+
+        #endregion
+
+
+        #region Tag
+        /// <summary>
+        /// The value is untyped, so readers must cast it to whatever type the writer stored.
+        /// </summary>
+        private object _tag;
+
+        public object Tag
+        {
+            get { return _tag; }
+            set { _tag = value; }
+        }
+        #endregion
+
+        #region SHIFOUSC
+        /// <summary>
+        /// Defaults to WSC (0) when the field is not assigned.
+        /// </summary>
+        private EmSFSC _shifousc;
+
+        public EmSFSC SHIFOUSC
+        {
+            get { return _shifousc; }
+            set { _shifousc = value; }
+        }
+        #endregion
+
+        #region SHENQINGBH
+        /// <summary>
+        /// An unassigned value is Guid.Empty, so a lookup by this key matches no real record unless
+        /// it is set first.
+        /// </summary>
+        private System.Guid _shenQingBH;
+
+        public System.Guid SHENQINGBH
+        {
+            get { return _shenQingBH; }
+            set { _shenQingBH = value; }
+        }
+        #endregion
+
+        #region ZHUANGTAI
+        private EmTZSZT _tzszt;
+
+        public EmTZSZT ZHUANGTAI
+        {
+            get { return _tzszt; }
+            set { _tzszt = value; }
+        }
+        #endregion
+
+        #region XIAZAICS
+        /// <summary>
+        /// Defaults to 0 for a new instance.
+        /// </summary>
+        private int _xiazaics;
+
+        public int XIAZAICS
+        {
+            get { return _xiazaics; }
+            set { _xiazaics = value; }
+        }
+        #endregion
+
+        #region TONGZHISBH
+        private string _tongzhisbh;
+
+        public string TONGZHISBH
+        {
+            get { return _tongzhisbh; }
+            set { _tongzhisbh = value; }
+        }
+        #endregion
+
+        #region TONGZHISDM
+        private string _tongzhisdm;
+
+        public string TONGZHISDM
+        {
+            get { return _tongzhisdm; }
+            set { _tongzhisdm = value; }
+        }
+        #endregion
+
+        #region FAMINGMC
+        private string _famingmc;
+
+        public string FAMINGMC
+        {
+            get { return _famingmc; }
+            set { _famingmc = value; }
+        }
+        #endregion
+
+        #region FAWENXLH
+        private string _fawenxlh;
+
+        public string FAWENXLH
+        {
+            get { return _fawenxlh; }
+            set { _fawenxlh = value; }
+        }
+        #endregion
+
+        #region TONGZHISMC
+        private string _tongzhismc;
+
+        public string TONGZHISMC
+        {
+            get { return _tongzhismc; }
+            set { _tongzhismc = value; }
+        }
+        #endregion
+
+        #region FAWENRQ
+        /// <summary>
+        /// DateTime fields in this class are value types. When unassigned they hold
+        /// DateTime.MinValue rather than null, so "no date" has to be tested against MinValue.
+        /// </summary>
+        private DateTime _fawenrq;
+
+        public DateTime FAWENRQ
+        {
+            get { return _fawenrq; }
+            set { _fawenrq = value; }
+        }
+        #endregion
+
+        #region DAFURQ
+        /// <summary>
+        /// Has the same MinValue default as FAWENRQ when it is not assigned.
+        /// </summary>
+        private DateTime _dafurq;
+
+        public DateTime DAFURQ
+        {
+            get { return _dafurq; }
+            set { _dafurq = value; }
+        }
+        #endregion
+
+        #region QIANMINGXX
+        private string _qianmingxx;
+
+        public string QIANMINGXX
+        {
+            get { return _qianmingxx; }
+            set { _qianmingxx = value; }
+        }
+        #endregion
+
+        #region ZHUCEDM
+        private string _zhucedm;
+
+        public string ZHUCEDM
+        {
+            get { return _zhucedm; }
+            set { _zhucedm = value; }
+        }
+        #endregion
+
+        #region XIAZAIRQ
+        /// <summary>
+        /// Has the same MinValue default when it is not assigned.
+        /// </summary>
+        private DateTime _xiazairq;
+
+        public DateTime XIAZAIRQ
+        {
+            get { return _xiazairq; }
+            set { _xiazairq = value; }
+        }
+        #endregion
+
+        #region ShenQingH
+        /// <summary>
+        /// The backing field has no underscore prefix, unlike the other fields in this class. The
+        /// property name differs in case from the field.
+        /// </summary>
+        private string shenQingH;
+
+        public string ShenQingH
+        {
+            get { return shenQingH; }
+            set { shenQingH = value; }
+        }
+        #endregion
+
+        #region GongBuH
+        private string _gongbuh;
+
+        public string GongBuH
+        {
+            get { return _gongbuh; }
+            set { _gongbuh = value; }
+        }
+        #endregion
+
+        #region GongBuR
+        /// <summary>
+        /// Has the same MinValue default when it is not assigned.
+        /// </summary>
+        private DateTime _gongbur;
+
+        public DateTime GongBuR
+        {
+            get { return _gongbur; }
+            set { _gongbur = value; }
+        }
+        #endregion
+
+        #region JinRuSSR
+        /// <summary>
+        /// Has the same MinValue default when it is not assigned.
+        /// </summary>
+        private DateTime _jinrussr;
+
+        public DateTime JinRuSSR
+        {
+            get { return _jinrussr; }
+            set { _jinrussr = value; }
+        }
+        #endregion
+
+        #region ShouCiNFND
+        private string _shoucinfnd;
+
+        public string ShouCiNFND
+        {
+            get { return _shoucinfnd; }
+            set { _shoucinfnd = value; }
+        }
+        #endregion
+
+        #region WaiGuanFLH
+        private string _waiguanflh;
+
+        public string WaiGuanFLH
+        {
+            get { return _waiguanflh; }
+            set { _waiguanflh = value; }
+        }
+        #endregion
+
+        #region ShouQuanGGH
+        private string _shouquanggh;
+
+        public string ShouQuanGGH
+        {
+            get { return _shouquanggh; }
+            set { _shouquanggh = value; }
+        }
+        #endregion
+
+        #region ShouQuanGGR
+        /// <summary>
+        /// Has the same MinValue default when it is not assigned.
+        /// </summary>
+        private DateTime _shouquanggr;
+
+        public DateTime ShouQuanGGR
+        {
+            get { return _shouquanggr; }
+            set { _shouquanggr = value; }
+        }
+        #endregion
+
+    }
+    #endregion
+}

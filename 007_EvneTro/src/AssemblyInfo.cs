@@ -1,0 +1,2 @@
+using System.Reflection;
+[assembly: AssemblyVersion("11.2.0.0")]
