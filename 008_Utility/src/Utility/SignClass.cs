@@ -1,6 +1,7 @@
 using System;
 using DS20SignLib;
 using System.Collections.Generic;
+using System.Diagnostics;
 
 namespace Utility
 {
@@ -119,6 +120,50 @@ namespace Utility
             lable2info.Add("ValidFrom", cur_cert.ValidFrom.ToString("yyyy年MM月dd日"));
             lable2info.Add("ValidTo", cur_cert.ValidTo.ToString("yyyy年MM月dd日"));
             return  lable2info;
+        }
+        /// <summary>
+        /// 获取当前证书的持有人名称(证书通用名为 "代码_名称", 取 "_" 之后的部分)
+        /// </summary>
+        /// <returns>没有名称时返回空串</returns>
+        public string GetCurCertName()
+        {
+            if (cur_cert == null)
+                throw new System.Exception("没有指定证书");
+
+            string cn = cur_cert.CommonName;
+            int pos = cn.IndexOf("_");
+            if (pos < 0)
+                return "";
+            return cn.Substring(pos + 1);
+        }
+        /// <summary>
+        /// 调用签名程序对指定文件签名
+        /// </summary>
+        /// <param name="path">文件路径</param>
+        /// <param name="signExe">签名程序(testsign.exe)路径</param>
+        /// <param name="strIssuerDn">签发人DN</param>
+        /// <returns>签名程序输出的 "代码:内容"</returns>
+        public SignFileReturnClass SignFile(string path, string signExe, string strIssuerDn)
+        {
+            if (cur_cert == null)
+                throw new System.Exception("没有指定证书");
+
+            ProcessStartInfo psi = new ProcessStartInfo(signExe, "\"" + cur_cert.CommonName + "\" \"" + strIssuerDn + "\" \"" + path + "\"");
+            psi.UseShellExecute = false;
+            psi.CreateNoWindow = true;
+            psi.RedirectStandardOutput = true;
+            string output;
+            using (Process p = Process.Start(psi))
+            {
+                output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+            }
+
+            SignFileReturnClass result = new SignFileReturnClass();
+            int pos = output.IndexOf(":");
+            result.ReturnCode = pos < 0 ? output : output.Substring(0, pos);
+            result.ReturnString = pos < 0 ? "" : output.Substring(pos + 1);
+            return result;
         }
         /// <summary>
         /// 对指定文件签名
