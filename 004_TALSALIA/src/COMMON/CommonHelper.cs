@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using BLL;
 using BLL.Models;
 using Utility;
-using Ionic.Utils.Zip;
 using Model;
 using System.Xml;
 using Microsoft.Win32;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Utility;
 using BLL;
 using Model;
-using Ionic.Utils.Zip;
 using System.Xml;
 using DevExpress.Utils;
 using BLL.Models;

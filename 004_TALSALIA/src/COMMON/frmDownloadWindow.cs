@@ -11,7 +11,6 @@ using BLL;
 using Model;
 
 using Utility;
-using Utility.Win32;
 
 namespace TALSALIA.COMMON
 {
@@ -207,8 +206,8 @@ namespace TALSALIA.COMMON
                 if (this.Tag == null) return;
                 // The owner must be exactly frmMain (a subclass does not match). Otherwise no tree
                 // refresh is flagged.
-                if (this.Tag.GetType() != typeof(TALSALIA.frmMain)) return;
-                TALSALIA.frmMain f = this.Tag as TALSALIA.frmMain;
+                if (this.Tag.GetType() != typeof(TALSALIA.COMMON.frmMain)) return;
+                TALSALIA.COMMON.frmMain f = this.Tag as TALSALIA.COMMON.frmMain;
                 f.NeedRefreshTreeList = true;
 
             } catch (ThreadAbortException ex) {
@@ -446,8 +445,8 @@ namespace TALSALIA.COMMON
                 // The tree refresh is flagged only after a successful import, and only for a
                 // frmMain owner.
                 if (this.Tag == null) return;
-                if (this.Tag.GetType() != typeof(TALSALIA.frmMain)) return;
-                TALSALIA.frmMain f = this.Tag as TALSALIA.frmMain;
+                if (this.Tag.GetType() != typeof(TALSALIA.COMMON.frmMain)) return;
+                TALSALIA.COMMON.frmMain f = this.Tag as TALSALIA.COMMON.frmMain;
                 f.NeedRefreshTreeList = true;
 
             }

@@ -5,12 +5,7 @@ using System.Windows.Forms;
 using Utility;
 using BLL;
 using BLL.Models;
-using BLL.ChuangJianTZS;
-using TALSALIA.ImageGather;
-using TALSALIA.XMLHandle;
-using DastUtility;
 using DevExpress.XtraBars;
-using Message = Utility.MessageBoxTemp;
 using System.IO;
 using Model;
 namespace TALSALIA.COMMON

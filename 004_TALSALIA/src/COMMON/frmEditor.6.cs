@@ -7,23 +7,15 @@ using System.IO;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
 
-using AxEVNETROLib;
-using DAL.Common;
 using BLL;
 using Model;
 using Utility;
 using Utility.Controls;
-using TALSALIA.VAL;
-using TALSALIA.REQ;
 using TALSALIA.INV;
 using TALSALIA.PCT;
 using TALSALIA.MID;
 using TALSALIA.REI;
 
-using TALSALIA.UPD;
-using TALSALIA.CX;
-using TALSALIA.ANJUAN;
-using TALSALIA.LIST;
 using System.IO.Compression;
 
 namespace TALSALIA.COMMON

@@ -17,7 +17,6 @@ using System.Windows.Forms;
 using Utility;
 
 using Utility.Controls;
-using Utility.Common;
 
 namespace TALSALIA.COMMON
 {

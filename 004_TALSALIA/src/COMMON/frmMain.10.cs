@@ -8,12 +8,8 @@ using DevExpress.XtraTab;
 using DevExpress.XtraEditors;
 using System.Data.OleDb;
 using System.IO;
-using TALSALIA.GWSSIHelper;
 using TALSALIA.COMMON;
 using TALSALIA.BATCH;
-using BLL.ZtbInfo;
-using Model.ZtbInfo;
-using DAL.ZtbInfo;
 using System.Management;
 using BLL;
 using Utility;
@@ -22,10 +18,7 @@ using System.Security.Cryptography;
 using Microsoft.Win32;
 
 
-using Common;
-using BLL.ZtbInfo;
 
-using Ionic.Utils.Zip;
 
 #endregion
 

@@ -4,10 +4,7 @@ using System.Collections;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using TALSALIA.BLL;
-using TALSALIA.UTILITY;
-using TALSALIA.IMAGEHANDLE;
-using Interop.EvneTro;
+using BLL;
 using Microsoft.Office.Interop.Word;
 
 namespace TALSALIA.COMMON

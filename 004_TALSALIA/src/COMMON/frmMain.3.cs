@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Ionic.Utils.Zip;
 using Model;
 
 namespace TALSALIA.COMMON {

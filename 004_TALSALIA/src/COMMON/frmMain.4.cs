@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using Utility;
-using Utility.ShengWuKeXue;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -16,8 +15,6 @@ using DevExpress.XtraTreeList.Columns;
 using BLL;
 using BLL.Models;
 using Model;
-using Model.MID;
-using TALSALIA.TASK;
 using TALSALIA.MID;
 using System.Drawing;
 using System.Xml.Serialization;
@@ -27,7 +24,6 @@ using ImageHandle;
 using Microsoft.Office.Interop.Word;
 
 using DevExpress.Utils;
-using TALSALIA.APPLY;
 namespace TALSALIA.COMMON
 {
     public partial class frmMain : Form

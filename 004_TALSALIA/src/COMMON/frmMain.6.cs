@@ -19,7 +19,6 @@ using System.IO.Compression;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Views.Grid;
-using Ionic.Utils.Zip;
 using DAL;
 namespace TALSALIA.COMMON
 {

@@ -8,7 +8,6 @@ using BLL.Models;
 using BLL;
 using DevExpress.XtraGrid.Columns;
 using System.IO;
-using Ionic.Utils.Zip;
 using System.Xml;
 using Utility;
 using DevExpress.Utils;

@@ -19,11 +19,7 @@ using Microsoft.Win32;
 using BLL;
 using Model;
 using Utility;
-using Utility.Log;
-using Utility.XmlHelper;
-using Utility.Config;
 using System.Xml;
-using Utility.Log.Model;
 using System.Media;
 namespace TALSALIA.COMMON
 {

@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using TALSALIA.CPCAPP;
-using TALSALIA.XSQ; 
-using TALSALIA.ZJWJ;
 using TALSALIA.COMMON ;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;

@@ -10,14 +10,9 @@ using TALSALIA.COMMON;
 using System.IO;
 using BLL;
 using Utility;
-using Model.Taizhang;
 using Utility.Controls;
-using TALSALIA.COMMON.Controls;
 using ImageHandle;
-using Model.JiaoFuGL;
-using Model.FeiyongGL;
 using System.IO.Compression;
-using TALSALIA.COMMON.JiaofuGL;
 
 
 namespace TALSALIA.COMMON

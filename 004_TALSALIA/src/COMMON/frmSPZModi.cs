@@ -105,7 +105,7 @@ namespace TALSALIA.COMMON
             }
             else
             {
-                foreach (TALSALIA.Model.SPZ oSPZ in lsSPZ)
+                foreach (Model.SPZ oSPZ in lsSPZ)
                 {
                     if (isModify)
                     {

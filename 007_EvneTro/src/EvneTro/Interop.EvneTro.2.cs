@@ -30,8 +30,10 @@ namespace EvneTro
         void remove_onLoaded(__brasatixOA_onLoadedEventHandler handler);
     }
 
+#if EVNETRO_TYPELIB_V2 // left out: Interop.EvneTro.cs and .dll.cs declare these with the signatures 001 and 004 use
     [ComVisible(false), Guid("F627A5FA-0916-3D2A-BB44-27C477ADD57C")]
     public delegate void __brasatixOA_ActiveControlEventHandler(object Ctrl);
+#endif
 
     internal sealed partial class __brasatixOA_EventProvider : __brasatixOA_Event, IDisposable
     {
@@ -135,9 +137,6 @@ namespace EvneTro
 
         public void Dispose()
         {
-            this.Finalize();
-            // Called after the explicit Finalize so the collector does not run the finalizer a
-            // second time.
             GC.SuppressFinalize(this);
         }
 
@@ -279,6 +278,7 @@ namespace EvneTro
         }
     }
 
+#if EVNETRO_TYPELIB_V2 // left out: Interop.EvneTro.cs and .dll.cs declare these with the signatures 001 and 004 use
     [Guid("F627A5FA-0916-3D2A-BB44-27C477ADD57C"), ComVisible(false)]
     public delegate void __brasatixOA_DocumentOpenedEventHandler(object Dst);
 
@@ -303,6 +303,7 @@ namespace EvneTro
 
     [Guid("CBFF2B26-D959-4F6F-AD3B-ED5964953567"), ComVisible(false)]
     public delegate void __forApplication_DocOpenedEventHandler(object doc);
+#endif
 
     [ComImport, TypeLibType((short) 2), InterfaceType((short) 2), Guid("262BFF38-D859-4E6F-AD3B-ED59649535A7")]
     public interface __forApplication_Event
@@ -412,12 +413,8 @@ namespace EvneTro
             this.m_ConnectionPointContainer = (IConnectionPointContainer) RCWOfSrcItf;
         }
 
-        /// <summary>
-        /// Runs the finalizer directly, then stops the collector from running it again.
-        /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
 
@@ -551,6 +548,7 @@ namespace EvneTro
         }
     }
 
+#if EVNETRO_TYPELIB_V2 // left out: Interop.EvneTro.cs and .dll.cs declare these with the signatures 001 and 004 use
     /// <summary>
     /// One helper per subscription. It holds the Advise cookie and exactly one delegate.
     /// </summary>
@@ -577,6 +575,7 @@ namespace EvneTro
     /// </summary>
     [ComVisible(false), Guid("F64A01A4-0059-40BA-9EF4-01A4E6F7B0BC")]
     public delegate void __forApplication_NeedCheckPicSizeEventHandler(ref int MaxWidth, ref int MaxHeight, ref ConstantsEx.PicSizeConstants Size);
+#endif
 
     [TypeLibType(2), InterfaceType((short) 2), Guid("CBC01BB0-62D2-4747-833D-F5277BB828EB")]
     public interface __doubleApplication_Event
@@ -595,6 +594,7 @@ namespace EvneTro
         void remove_onLoaded(__doubleApplication_onLoadedEventHandler handler);
     }
 
+#if EVNETRO_TYPELIB_V2 // left out: Interop.EvneTro.cs and .dll.cs declare these with the signatures 001 and 004 use
     [ComVisible(false), Guid("BF206FCA-E51D-44D8-95B8-6A5A0253B456")]
     public delegate void __doubleApplication_OA2OpenedEventHandler(object doc);
 
@@ -603,6 +603,7 @@ namespace EvneTro
 
     [ComVisible(false), Guid("BF206FCA-E51D-44D8-95B8-6A5A0253B456")]
     public delegate void __doubleApplication_OA1OpenedEventHandler(object doc);
+#endif
 
     internal sealed partial class __doubleApplication_EventProvider : __doubleApplication_Event, IDisposable
     {
@@ -674,7 +675,6 @@ namespace EvneTro
 
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
 
@@ -783,6 +783,7 @@ namespace EvneTro
         }
     }
 
+#if EVNETRO_TYPELIB_V2 // left out: Interop.EvneTro.cs and .dll.cs declare these with the signatures 001 and 004 use
     /// <summary>
     /// One helper per subscription. It holds the Advise cookie and exactly one of the three
     /// delegates.
@@ -794,4 +795,5 @@ namespace EvneTro
         public __doubleApplication_OA2OpenedEventHandler m_OA2OpenedDelegate = null;
         public __doubleApplication_onLoadedEventHandler m_onLoadedDelegate = null;
     }
+#endif
 }

@@ -52,7 +52,7 @@ namespace EvneTro
     /// order must match the type library exactly. DispIds alone are not enough.
     /// </summary>
     [ComImport, Guid("3C98765A-B4EB-4341-9F4C-45A69338FB81"), TypeLibType(4304)]
-    public interface _doubleApplication
+    public partial interface _doubleApplication
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809600)]
         void showParas();
@@ -200,7 +200,7 @@ namespace EvneTro
     /// where DispIds skip.
     /// </summary>
     [ComImport, TypeLibType(4304), Guid("F8CD7ECF-39C2-4DCA-9BFA-040CADB05C12")]
-    public interface _brasatixOA
+    public partial interface _brasatixOA
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809700)]
         void hideToolBarTab([In, Out] ref short Index, [In, Out] ref short i);
