@@ -181,7 +181,7 @@ namespace clHttpControl
                     {
                         string localversion = localdata.SelectSingleNode("config/version/component[@id='" + obj.ID + "']").Attributes.Item(1).InnerText;
                         string serverversion = serverdata.SelectSingleNode("config/version/component[@id='" + obj.ID + "']").Attributes.Item(1).InnerText;
-                        if (VersionHandler.CompareVersion(localversion, serverversion) == false)
+                        if (VersionHandler.CompareVersion(localversion, serverversion))
                         {
                             obj.ISUPDATE = "否";
                             if (serverdata.SelectSingleNode("config/register/application/component[@id='" + obj.ID + "']").Attributes["implement"].InnerText == "XCopyServerExecutor")

@@ -4,7 +4,7 @@ namespace clHttpControl
     /// <summary>
     /// Status payload passed to import callbacks; every message field may be left null.
     /// </summary>
-    public class EventHandler : EventArgs
+    public partial class EventHandler : EventArgs
     {
         public string msg { get; set; }
         public string msg1 { get; set; }

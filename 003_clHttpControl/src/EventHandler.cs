@@ -7,7 +7,7 @@ namespace clHttpControl
     /// Inside this namespace this name hides System.EventHandler, so write the delegate fully
     /// qualified.
     /// </summary>
-    public class EventHandler : EventArgs
+    public partial class EventHandler : EventArgs
     {
         private int _count;
         private int _total;

@@ -3,7 +3,6 @@ namespace clHttpControl
     using System;
     using System.Data;
     using System.Xml;
-    using System.Data.OleDb;
 
     public class SqlScriptExecutor : IExecutor
     {

@@ -19,6 +19,10 @@ namespace clHttpControl
                 version.PrimaryVersion = int.Parse(stringArr[0]);
 
                 version.MidVersion = int.Parse(stringArr[1]);
+                if (stringArr.Length > 2)
+                    version.MinorVersion = int.Parse(stringArr[2]);
+                if (stringArr.Length > 3)
+                    version.LastVersion = int.Parse(stringArr[3]);
 
                 return version;
             }

@@ -539,7 +539,7 @@ namespace DAL
         {
             List<ShenQingListFiles> lsFiles = new List<ShenQingListFiles>();
 
-            string strSQL = "Select A.*,B.*,C.* as SQWJ_AJBH From [DZSQ_KHD_SHENQINGXX] as A,[DZSQ_KHD_AJ] as B,[DZSQ_KHD_SQWJ] as C  ";
+            string strSQL = "Select A.*,B.*,C.* From [DZSQ_KHD_SHENQINGXX] as A,[DZSQ_KHD_AJ] as B,[DZSQ_KHD_SQWJ] as C  ";
             strSQL += " where A.SHENQINGBH = B.SHENQINGBH AND B.ANJUANBH = C.ANJUANBH AND B.ANJUANLX=@ANJUANLX AND B.ANJUANZT='4'";
 
             OleDbParameter[] sqlParameters = new OleDbParameter[] { 

@@ -12,27 +12,32 @@ namespace Model
     {
         XSQ = 0,
         ZJWJ = 1,
-        TZS = 2
+        TZS = 2,
+        弹性届满申请文件 = TZS
     }
     public enum EmTXMS
     {
         XSQ = 0,
         DFBZ = 1,
         ZDTJ = 2,
-        KJSW = 3
+        KJSW = 3,
+        OTHER = 4
     }
 
     public enum EmAJLX
     {
         XSQ = 0,
-        ZJWJ = 1
+        ZJWJ = 1,
+        NEW = XSQ,
+        MORE = ZJWJ,
+        FMZL = 2
     }
 
     /// <summary>
-    /// Values run 0 to 6. The last member is lower-case, so code that matches member names as text
-    /// must use that exact spelling.
+    /// Values run 0 to 7. notreply is lower-case, so code that matches member names as text
+    /// must use that exact spelling. Normal, Waiting and Completed are other names for 0, 1 and 4.
     /// </summary>
-    public enum DownloadStaus { NotDownload = 0, WaitForDownload = 1, Downloading = 2, StopDownload = 3, DownloadFinish = 4, DownloadError = 5, notreply = 6 }
+    public enum DownloadStaus { NotDownload = 0, WaitForDownload = 1, Downloading = 2, StopDownload = 3, DownloadFinish = 4, DownloadError = 5, notreply = 6, Normal = NotDownload, Waiting = WaitForDownload, Completed = DownloadFinish, Unzip = 7 }
 
     public enum EmWJZT
     {
@@ -58,8 +63,32 @@ namespace Model
         PCTFM = 3,
         PCTXX = 4,
         FS = 5,
-        WX = 6
-
+        WX = 6,
+        // The notice filters' names for the same application types.
+        FML = PTSQFM,
+        SYXXQXJFZFLML = PTSQXX,
+        WGZFLML = PTSQWG,
+        PCT = PCTFM,
+        AItoPCT = PCTXX,
+        FSWX = FS,
+        AItoFSWX = WX,
+        SQCD = 7,
+        REQUEST_ACCOUNTING_RECORDS = 8,
+        CD = 9,
+        YWZX = 10,
+        STATE_CLERICAL_QUERY = 11,
+        JYSPCXX = 12,
+        JYWCCXX = 13,
+        // BLL's names, grouped by the number an application is known by: 申请号 (0-2), 国际申请号
+        // (3-4), 委内编号 (5-6).
+        SQSQ = PTSQFM,
+        SQSQ_BG = PTSQXX,
+        ZF = PTSQWG,
+        PCT_BG = PCTXX,
+        WN = FS,
+        WN_BG = WX,
+        GJSQ = PCTFM,
+        GJFLSQ = PCTXX
     }
 
     public enum EmWSQLX
@@ -74,7 +103,9 @@ namespace Model
         XSQ = 0,
         SLBTG = 1,
         SLTG = 2,
-        SCZ = 3
+        SCZ = 3,
+        DengLu = 4,
+        ShengQingH = SLBTG
     }
 
     /// <summary>
@@ -85,7 +116,9 @@ namespace Model
         WCK =0,
         YCK = 1,
         YDF =2,
-        FKSB = 3
+        FKSB = 3,
+        DATIJL = YDF,
+        DDF = 4
     }
 
     /// <summary>
@@ -99,7 +132,8 @@ namespace Model
         FSSB = 3,
         FWQJS = 4,
         YSC = 5,
-        YSDHZ = 6
+        YSDHZ = 6,
+        SQBH = FWQJS
     }
 
     public enum EmWJLX
@@ -109,7 +143,8 @@ namespace Model
         ZJWJ = 2,
         XGYW = 3,
         XGWB = 4,
-        BZWJ = 5
+        BZWJ = 5,
+        DanBan = 6
     }
 
 
