@@ -41,6 +41,7 @@ namespace BLL
         NewApply = 2,
         MiddleFile = 3,
         FileFolder = 4,
+        Directory = 4,
         File = 5
     }
 

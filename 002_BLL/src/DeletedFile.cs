@@ -41,8 +41,7 @@ namespace BLL
             }
         }
         /// <summary>
-        /// Adds a pending entry in memory only. Nothing in this class writes xmlDoc back to the
-        /// file. It does nothing after Save.
+        /// Adds a pending entry in memory; Save writes it to the file. It does nothing after Save.
         /// </summary>
         public void Append(EmDeleteType delType,string path)
         {
@@ -125,11 +124,12 @@ namespace BLL
             }
         }
         /// <summary>
-        /// Only drops the document. After this, Append does nothing and Delete fails on the null
-        /// document and just logs it.
+        /// Writes the document back to the file and drops it. After this, Append does nothing and
+        /// Delete fails on the null document and just logs it.
         /// </summary>
         public void Save()
         {
+            xmlDoc.Save(path);
             xmlDoc = null;
         }
     }

@@ -129,6 +129,8 @@ namespace BLL
             XmlReaderSettings settings = new XmlReaderSettings();
             // Must be false, or the reader rejects the DOCTYPE before DTD validation can run.
             settings.ProhibitDtd = false;
+            // Without a resolver (none by default since .NET 4.5.2, nor on Mono) the DTD is never loaded.
+            settings.XmlResolver = new XmlUrlResolver();
             settings.ValidationType = ValidationType.DTD;
             settings.ValidationEventHandler += new System.Xml.Schema.ValidationEventHandler(MyValidationEventHandler);
             XmlReader reader = XmlReader.Create(destPath, settings);

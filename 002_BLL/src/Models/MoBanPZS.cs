@@ -1,0 +1,16 @@
+using Model;
+using DAL;
+
+namespace BLL.Models
+{
+    /// <summary>
+    /// Thin pass-throughs to DAL.IMoBanPZ, with a new DAL object on each call.
+    /// </summary>
+    public class MoBanPZS
+    {
+        public MoBanPZ GetMoBanPZ(string BiaoGeDM)
+        {
+            return new IMoBanPZ().GetMoBanPZ(BiaoGeDM);
+        }
+    }
+}
