@@ -34,6 +34,11 @@ namespace Utility
             uiLog.Error(description, ex);
         }
 
+        public static void UIError(string description)
+        {
+            uiLog.Error(description);
+        }
+
         public static void NormError(string description, Exception ex)
         {
             normLog.Error(description, ex);
