@@ -3,12 +3,37 @@
 # Update server (clHttpControl / updateRalsazo.exe, config.xml's upgradeUrl = http://127.0.0.1:<port>/update):
 #   GET /update?type=config           -> the server component list, Serverconfig.xml of the package folder
 #   GET /update?type=pack&id=<id>     -> the file that list names for component <id>, with Content-Length
-# Further endpoints go into ROUTES beside it.
+# Filing server (the e-filing server TALSALIA.exe calls; its settings ServerIP/ServerPort point here). Its folder
+# (--filing): uploads/ the packages received; notices/<user CN>/ the packages waiting for that user (notices put
+# there in the zip layout the client unpacks, and the receipts made here); received/<user CN>/ those the user has
+# acknowledged, logged in received.log. Packages are signed on first serve (QIANMINGWJ/<QIANMINGXX>, a detached
+# PKCS#7 of list.xml in base64) with --cert/--key, by default a certificate made once in the folder (openssl).
+#   GET  /index.jsp                                  -> 200 (connection test)
+#   GET  /EApply/select.select?fileName=             -> a new package name; with fileName=<name>.zip (a resend) -> it
+#   POST /EApply/fileupLoad.up?fileName=&offset=&fileSize=&CN=   body: the bytes from offset -> "0000:..." until all
+#        are in, then "0001:..." when the package (<X>.zip + <X>_ca.txt, the signature of <X>.zip) is accepted and a
+#        receipt is made for CN, or "000n:<reason>" when refused
+#   GET  /EApply/selectFileList.selectlist?userid=<CN>&fetchtype=  -> <Files><File><FAWENBMC/><FAMINGMC/>
+#        <TONGZHISHUMC/><SHENQINGH/></File>...</Files> (texts URL-encoded) of notices/<CN>/
+#   GET  /EApply/download.down?fileName=<name>       -> that package
+#   POST /EApply/receiverStatus.receiver  userid=&fileName=&sign=  -> "0001:..." when sign is a signature of the package
+#        served, which then moves to received/<CN>/; else "000n:<reason>"
+#   GET  /downloadHz.hz?zipid=<name>&CN=<CN>         -> <Files><File>receipt package name</File></Files>
 import argparse
+import base64
+import io
 import os
+import subprocess
+import tempfile
+import threading
+import time
 import xml.etree.ElementTree as ET
+import zipfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
-from urllib.parse import urlsplit, parse_qs
+from urllib.parse import urlsplit, parse_qs, quote
+
+RECEIPT_CODES = ('200105', '200109', '200603', '200112', '200113')
+lock = threading.Lock()
 
 
 def send_file(handler, path):
@@ -37,16 +62,216 @@ def update(handler, query):
     handler.send_error(404)
 
 
-ROUTES = {'/update': update}
+def send_text(handler, text):
+    body = text.encode('utf-8')
+    handler.send_response(200)
+    handler.send_header('Content-Type', 'text/plain; charset=utf-8')
+    handler.send_header('Content-Length', str(len(body)))
+    handler.end_headers()
+    handler.wfile.write(body)
+
+
+def arg(query, name):
+    return query.get(name, [''])[0]
+
+
+def folder(handler, *parts):
+    path = os.path.join(handler.server.args.filing, *parts)
+    os.makedirs(path, exist_ok=True)
+    return path
+
+
+def plain(name):
+    return name and name not in ('.', '..') and '/' not in name and '\\' not in name
+
+
+def openssl(*args, data=None):
+    return subprocess.run(('openssl',) + args, input=data, stdout=subprocess.PIPE, stderr=subprocess.DEVNULL).returncode == 0
+
+
+def verify(signature, data):
+    # True when signature (one line of base64, a detached PKCS#7) is a valid signature of data
+    with tempfile.TemporaryDirectory() as tmp:
+        with open(os.path.join(tmp, 'data'), 'wb') as f:
+            f.write(data)
+        try:
+            with open(os.path.join(tmp, 'sig'), 'wb') as f:
+                f.write(base64.b64decode(signature, validate=True))
+        except ValueError:
+            return False
+        return openssl('cms', '-verify', '-binary', '-noverify', '-inform', 'DER', '-in', os.path.join(tmp, 'sig'),
+                       '-content', os.path.join(tmp, 'data'), '-out', os.devnull)
+
+
+def sign(handler, data):
+    args = handler.server.args
+    if not args.cert:
+        args.cert, args.key = os.path.join(folder(handler), 'server.crt'), os.path.join(folder(handler), 'server.key')
+        if not os.path.isfile(args.cert):
+            openssl('req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '3650', '-subj', '/CN=filing server',
+                    '-keyout', args.key, '-out', args.cert)
+    out = subprocess.run(['openssl', 'cms', '-sign', '-binary', '-signer', args.cert, '-inkey', args.key, '-outform', 'DER'],
+                         input=data, stdout=subprocess.PIPE, check=True).stdout
+    return base64.b64encode(out).decode('ascii')
+
+
+def list_xml(path):
+    with zipfile.ZipFile(path) as z:
+        return ET.fromstring(z.read('list.xml'))
+
+
+def seal(handler, path):
+    # Adds the server's signature file that list.xml names, once
+    with zipfile.ZipFile(path) as z:
+        names, data = z.namelist(), z.read('list.xml')
+    name = ET.fromstring(data).findtext('TONGZHISXJ/QIANMINGXX')
+    if name and 'QIANMINGWJ/' + name not in names:
+        signature = sign(handler, data)
+        with zipfile.ZipFile(path, 'a') as z:
+            z.writestr('QIANMINGWJ/' + name, signature)
+
+
+def index(handler, query):
+    send_text(handler, 'ok')
+
+
+def select(handler, query):
+    name = arg(query, 'fileName')
+    if name:
+        return send_text(handler, name)
+    with lock:
+        handler.server.count += 1
+        send_text(handler, time.strftime('%Y%m%d%H%M%S') + '%03d' % (handler.server.count % 1000))
+
+
+def upload(handler, query):
+    name, cn = arg(query, 'fileName'), arg(query, 'CN')
+    if not plain(name) or not plain(cn):
+        return send_text(handler, '0002:文件名不合法')
+    offset, size = int(arg(query, 'offset') or 0), int(arg(query, 'fileSize') or 0)
+    part = os.path.join(folder(handler, 'uploads'), name + '.part')
+    with lock:
+        have = os.path.getsize(part) if os.path.isfile(part) else 0
+        if offset > have:
+            return send_text(handler, '0004:续传位置不符')
+        with open(part, 'r+b' if os.path.isfile(part) else 'wb') as f:
+            f.seek(offset)
+            f.truncate()
+            f.write(handler.body)
+        if offset + len(handler.body) < size:
+            return send_text(handler, '0000:继续')
+    try:
+        info = check(part)
+    except (ValueError, KeyError, zipfile.BadZipFile, ET.ParseError) as e:
+        os.remove(part)
+        return send_text(handler, '0003:' + str(e))
+    os.replace(part, os.path.join(folder(handler, 'uploads'), name))
+    receipt(handler, os.path.splitext(name)[0], cn, info)
+    send_text(handler, '0001:接收成功')
+
+
+def check(path):
+    # The request data of an accepted package: <X>.zip signed by <X>_ca.txt, with list.xml inside
+    with zipfile.ZipFile(path) as outer:
+        names = outer.namelist()
+        inner = next((n for n in names if n.endswith('.zip') and n[:-4] + '_ca.txt' in names), None)
+        if inner is None:
+            raise ValueError('案卷包中没有签名的数据包')
+        data, signature = outer.read(inner), outer.read(inner[:-4] + '_ca.txt').decode('ascii').strip()
+    if not verify(signature, data):
+        raise ValueError('签名验证失败')
+    with zipfile.ZipFile(io.BytesIO(data)) as z:
+        request = ET.fromstring(z.read('list.xml')).find('QINGQIUXX')
+    return {} if request is None else {e.tag: e.text or '' for e in request}
+
+
+def receipt(handler, zipid, cn, info):
+    tzsid = 'HZ' + zipid
+    root = ET.Element('data-bus')
+    ET.SubElement(root, 'TONGZHISID').text = tzsid
+    ET.SubElement(root, 'FAWENXLH').text = zipid
+    notice = ET.SubElement(root, 'TONGZHISXJ')
+    attrs = ET.SubElement(notice, 'SHUXINGXX')
+    for tag, text in (('TONGZHISBM', '200105'), ('TONGZHISMC', '电子申请回执'), ('ZIPBID', zipid),
+                      ('FAMINGMC', info.get('FAMINGMC', '')), ('FAMINGLX', info.get('YEWULX', '')),
+                      ('SHENQINGH', info.get('SHENQINGH', '')), ('PCTSHENQINGH', info.get('GUOJISQH', '')),
+                      ('WEINEIBH', info.get('WEINEIBH', '')), ('ANJUANH', 'AJ' + zipid),
+                      ('FAWENR', time.strftime('%Y-%m-%d'))):
+        ET.SubElement(attrs, tag).text = text
+    ET.SubElement(notice, 'QIANMINGXX').text = tzsid + '.txt'
+    with zipfile.ZipFile(os.path.join(folder(handler, 'notices', cn), tzsid + '.zip'), 'w') as z:
+        z.writestr('list.xml', ET.tostring(root, encoding='utf-8'))
+
+
+def file_list(handler, query):
+    root = ET.Element('Files')
+    user = arg(query, 'userid')
+    if plain(user):
+        notices = folder(handler, 'notices', user)
+        for name in sorted(os.listdir(notices)):
+            attrs = list_xml(os.path.join(notices, name)).find('TONGZHISXJ/SHUXINGXX')
+            item = ET.SubElement(root, 'File')
+            ET.SubElement(item, 'FAWENBMC').text = quote(name)
+            ET.SubElement(item, 'FAMINGMC').text = quote(attrs.findtext('FAMINGMC', ''))
+            ET.SubElement(item, 'TONGZHISHUMC').text = quote(attrs.findtext('TONGZHISMC', ''))
+            ET.SubElement(item, 'SHENQINGH').text = attrs.findtext('SHENQINGH', '')
+    send_text(handler, ET.tostring(root, encoding='unicode'))
+
+
+def download(handler, query):
+    name = arg(query, 'fileName')
+    notices = folder(handler, 'notices')
+    for user in os.listdir(notices) if plain(name) else []:
+        path = os.path.join(notices, user, name)
+        if os.path.isfile(path):
+            with lock:
+                seal(handler, path)
+            return send_file(handler, path)
+    handler.send_error(404)
+
+
+def receiver(handler, query):
+    form = parse_qs(handler.body.decode('utf-8'))
+    user, name = arg(form, 'userid'), arg(form, 'fileName')
+    path = os.path.join(folder(handler, 'notices', user), name) if plain(user) and plain(name) else ''
+    if not os.path.isfile(path):
+        return send_text(handler, '0003:没有该文件')
+    with open(path, 'rb') as f:
+        if not verify(arg(form, 'sign'), f.read()):
+            return send_text(handler, '0002:签名验证失败')
+    os.replace(path, os.path.join(folder(handler, 'received', user), name))
+    with lock, open(os.path.join(folder(handler), 'received.log'), 'a', encoding='utf-8') as log:
+        log.write('\t'.join((time.strftime('%Y-%m-%d %H:%M:%S'), user, name, arg(form, 'sign'))) + '\n')
+    send_text(handler, '0001:回馈成功')
+
+
+def receipt_list(handler, query):
+    root = ET.Element('Files')
+    zipid, cn = arg(query, 'zipid'), arg(query, 'CN')
+    if plain(cn):
+        notices = folder(handler, 'notices', cn)
+        for name in sorted(os.listdir(notices)):
+            attrs = list_xml(os.path.join(notices, name)).find('TONGZHISXJ/SHUXINGXX')
+            if attrs.findtext('ZIPBID') == zipid and attrs.findtext('TONGZHISBM') in RECEIPT_CODES:
+                ET.SubElement(root, 'File').text = name
+    send_text(handler, ET.tostring(root, encoding='unicode'))
+
+
+ROUTES = {'/update': update, '/index.jsp': index, '/EApply/select.select': select, '/EApply/fileupLoad.up': upload,
+          '/EApply/selectFileList.selectlist': file_list, '/EApply/download.down': download,
+          '/EApply/receiverStatus.receiver': receiver, '/downloadHz.hz': receipt_list}
 
 
 class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         url = urlsplit(self.path)
         route = ROUTES.get(url.path)
+        self.body = self.rfile.read(int(self.headers.get('Content-Length') or 0))
         if route is None:
             return self.send_error(404)
         route(self, parse_qs(url.query))
+
+    do_POST = do_GET
 
 
 def main():
@@ -54,9 +279,14 @@ def main():
     parser.add_argument('--port', type=int, default=18080)
     parser.add_argument('--packages', default=os.path.join(os.path.dirname(os.path.abspath(__file__)), 'update'),
                         help='folder with Serverconfig.xml and the component packages it names')
+    parser.add_argument('--filing', default=os.path.join(os.path.dirname(os.path.abspath(__file__)), 'filing'),
+                        help='folder of the filing server (uploads/, notices/<CN>/, received/<CN>/)')
+    parser.add_argument('--cert', help='PEM certificate the filing server signs with (default: made in the filing folder)')
+    parser.add_argument('--key', help='PEM private key of --cert')
     args = parser.parse_args()
     server = ThreadingHTTPServer(('127.0.0.1', args.port), Handler)
     server.args = args
+    server.count = 0
     server.serve_forever()
 
 

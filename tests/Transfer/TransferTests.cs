@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using System.Xml;
+using Utility;
+using Utility.Controls;
+using Xunit;
+
+namespace Tests.Transfer
+{
+    // The filing-server stand-in (stubs/server/server.py) on a free port with a fresh folder, signing with a
+    // certificate of a test CA; the user's certificate "<code>_<name>" of the same CA in the user's store.
+    public class TransferTests : IDisposable
+    {
+        const string Issuer = "CN=ZLJ CA FOR TEST, OU=ZLJ, O=ZLJ, L=HaiDian, S=BeiJing, C=CN";
+        const string CN = "54321_李四";
+        readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        readonly string filing;
+        readonly string server;
+        readonly Process process;
+        readonly X509Certificate2 cert;
+        readonly SignClass sign = null;
+
+        void Run(string exe, string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(exe, args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true }))
+            {
+                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                Assert.True(p.ExitCode == 0, exe + " " + args + ": " + output);
+            }
+        }
+
+        public TransferTests()
+        {
+            Directory.CreateDirectory(dir);
+            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days 2 -subj \"/C=CN/ST=BeiJing/L=HaiDian/O=ZLJ/OU=ZLJ/CN=ZLJ CA FOR TEST\"");
+            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout u.key -out u.crt -days 2 -utf8 -subj \"/CN=" + CN + "\" -CA ca.crt -CAkey ca.key");
+            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout s.key -out s.crt -days 2 -subj \"/CN=filing server\" -CA ca.crt -CAkey ca.key");
+            Run("openssl", "pkcs12 -export -in u.crt -inkey u.key -out u.pfx -passout pass:test -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
+            Run("certmgr", "-add -c -p test My u.pfx");
+            cert = new X509Certificate2(Path.Combine(dir, "u.crt"));
+            sign = new SignClass(Issuer);
+            Assert.True(sign.SetCurrentCert(CN));
+
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            string script = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(script, "stubs", "server", "server.py")))
+                script = Path.GetDirectoryName(script.TrimEnd('/'));
+            filing = Path.Combine(dir, "filing");
+            process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(script, "stubs", "server", "server.py") + "\" --port " + port
+                + " --filing \"" + filing + "\" --cert \"" + Path.Combine(dir, "s.crt") + "\" --key \"" + Path.Combine(dir, "s.key") + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try { new TcpClient("127.0.0.1", port).Close(); break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            server = "http://127.0.0.1:" + port;
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite);
+            store.Remove(cert);
+            store.Close();
+            Directory.Delete(dir, true);
+        }
+
+        // The signed package of a case as the sign window makes it: <ajbh>.zip of the case folder and <ajbh>_ca.txt
+        // with its signature, packed together into Upload\<ajbh>.zip.
+        string Package(string ajbh, long padding)
+        {
+            string caseDir = Path.Combine(dir, "case");
+            Directory.CreateDirectory(caseDir);
+            File.WriteAllText(Path.Combine(caseDir, "list.xml"), "<data-bus><QINGQIUXX><YEWULX>0</YEWULX><TIJIAORDM>" + CN
+                + "</TIJIAORDM><FAMINGMC>一种杯子</FAMINGMC><SHENQINGH></SHENQINGH></QINGQIUXX></data-bus>");
+            byte[] pdf = new byte[padding];
+            new Random(1).NextBytes(pdf);
+            File.WriteAllBytes(Path.Combine(caseDir, "100001.pdf"), pdf);
+            string zipDir = Path.Combine(dir, "Upload", "zip");
+            Directory.CreateDirectory(zipDir);
+            DotNetZipEx z = new DotNetZipEx(Path.Combine(zipDir, ajbh + ".zip"));
+            z.Add_Dir_Filter_Text(caseDir, new List<DotNetZipEx.FilterClass> { new DotNetZipEx.FilterClass(DotNetZipEx.FilterType.Right, ".tmp") });
+            z.Save();
+            z.Dispose();
+            File.WriteAllText(Path.Combine(zipDir, ajbh + "_ca.txt"), sign.SignFile(Path.Combine(zipDir, ajbh + ".zip")) + "\r\n");
+            string package = Path.Combine(dir, "Upload", ajbh + ".zip");
+            z = new DotNetZipEx(package);
+            z.AddDirectory(zipDir, "");
+            z.Save();
+            z.Dispose();
+            Directory.Delete(zipDir, true);
+            return package;
+        }
+
+        // Uploads as the send window does; stops after the first block when stop is set. Returns the server's code.
+        string Upload(string file, bool append, bool stop)
+        {
+            UploadManager um = new UploadManager();
+            ManualResetEvent done = new ManualResetEvent(false);
+            um.ResponseData += (s, e) => done.Set();
+            um.RequestTimeOut += (s, e) => done.Set();
+            um.DataWrite += (s, e) => { if (stop) { um.Stop(); done.Set(); } };
+            um.FileName = file;
+            um.Append = append;
+            um.Url = server + "/EApply/fileupLoad.up";
+            um.Qianm_CN = CN;
+            um.UpLoad();
+            Assert.True(done.WaitOne(30000));
+            return stop ? null : um.errorCode + ":" + um.errorDescription;
+        }
+
+        // Downloads a package as the receive windows do, signing the reception with the user's certificate.
+        DownloadManager Download(string name, string unzipPath, bool signs, List<string> events)
+        {
+            DownloadManager dm = new DownloadManager();
+            dm.UnZipPath = unzipPath;
+            dm.FileSuccessURL = server + "/EApply/receiverStatus.receiver";
+            dm.USERID = CN;
+            dm.FileName = dir + "\\Temp\\download\\" + name;
+            dm.FileListURL = server + "/EApply/download.down?fileName=" + name;
+            dm.DownloadComplete += (s, e) => events.Add("complete " + dm.ErrCode);
+            dm.ReplyFailure += (s, e) => events.Add("replyfailure");
+            dm.FileSignEvent += (s, e) => e.SignString = signs ? sign.SignFile(e.FileName) : "";
+            dm.UnZipEvent += (s, e) => events.Add("unzip " + e.TongzhiId + " " + dm.ErrCode);
+            dm.DownloadThread();
+            return dm;
+        }
+
+        string List(string url)
+        {
+            DownloadManager dm = new DownloadManager();
+            dm.FileListURL = Uri.EscapeUriString(url);
+            return dm.GetFileNameList();
+        }
+
+        [Fact]
+        public void Upload_is_accepted_and_its_receipt_downloads_into_the_notices_folder()
+        {
+            string package = Package("7f3c", 1000);
+            string name = new UploadManager().getFileName(server + "/EApply/select.select", "");
+            Assert.Matches("^[0-9]{17}$", name);
+            string file = Path.Combine(Path.GetDirectoryName(package), name + ".zip");
+            File.Move(package, file);
+            Assert.Equal("0001:接收成功", Upload(file, false, false));
+            Assert.Equal(name + ".zip", new UploadManager().getFileName(server + "/EApply/select.select", name + ".zip"));
+
+            XmlDocument list = new XmlDocument();
+            list.LoadXml(List(server + "/downloadHz.hz?zipid=" + name + "&CN=" + CN));
+            string receipt = list.SelectNodes("//File")[0].InnerText;
+            List<string> events = new List<string>();
+            string unzip = dir + "\\cases\\notices\\" + receipt.Substring(0, receipt.Length - 4) + "\\";
+            DownloadManager dm = Download(receipt, unzip, true, events);
+            Assert.Equal(new[] { "complete 0", "unzip HZ" + name + " 0" }, events);
+            Assert.Equal("100.0", dm.Progress);
+
+            XmlDocument hz = new XmlDocument();
+            hz.Load(Path.Combine(unzip, "list.xml"));
+            Assert.Equal("200105", hz.SelectSingleNode("data-bus/TONGZHISXJ/SHUXINGXX/TONGZHISBM").InnerText);
+            Assert.Equal(name, hz.SelectSingleNode("data-bus/TONGZHISXJ/SHUXINGXX/ZIPBID").InnerText);
+            Assert.Equal("一种杯子", hz.SelectSingleNode("data-bus/TONGZHISXJ/SHUXINGXX/FAMINGMC").InnerText);
+            string signature = File.ReadAllText(Path.Combine(unzip, "QIANMINGWJ", hz.SelectSingleNode("data-bus/TONGZHISXJ/QIANMINGXX").InnerText));
+            Assert.True(signature.Length >= 1750);
+            Assert.True(sign.VerifyFile(Path.Combine(unzip, "list.xml"), signature));
+            Assert.True(File.Exists(Path.Combine(filing, "uploads", name + ".zip")));
+            Assert.Contains(receipt, File.ReadAllText(Path.Combine(filing, "received.log")));
+        }
+
+        [Fact]
+        public void Upload_resumes_after_a_stop_and_a_wrongly_signed_package_is_refused()
+        {
+            string file = Package("a1", 200000);
+            Assert.Null(Upload(file, false, true));
+            UploadManager um = new UploadManager();
+            um.FileName = file;
+            Assert.Equal(65536, um.Offset);
+            Assert.Equal("0001:接收成功", Upload(file, true, false));
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(filing, "uploads", "a1.zip")));
+
+            // the signature of another file
+            string other = Package("b2", 10);
+            using (Ionic.Zip.ZipFile z = Ionic.Zip.ZipFile.Read(other))
+            {
+                z.UpdateEntry("b2_ca.txt", sign.SignFile(file));
+                z.Save();
+            }
+            Assert.StartsWith("0003:", Upload(other, false, false));
+            Assert.False(File.Exists(Path.Combine(filing, "uploads", "b2.zip")));
+        }
+
+        [Fact]
+        public void Notice_is_listed_downloaded_acknowledged_and_unzipped()
+        {
+            // A notice waiting for the user: list.xml naming the signature file, and the notice's own zip
+            Directory.CreateDirectory(Path.Combine(filing, "notices", CN));
+            using (Ionic.Zip.ZipFile z = new Ionic.Zip.ZipFile(Path.Combine(filing, "notices", CN, "N1.zip"), System.Text.Encoding.UTF8))
+            {
+                z.AddEntry("list.xml", "<data-bus><TONGZHISID>N1</TONGZHISID><TONGZHISXJ><SHUXINGXX><TONGZHISBM>200101</TONGZHISBM>"
+                    + "<TONGZHISMC>受理通知书</TONGZHISMC><FAMINGMC>一种杯子</FAMINGMC><SHENQINGH>2024100000001</SHENQINGH></SHUXINGXX>"
+                    + "<QIANMINGXX>N1.txt</QIANMINGXX></TONGZHISXJ></data-bus>");
+                z.AddEntry("N1.zip", new byte[] { 1, 2, 3 });
+                z.Save();
+            }
+            string url = server + "/EApply/selectFileList.selectlist?userid=" + CN + "&fetchtype=0";
+            XmlDocument list = new XmlDocument();
+            list.LoadXml(List(url));
+            XmlNode file = list.SelectSingleNode("//File");
+            Assert.Equal("N1.zip", HttpUtility.UriDecode(file.SelectSingleNode("FAWENBMC").InnerText));
+            Assert.Equal("一种杯子", HttpUtility.UriDecode(file.SelectSingleNode("FAMINGMC").InnerText));
+            Assert.Equal("受理通知书", HttpUtility.UriDecode(file.SelectSingleNode("TONGZHISHUMC").InnerText));
+
+            // without the user's signature the server does not take the reception, and nothing is unzipped
+            List<string> events = new List<string>();
+            string unzip = dir + "\\cases\\notices\\N1\\";
+            Download("N1.zip", unzip, false, events);
+            Assert.Equal(new[] { "complete 0", "replyfailure" }, events);
+            Assert.False(Directory.Exists(unzip));
+
+            events.Clear();
+            Download("N1.zip", unzip, true, events);
+            Assert.Equal(new[] { "complete 0", "unzip N1 0" }, events);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(unzip, "N1.zip")));
+            Assert.True(File.Exists(Path.Combine(unzip, "QIANMINGWJ", "N1.txt")));
+            Assert.Equal("<Files />", List(url));
+
+            // once taken, the notice is no longer served
+            events.Clear();
+            Download("N1.zip", unzip, true, events);
+            Assert.Equal(new[] { "complete -1" }, events);
+        }
+    }
+}
