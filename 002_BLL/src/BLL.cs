@@ -31,7 +31,45 @@ namespace BLL
         NoticeBox = 16,
         DownloadNotice = 17,
         WaitForReplyNotice = 18,
-        DeletedNotice = 19
+        DeletedNotice = 19,
+        // The same folders as the views name them (the captions, the tree nodes each view selects
+        // and the buttons each folder enables show which is which).
+        草稿箱 = DraftBox, Draft = DraftBox, DraftWait = DraftBox,
+        草稿箱_新申请 = DraftXSQ, Emailbox_NotSigned = DraftXSQ, DraftWaitLxs = DraftXSQ, CASE_GUID0 = DraftXSQ,
+        草稿箱_中间文件 = DraftZJWJ, Emailbox_NeedSigned = DraftZJWJ, DraftWaitBian = DraftZJWJ, CASE_GUID1 = DraftZJWJ,
+        发送箱 = SendBox, Outbox = SendBox, WaitForSend1 = SendBox,
+        待发送 = WaitForSend, Outbox_WaitForSend = WaitForSend, WaitForSendIn = WaitForSend,
+        待发送_新申请 = WaitForSendXSQ, Emailbox_Packing = WaitForSendXSQ, WaitForSendInLxs = WaitForSendXSQ, CASE_GUID2 = WaitForSendXSQ,
+        待发送_中间文件 = WaitForSendZJWJ, Emailbox_MidPackets = WaitForSendZJWJ, WaitForSendInBian = WaitForSendZJWJ, FILE2 = WaitForSendZJWJ,
+        已发送 = Sent, Outbox_Sent = Sent, SentSuccess1 = Sent,
+        已发送_新申请 = SentXSQ, Outbox_Sent_NewApply = SentXSQ, SentSuccessInLxs = SentXSQ, CASE_GUID3 = SentXSQ,
+        已发送_中间文件 = SentZJWJ, Outbox_Sent_MidFiles = SentZJWJ, SentSuccessInBian = SentZJWJ, FILE3 = SentZJWJ,
+        服务器拒收 = Reject, Outbox_Rejected = Reject, SendRejectXSQ1 = Reject,
+        服务器拒收_新申请 = RejectXSQ, Outbox_Rejected_NewApply = RejectXSQ, SendRejectXSQIn = RejectXSQ, CASE_GUID4 = RejectXSQ,
+        服务器拒收_中间文件 = RejectZJWJ, Outbox_Rejected_MidFiles = RejectZJWJ, SendRejectBian = RejectZJWJ, FILE4 = RejectZJWJ,
+        已删除 = Deleted, Outbox_Deleted = Deleted, SendDeletedXSQ1 = Deleted,
+        已删除_新申请 = DeletedXSQ, Outbox_Deleted_NewApply = DeletedXSQ, SendDeletedXSQIn = DeletedXSQ, CASE_GUID5 = DeletedXSQ,
+        已删除_中间文件 = DeletedZJWJ, Outbox_Deleted_MidFiles = DeletedZJWJ, SendDeletedBian = DeletedZJWJ, FILE5 = DeletedZJWJ,
+        通知书箱 = NoticeBox, NoticeBox1 = NoticeBox,
+        已下载通知书 = DownloadNotice, NoticeBox_DownLoaded = DownloadNotice, NoticeBoxDownload = DownloadNotice, FILE9 = DownloadNotice, NewTongZhiSMat = DownloadNotice,
+        待答复通知书 = WaitForReplyNotice, NoticeBox_WaitForReply = WaitForReplyNotice, NoticeBoxWaitForReply = WaitForReplyNotice, FILE10 = WaitForReplyNotice, AllTongZhiSMat = WaitForReplyNotice,
+        已删除通知书 = DeletedNotice, NoticeBox_SOFTDELETE = DeletedNotice, NoticeBoxDeleted = DeletedNotice, FILE11 = DeletedNotice, JiaofeiTZSRemove = DeletedNotice,
+        // Views the main window has no folder for.
+        None = 20, AllCase = 21, AllCertificate = 22, General = 23, OnApplying = 24, Finished = 25,
+        OnGuideProcess = 26, GuideProcessFinished = 27, WS_ZX = 28, WS_CJ = 29, WS_FS = 30, WS_HF = 31,
+        WS_QX = 32, WS_YC = 33, Options = 34, TZSManager_Rubbish = 35, TZSManager_Receive = 36,
+        TZSManager_Export = 37, UnChecked = 38, NewCaseCheck = 39, FILE7 = 40, FILE8 = 41,
+        AllCaseList = 42, SendCase = 43, rebackCase = 44, dcbriCase = 45, dodbriCase = 46, DemandOrder = 47,
+        RequestBackCase = 48, DcbJdbCase = 49, DcbDodCase = 50, ItemManager = 51, RecyList = 52, RecyDel = 53,
+        RecyDes = 54, ShenQingJuanMat = 55, ShenQingJuanFiles = 56, ShenQingJuan = 57, JianYanJuan = 58,
+        JianDingJuan = 59, ShenQingJian = 60, JianDingJuanWJ = 61, JianYanJuanWJ = 62, XingShiShenQing = 63,
+        XingShiShenQingJuan = 64, ShenQingXinXi = 65, LiuChengXinXi = 66, TongzhishuXinxi = 67,
+        TongzhishuLiebiao = 68, TongzhishuBJNR = 69, 待交换的受理状态查询 = 70, 待交换的受理状态查询_分区 = 71,
+        待交换的受理状态查询_实审 = 72, 待交换的受理状态查询_办案人 = 73, 待交换的受理状态查询_报办处 = 74,
+        没有申请标号的信息查询 = 75, 没有申请标号的信息查询_分区 = 76, 没有申请标号的信息查询_实审 = 77,
+        没有申请标号的信息查询_办案人 = 78, 没有申请标号的信息查询_报办处 = 79, 下载的受理通知书信息 = 80,
+        下载的专家鉴定通知书 = 81, 下载的重要NOTiCE查询 = 82, 实审回执 = 83, 形审回执 = 84, 通知书 = 85,
+        收发件箱_待发 = 86, 收发件箱_已发 = 87
     }
 
     public enum EmDeleteType
@@ -57,6 +95,15 @@ namespace BLL
         Addition3 = 4,
         Priority = 5,
         Examine = 6,
+        // The seven items the main window loads, in this order; ShortMsg and YesOrNo are the two
+        // page tiers of the description surcharge (pc_addition1 and pc_addition2).
+        申请费用 = Apply, ShenQingFei = Apply, HandlingCostMale = Apply,
+        公布印刷费 = Publish, GongBuYinShua = Publish, HandlingCostFemale = Publish,
+        说明书页附加费 = Addition1, FujiaFei_ShuoMingShuYe = Addition1, LawyerCostMale = Addition1, ShortMsg = Addition1,
+        说明书附图附加费 = Addition2, FujiaFei_ShuoMingShu = Addition2, LawyerCostFemale = Addition2, YesOrNo = Addition2,
+        权利要求附加费 = Addition3, FujiaFei_QuanLiYaoQiuShu = Addition3, ForeignLawyerCostMale = Addition3,
+        优先权要求费 = Priority, YouXianQuanYaoQiuFei = Priority, ForeignLawyerCostFemale = Priority,
+        实质审查费 = Examine, ShiZhiShenChaFei = Examine, LawyerCounselCostMale = Examine,
     }
 
     public enum EmSeekOption
@@ -68,12 +115,16 @@ namespace BLL
         CaseName,
         NoticeName,
         Senior,
+        ZhuanLiMC = InventName, 发明名称 = InventName, CommonSQH = ApplyNumber, ANJUANH = CaseCode,
+        ANJUANMC = CaseName, TZSMC = NoticeName,
     }
 
     public enum EmSeniorSeekType
     {
         GeneralSeek,
         SeniorSeek,
+        // frmSeniorSeekForm fills General; the boxes filter on XinShenQing.
+        General = GeneralSeek, XinShenQing = GeneralSeek,
     }
 
     #endregion

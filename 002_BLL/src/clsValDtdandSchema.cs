@@ -26,10 +26,10 @@ namespace BLL
 
         private string dtdFilepath = "";
         private string schemaFilepath = "";
-        private bool flagDtd = false;
+        internal bool flagDtd = false;
         private string bgdmError = "";
         private bool isValid = true;
-        private string dtdErr = "";
+        internal string dtdErr = "";
         /// <summary>
         /// xmlDsPath is the mapping config file. DtDSchemaPath is the folder holding the DTD and
         /// schema files and the scratch file test.xml, so it must end with a path separator.
@@ -159,7 +159,7 @@ namespace BLL
         /// </summary>
         /// <param name="SourcePath"></param>
         /// <param name="schemaPath"></param>
-        private void checkSchemaFile(string SourcePath, string schemaPath)
+        internal void checkSchemaFile(string SourcePath, string schemaPath)
         {
             //PDF文件不验证
             if (Path.GetExtension(SourcePath).ToUpper() == ".PDF" || Path.GetExtension(SourcePath).ToUpper() == ".TXT")

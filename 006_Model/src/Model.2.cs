@@ -13,7 +13,9 @@ namespace Model
         XSQ = 0,
         ZJWJ = 1,
         TZS = 2,
-        弹性届满申请文件 = TZS
+        弹性届满申请文件 = TZS,
+        通知书附件 = TZS,
+        ReceiveZhiLiShu = TZS
     }
     public enum EmTXMS
     {
@@ -21,7 +23,16 @@ namespace Model
         DFBZ = 1,
         ZDTJ = 2,
         KJSW = 3,
-        OTHER = 4
+        OTHER = 4,
+        // The reply-to-a-notice and the own-initiative editors' names for DFBZ and ZDTJ.
+        新建文件 = DFBZ,
+        emFill = DFBZ,
+        空白文档 = ZDTJ,
+        emFreeFilling = ZDTJ,
+        PCI = 5,
+        国内视同申请 = 6,
+        PCT视同申请 = 7,
+        PCT国内视同申请 = 8
     }
 
     public enum EmAJLX
@@ -30,25 +41,36 @@ namespace Model
         ZJWJ = 1,
         NEW = XSQ,
         MORE = ZJWJ,
-        FMZL = 2
+        FMZL = 2,
+        // "\new" and "\others" cases; Lxs and Bian are the 新申请 and 中间文件 rows of the boxes.
+        NewCase = XSQ, emAJLXNEW = XSQ, 提交案卷 = XSQ, Lxs = XSQ,
+        OtherCase = ZJWJ, emAJLXOTHER = ZJWJ, 退回补正 = ZJWJ, Bian = ZJWJ, ANJZ = ZJWJ,
+        WaiGuan = 3
     }
 
     /// <summary>
     /// Values run 0 to 7. notreply is lower-case, so code that matches member names as text
     /// must use that exact spelling. Normal, Waiting and Completed are other names for 0, 1 and 4.
     /// </summary>
-    public enum DownloadStaus { NotDownload = 0, WaitForDownload = 1, Downloading = 2, StopDownload = 3, DownloadFinish = 4, DownloadError = 5, notreply = 6, Normal = NotDownload, Waiting = WaitForDownload, Completed = DownloadFinish, Unzip = 7 }
+    public enum DownloadStaus { NotDownload = 0, WaitForDownload = 1, Downloading = 2, StopDownload = 3, DownloadFinish = 4, DownloadError = 5, notreply = 6, Normal = NotDownload, Waiting = WaitForDownload, Completed = DownloadFinish, Unzip = 7,
+        UnDownload = NotDownload, WaitDownload = WaitForDownload, DownloadComplete = DownloadFinish, 下载成功 = DownloadFinish,
+        下载失败 = DownloadError, ReplyFailure = notreply, 通讯失败 = notreply, 解压中 = Unzip }
 
     public enum EmWJZT
     {
         WBJ = 0,
-        YBJ = 1
+        YBJ = 1,
+        WEIBIANJI = WBJ, Unready = WBJ, NEW_SAVE = WBJ, LOADED = WBJ, BIANJIZHONG = WBJ, Blank = WBJ, 未制作 = WBJ, 申请文件提交时生成 = WBJ,
+        已保存 = YBJ, YD = YBJ
     }
 
     public enum EmCJLX
     {
         NEW = 0,
-        IMPORT = 1
+        IMPORT = 1,
+        CreatedDoc = NEW, POINT = NEW, 打印 = NEW,
+        // 新创建 and 操作制作 mark the records built for an imported file.
+        ImportedXML = IMPORT, emOutSide = IMPORT, 新创建 = IMPORT, 操作制作 = IMPORT
     }
 
     /// <summary>
@@ -88,14 +110,34 @@ namespace Model
         WN = FS,
         WN_BG = WX,
         GJSQ = PCTFM,
-        GJFLSQ = PCTXX
+        GJFLSQ = PCTXX,
+        // The menus', editors' and dialogs' names (FileCategory's among them), and the request form
+        // each type starts with (110101, 120101, 130101, 150101, 150102).
+        emInvent = PTSQFM, PTFMZL = PTSQFM, 发明专利申请 = PTSQFM, ChuTiZhuanLi = PTSQFM, PTSQ_O = PTSQFM, 注册申请 = PTSQFM, PuTongFaMing = PTSQFM, 发明专利 = PTSQFM,
+        emUtilityModel = PTSQXX, SYXX = PTSQXX, 实用新型专利申请 = PTSQXX, PuTongShenQing = PTSQXX, PTSQ_I = PTSQXX, 变更申请 = PTSQXX, PuTongShiYongXinXing = PTSQXX, 实用新型 = PTSQXX,
+        emExteriorDesign = PTSQWG, WGSJ = PTSQWG, 外观设计专利申请 = PTSQWG, WaiGuanShenQin = PTSQWG, PTSQ_S = PTSQWG, 续展申请 = PTSQWG, PuTongWaiGuanSheJi = PTSQWG, 外观设计 = PTSQWG,
+        发明专利申请_进入国家阶段 = PCTFM, ShiYongNeiBuZhuanLi = PCTFM, PCT_NEW = PCTFM, 国际注册申请 = PCTFM, PCTFaMing = PCTFM, PCT发明 = PCTFM, PCT_GUOJI = PCTFM,
+        YiYongShuJu = PCTXX, PCT_JOIN = PCTXX, 国际变更申请 = PCTXX, PCTShiYongXinXing = PCTXX, PCT新型 = PCTXX, PCT实用新型 = PCTXX, PCT_XIUGAI = PCTXX,
+        GongTongDaiLiRen = FS, FSWXSQ_JUJIE = FS, 复审 = FS, PuTongWaiGuanSheJige_DuoFangFanLi = FS,
+        ChangDuYouXiao = WX, FSWXSQ_ZHONGZHI = WX, 无效 = WX, PuTongWaiGuanSheJige_WaiGuanTU_DuoFangFanLi = WX,
+        发明专利申请_单一性 = 14,
+        微生物菌种保藏证明材料 = 15,
+        遗传资源申报材料 = 16,
+        PCT国家阶段 = 17,
+        PCT进入印度阶段 = 18,
+        ShenQingShangGaoFa = 19,
+        ShenQingCuiBanFa = 20,
+        知识产权 = 21
     }
 
     public enum EmWSQLX
     {
         PTSQ = 0,
         PCT = 1,
-        FSWX = 2
+        FSWX = 2,
+        PuTongShenQing = PTSQ,
+        // frmSelPctPatch's import box is for PCT applications.
+        导入补正文件 = PCT
     }
 
     public enum EmSQXXZT
@@ -105,7 +147,11 @@ namespace Model
         SLTG = 2,
         SCZ = 3,
         DengLu = 4,
-        ShengQingH = SLBTG
+        ShengQingH = SLBTG,
+        // What a receipt (200101 accepted, 200102 not accepted, any other code) sets.
+        BeiShouLi = SLTG, 等待实质审查 = SLTG,
+        BuQi = SLBTG, 未完成 = SLBTG,
+        BuCHuang = SCZ, 等待分区审查 = SCZ
     }
 
     /// <summary>
@@ -118,7 +164,10 @@ namespace Model
         YDF =2,
         FKSB = 3,
         DATIJL = YDF,
-        DDF = 4
+        DDF = 4,
+        XinDao = WCK, 新文件 = WCK, 已下载 = WCK,
+        修改过 = YCK,
+        LiuChengJieShu = YDF
     }
 
     /// <summary>
@@ -133,7 +182,18 @@ namespace Model
         FWQJS = 4,
         YSC = 5,
         YSDHZ = 6,
-        SQBH = FWQJS
+        SQBH = FWQJS,
+        // The boxes' names: 草稿箱 BJ, 待发送 DFS and FSSB (a failed upload is sent again), 已发送 FSCG
+        // and YSDHZ, 服务器拒收 FWQJS, 已删除 YSC.
+        DraftWait = BJ, Panding = BJ,
+        WaitForSend = DFS, 待发送 = DFS, 本地保存 = DFS, emAJZTYQM = DFS,
+        SendSuccess = FSCG, 已上传 = FSCG,
+        PostSuccess = FSSB, 上传失败和中途停止 = FSSB,
+        Reject = FWQJS, JuShou = FWQJS, 已提交应急环境已拒收 = FWQJS,
+        Deleted = YSC,
+        DeliverSuccess = YSDHZ, YiShouDaHuiZhi = YSDHZ, 规范性审查通过已受理办理中 = YSDHZ,
+        YiTiJiaoYingJiHuanJingBianGengShenGao = 7, 已提交应急环境待处理 = 7,
+        内存 = 8
     }
 
     public enum EmWJLX
@@ -144,7 +204,14 @@ namespace Model
         XGYW = 3,
         XGWB = 4,
         BZWJ = 5,
-        DanBan = 6
+        DanBan = 6,
+        // The names each editor panel lists its files by.
+        ANJUANFJ = XSQ, emSHENQING = XSQ, BIAOGE = XSQ, 申请请求书 = XSQ,
+        emZXWJ = FJWJ, WENJIAN = FJWJ, DuMiao = FJWJ, 申请文件 = FJWJ, 附件 = FJWJ,
+        ZhouJiWenJian = ZJWJ, emChengShu = ZJWJ, 专利局文件 = ZJWJ,
+        emTranslate = XGYW, PICTURE = XGYW,
+        emModify = XGWB, 变更后申请文件 = XGWB, 附加申请文件 = XGWB,
+        emAddInformation = BZWJ, 受理通知后补正 = BZWJ, 专利局答复文件 = BZWJ
     }
 
 
@@ -172,13 +239,17 @@ namespace Model
         /// NOUSE4 holds the value 4 so that HCWB stays at 5. Removing it would move HCWB to 4.
         /// </summary>
         NOUSE4,
-        HCWB//申请文件下载完成后将会形成一个文件，以便项目经理上传
+        HCWB,//申请文件下载完成后将会形成一个文件，以便项目经理上传
+        回传文档 = HCWB, FJLX_QTFJ = HCWB, 申请 = HCWB
     }
 
     public enum EmSFSC
     {
         WSC=0,
-        YSC=1
+        YSC=1,
+        // Yes is what a downloaded notice is stored with; it belongs in 已下载通知书 (SHIFOUSC '0').
+        未删除 = WSC, NO = WSC, 否 = WSC, Unused = WSC, Yes = WSC,
+        已删除 = YSC, YES = YSC, Used = YSC
     }
 
     #endregion

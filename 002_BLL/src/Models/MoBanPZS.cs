@@ -12,5 +12,10 @@ namespace BLL.Models
         {
             return new IMoBanPZ().GetMoBanPZ(BiaoGeDM);
         }
+
+        public MoBanPZ GetMoBanPZByName(string BiaoGeMC)
+        {
+            return new IMoBanPZ().GetMoBanPZByName(BiaoGeMC);
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace TALSALIA.COMMON
 
         public string return_sqh = "";
         public string return_fmmc = "";
-        public FileCategory? return_sqlx = null;
+        public EmSQLX? return_sqlx = null;
 
         public frmCreateNewSQXX()
         {
@@ -41,22 +41,22 @@ namespace TALSALIA.COMMON
         {
             this.cmbSQH.Items.Clear();
 
-            switch ((FileCategory)this.cmbSQLX.SelectedIndex)
+            switch ((EmSQLX)this.cmbSQLX.SelectedIndex)
             {
-                case FileCategory.PuTongFaMing:
-                case FileCategory.PuTongShiYongXinXing:
-                case FileCategory.PuTongWaiGuanSheJi:
+                case EmSQLX.PuTongFaMing:
+                case EmSQLX.PuTongShiYongXinXing:
+                case EmSQLX.PuTongWaiGuanSheJi:
 
                     this.cmbSQH.Items.Add("申请号");
                     break;
-                case FileCategory.PCTFaMing:
-                case FileCategory.PCTShiYongXinXing:
+                case EmSQLX.PCTFaMing:
+                case EmSQLX.PCTShiYongXinXing:
 
                     this.cmbSQH.Items.Add("申请号");
                     this.cmbSQH.Items.Add("国际申请号");
                     break;
-                case FileCategory.PuTongWaiGuanSheJige_DuoFangFanLi:
-                case FileCategory.PuTongWaiGuanSheJige_WaiGuanTU_DuoFangFanLi:
+                case EmSQLX.PuTongWaiGuanSheJige_DuoFangFanLi:
+                case EmSQLX.PuTongWaiGuanSheJige_WaiGuanTU_DuoFangFanLi:
 
                     this.cmbSQH.Items.Add("委内编号");
                     break;
@@ -67,7 +67,7 @@ namespace TALSALIA.COMMON
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            FileCategory sqlx=(FileCategory)this.cmbSQLX.SelectedIndex;
+            EmSQLX sqlx=(EmSQLX)this.cmbSQLX.SelectedIndex;
             String fmmc = this.txtFMMC.Text.Trim();
 
             if (String.IsNullOrEmpty(fmmc) || String.IsNullOrEmpty(this.txtSQH.Text.Trim()))
@@ -76,7 +76,7 @@ namespace TALSALIA.COMMON
                 return;
             }
 
-            this.return_sqlx=(FileCategory)this.cmbSQLX.SelectedIndex;
+            this.return_sqlx=(EmSQLX)this.cmbSQLX.SelectedIndex;
             this.return_fmmc=this.txtFMMC.Text.Trim();
             this.return_sqh = this.txtSQH.Text.Trim();
             this.return_sqh = this.return_sqh.ToUpper();
@@ -113,9 +113,9 @@ namespace TALSALIA.COMMON
                     Boolean flag = false;
 
                     char v = return_sqh[4];
-                    if (sqlx == FileCategory.PuTongFaMing && v == '1') flag = true;
-                    if (sqlx == FileCategory.PuTongShiYongXinXing && v == '2') flag = true;
-                    if (sqlx == FileCategory.PuTongWaiGuanSheJi && v == '3') flag = true;
+                    if (sqlx == EmSQLX.PuTongFaMing && v == '1') flag = true;
+                    if (sqlx == EmSQLX.PuTongShiYongXinXing && v == '2') flag = true;
+                    if (sqlx == EmSQLX.PuTongWaiGuanSheJi && v == '3') flag = true;
 
                     if (!flag)
                     {

@@ -78,6 +78,21 @@ namespace TALSALIA.COMMON
             this.auto_str = auto_str;
         }
 
+        private void frmEditSheet_Load(object sender, EventArgs e)
+        {
+            if (filename != "") OpenDocument(filename, auto_str);
+        }
+
+        /// <summary>
+        /// 打开文件:有 xml 时按表格打开 xml(word 文件为 fullpath),否则打开 word 文件
+        /// </summary>
+        public void OpenDocument(string fullpath, string autoString)
+        {
+            string xmlpath = (xmlFilePath != "") ? xmlFilePath : Path.ChangeExtension(fullpath, ".xml");
+            if (File.Exists(xmlpath)) axforApplication1.openDocumentXml(xmlpath, Convert.ToInt32(tsq.BIAOGEDM), autoString, fullpath);
+            else axforApplication1.OpenDoc(fullpath);
+        }
+
         private bool GetChildWnd(int hwnd, int lParam)
         {
             lsHWnd.Add(hwnd);

@@ -707,8 +707,8 @@ namespace TALSALIA.COMMON
             
             if (DialogResult.OK == fpmt.ShowDialog())
             {
-                string bgdm = fpmt.BGDM;
-                string bgmc = fpmt.BGMC;
+                string bgdm = fpmt.ReportCode;
+                string bgmc = fpmt.ReportName;
                 string importpath = fpmt.PATH;
                 bool isNew = fpmt.NEW;
 
@@ -890,7 +890,7 @@ namespace TALSALIA.COMMON
                         if (GetExistWindow("frmWXApplicationsWizard") == null)
                         {
                             TALSALIA.REI.frmWXApplicationsWizard nf = new frmWXApplicationsWizard(remotefullname);
-                            nf.Tsq = sqwj;
+                            nf.Submission = sqwj;
                             nf.MdiParent = this;
                             nf.Show();
                         }

@@ -76,7 +76,7 @@ namespace TALSALIA.COMMON
 
                         BLL.Models.TemplateService ms = new BLL.Models.TemplateService();
 
-                        Model.TemplateItem model = ms.GetMoBanPZ(bgdm);
+                        Model.MoBanPZ model = ms.GetMoBanPZ(bgdm);
 
 
                         if (model == null)

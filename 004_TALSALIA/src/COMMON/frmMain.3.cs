@@ -19,6 +19,8 @@ namespace TALSALIA.COMMON {
     /// </summary>
     public partial class frmMain : Form {
         #region #UpdateMainTreeListView 根据当前显示状态刷新主视图
+        private void UpdateMainTreeListView(int i_type = 0) { UpdateMainTreeListView(i_type, null, null); }
+
         /// <summary>
         /// 根据当前显示状态刷新主视图
         /// </summary>

@@ -166,8 +166,6 @@ namespace TALSALIA.COMMON
         private DevExpress.XtraBars.BarButtonItem bbiJSLBGDR;
         private DevExpress.XtraBars.BarButtonItem bbiTZSJK;
 
-        private System.ComponentModel.IContainer components = null;
-
         public frmMain()
         {
             InitializeComponent();

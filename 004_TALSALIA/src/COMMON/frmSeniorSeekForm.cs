@@ -122,14 +122,14 @@ namespace TALSALIA.COMMON
         /// <summary>
         /// Null means no filter on filing type, for the all entry or when nothing is selected.
         /// </summary>
-        private FileCategory? Get_SQLX()
+        private EmSQLX? Get_SQLX()
         {
             string txt_sqlx = cmbSQLX.Text.Trim();
             if (txt_sqlx == "--所有--" || txt_sqlx == "")
             {
                 return null;
             }
-            FileCategory i_sqlx = BLL.ConvertEnumValue.SQLX(txt_sqlx);
+            EmSQLX i_sqlx = BLL.ConvertEnumValue.SQLX(txt_sqlx);
             return i_sqlx;
         }
 

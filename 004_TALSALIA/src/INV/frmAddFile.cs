@@ -54,7 +54,7 @@ namespace TALSALIA.INV
         /// <summary>
         /// 文件类型
         /// </summary>
-        FileCategory sqlx;
+        EmSQLX sqlx;
 
         /// <summary>
         /// 清理所有正在使用的资源
@@ -325,7 +325,7 @@ namespace TALSALIA.INV
         /// 构造函数
         /// </summary>
         /// <param name="sqlx"></param>
-        public frmAddFile(FileCategory sqlx)
+        public frmAddFile(EmSQLX sqlx)
         {
             InitializeComponent();
             // The category decides which document types frmAddFile_Load lists. It must be one of
@@ -354,7 +354,7 @@ namespace TALSALIA.INV
             // code in every category.
             switch (sqlx)
             {
-                case FileCategory.发明专利:
+                case EmSQLX.发明专利:
                     AddListViewItem("发明专利请求书", 5, "110101");
                     AddListViewItem("权利要求书", 5, "100001");
                     AddListViewItem("说明书", 5, "100002");
@@ -363,7 +363,7 @@ namespace TALSALIA.INV
                     AddListViewItem("说明书附图", 5, "100003");
                     AddListViewItem("说明书核苷酸和氨基酸序列表", 5, "150145");
                     break;
-                case FileCategory.实用新型:
+                case EmSQLX.实用新型:
                     AddListViewItem("实用新型专利请求书", 5, "120101");
                     AddListViewItem("权利要求书", 5, "100001");
                     AddListViewItem("说明书", 5, "100002");
@@ -371,12 +371,12 @@ namespace TALSALIA.INV
                     AddListViewItem("说明书摘要", 5, "100004");
                     AddListViewItem("说明书附图", 5, "100003");
                     break;
-                case FileCategory.外观设计:
+                case EmSQLX.外观设计:
                     AddListViewItem("外观设计专利请求书", 5, "130101");
                     AddListViewItem("外观设计图片或照片", 5, "130001");
                     AddListViewItem("外观设计简要说明", 5, "130002");
                     break;
-                case FileCategory.PCT发明:
+                case EmSQLX.PCT发明:
                     AddListViewItem("国际申请进入中国国家阶段声明（PCT发明）", 5, "150101");
                     AddListViewItem("权利要求书", 5, "100001");
                     AddListViewItem("说明书", 5, "100002");
@@ -385,7 +385,7 @@ namespace TALSALIA.INV
                     AddListViewItem("说明书附图", 5, "100003");
                     AddListViewItem("说明书核苷酸和氨基酸序列表", 5, "150145");
                     break;
-                case FileCategory.PCT新型:
+                case EmSQLX.PCT新型:
                     AddListViewItem("国际申请进入中国国家阶段声明（PCT新型）", 5, "150102");
                     AddListViewItem("权利要求书", 5, "100001");
                     AddListViewItem("说明书", 5, "100002");

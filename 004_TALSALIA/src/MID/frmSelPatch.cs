@@ -218,7 +218,7 @@ namespace TALSALIA.MID
         /// <summary>
         /// 载入News
         /// </summary>
-        private void LoadNewDocList(FileCategory sqlx)
+        private void LoadNewDocList(EmSQLX sqlx)
         {
             lvNew.Items.Clear();
             // The key becomes the item's Tag (the form code) and the value its text. Clearing
@@ -459,7 +459,7 @@ namespace TALSALIA.MID
 
                 AnJuan anjuan = this.lvAnJuanList.SelectedItems[0].Tag as AnJuan;
                 this.m_sqlf.AJ = anjuan;
-                string shenqingbh = anjuan.ANJUANBH;
+                Guid shenqingbh = anjuan.ANJUANBH;
                 string wushubgdms = "";
                 List<string> lstWuShu = ConstClass.GetWuShuBGDMList();
                 // This builds a quoted, comma-separated list. For example, items x and y give

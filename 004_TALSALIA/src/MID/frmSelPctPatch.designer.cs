@@ -824,7 +824,7 @@ namespace TALSALIA.MID
             #endregion
         }
 
-        private void LoadNewDocList(Model.FileCategory sqlx)
+        private void LoadNewDocList(Model.EmSQLX sqlx)
         {
             lvNew.Items.Clear();
 

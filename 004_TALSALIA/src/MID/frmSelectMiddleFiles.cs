@@ -13,17 +13,17 @@ namespace TALSALIA.MID
         public string s_text = "";          //选中的模板名
         public string SelectedCode = "";    //选中的模板代码
         private BLL.EmShowType m_showtype;
-        private Model.FileCategory m_sqlx;
+        private Model.EmSQLX m_sqlx;
         BLL.Models.TemplateService mbs = new BLL.Models.TemplateService();
-        List<Model.TemplateItem> mbList = null;
+        List<Model.MoBanPZ> mbList = null;
 
-        public Model.FileCategory SelectedSQLX
+        public Model.EmSQLX SelectedSQLX
         {
             get { return m_sqlx; }
             set { m_sqlx = value; }
         }
 
-        public frmSelectMiddleFiles(BLL.EmShowType showtype, Model.FileCategory sqlx)
+        public frmSelectMiddleFiles(BLL.EmShowType showtype, Model.EmSQLX sqlx)
         {
             InitializeComponent();
             m_sqlx = sqlx;
@@ -57,39 +57,39 @@ namespace TALSALIA.MID
                 tabControl_midfile.TabPages.Remove(tabPage_wx);
                 switch (m_sqlx)
                 {
-                    case Model.FileCategory.发明专利:
+                    case Model.EmSQLX.发明专利:
                         tabControl_midfile.TabPages.Add(tabPage_fm);
-                        listview_fill(listView_fm, Model.FileCategory.发明专利);
+                        listview_fill(listView_fm, Model.EmSQLX.发明专利);
                         listView_fm.Visible = true;
                         break;
-                    case Model.FileCategory.实用新型:
+                    case Model.EmSQLX.实用新型:
                         tabControl_midfile.TabPages.Add(tabPage_xx);
-                        listview_fill(listView_xx, Model.FileCategory.实用新型);
+                        listview_fill(listView_xx, Model.EmSQLX.实用新型);
                         listView_xx.Visible = true;
                         break;
-                    case Model.FileCategory.外观设计:
+                    case Model.EmSQLX.外观设计:
                         tabControl_midfile.TabPages.Add(tabPage_wg);
-                        listview_fill(listView_wg, Model.FileCategory.外观设计);
+                        listview_fill(listView_wg, Model.EmSQLX.外观设计);
                         listView_wg.Visible = true;
                         break;
-                    case Model.FileCategory.PCT发明:
+                    case Model.EmSQLX.PCT发明:
                         tabControl_midfile.TabPages.Add(tabPage_pctfm);
-                        listview_fill(listView_pctfm, Model.FileCategory.PCT发明);
+                        listview_fill(listView_pctfm, Model.EmSQLX.PCT发明);
                         listView_pctfm.Visible = true;
                         break;
-                    case Model.FileCategory.PCT实用新型:
+                    case Model.EmSQLX.PCT实用新型:
                         tabControl_midfile.TabPages.Add(tabPage_pctxx);
-                        listview_fill(listView_pctxx, Model.FileCategory.PCT实用新型);
+                        listview_fill(listView_pctxx, Model.EmSQLX.PCT实用新型);
                         listView_pctxx.Visible = true;
                         break;
-                    case Model.FileCategory.复审:
+                    case Model.EmSQLX.复审:
                         tabControl_midfile.TabPages.Add(tabPage_fs);
-                        listview_fill(listView_fs, Model.FileCategory.复审);
+                        listview_fill(listView_fs, Model.EmSQLX.复审);
                         listView_fs.Visible = true;
                         break;
-                    case Model.FileCategory.无效:
+                    case Model.EmSQLX.无效:
                         tabControl_midfile.TabPages.Add(tabPage_wx);
-                        listview_fill(listView_wx, Model.FileCategory.无效);
+                        listview_fill(listView_wx, Model.EmSQLX.无效);
                         listView_wx.Visible = true;
                         break;
                 }
@@ -97,13 +97,13 @@ namespace TALSALIA.MID
             }
             else
             {
-                listview_fill(listView_fm, Model.FileCategory.发明专利);
-                listview_fill(listView_xx, Model.FileCategory.实用新型);
-                listview_fill(listView_wg, Model.FileCategory.外观设计);
-                listview_fill(listView_pctfm, Model.FileCategory.PCT发明);
-                listview_fill(listView_pctxx, Model.FileCategory.PCT实用新型);
-                listview_fill(listView_fs, Model.FileCategory.复审);
-                listview_fill(listView_wx, Model.FileCategory.无效);
+                listview_fill(listView_fm, Model.EmSQLX.发明专利);
+                listview_fill(listView_xx, Model.EmSQLX.实用新型);
+                listview_fill(listView_wg, Model.EmSQLX.外观设计);
+                listview_fill(listView_pctfm, Model.EmSQLX.PCT发明);
+                listview_fill(listView_pctxx, Model.EmSQLX.PCT实用新型);
+                listview_fill(listView_fs, Model.EmSQLX.复审);
+                listview_fill(listView_wx, Model.EmSQLX.无效);
             }
 
             // Selecting raises SelectedIndexChanged, which fills s_text and SelectedCode, so OK
@@ -128,13 +128,13 @@ namespace TALSALIA.MID
             // SelectedSQLX follows the tab shown, replacing the case type given to the
             // constructor.
             TabPage tp = tabControl_midfile.SelectedTab;
-            if (tp == tabPage_fm) m_sqlx = Model.FileCategory.发明专利;
-            else if (tp == tabPage_xx) m_sqlx = Model.FileCategory.实用新型;
-            else if (tp == tabPage_wg) m_sqlx = Model.FileCategory.外观设计;
-            else if (tp == tabPage_pctfm) m_sqlx = Model.FileCategory.PCT发明;
-            else if (tp == tabPage_pctxx) m_sqlx = Model.FileCategory.PCT实用新型;
-            else if (tp == tabPage_fs) m_sqlx = Model.FileCategory.复审;
-            else if (tp == tabPage_wx) m_sqlx = Model.FileCategory.无效;
+            if (tp == tabPage_fm) m_sqlx = Model.EmSQLX.发明专利;
+            else if (tp == tabPage_xx) m_sqlx = Model.EmSQLX.实用新型;
+            else if (tp == tabPage_wg) m_sqlx = Model.EmSQLX.外观设计;
+            else if (tp == tabPage_pctfm) m_sqlx = Model.EmSQLX.PCT发明;
+            else if (tp == tabPage_pctxx) m_sqlx = Model.EmSQLX.PCT实用新型;
+            else if (tp == tabPage_fs) m_sqlx = Model.EmSQLX.复审;
+            else if (tp == tabPage_wx) m_sqlx = Model.EmSQLX.无效;
         }
 
         /// <summary>
@@ -156,14 +156,14 @@ namespace TALSALIA.MID
             }
         }
 
-        private void listview_fill(ListView listview, Model.FileCategory sqlx)
+        private void listview_fill(ListView listview, Model.EmSQLX sqlx)
         {
             // Clearing first keeps a repeated fill from duplicating items.
             listview.Items.Clear();
             listview.BeginUpdate();
             mbList = mbs.GetMoBanIntermediateFiles(sqlx);
             string fileName, file, path;
-            foreach (Model.TemplateItem mb in mbList)
+            foreach (Model.MoBanPZ mb in mbList)
             {
                 fileName = mb.BiaoGeMC;
                 file = mb.BiaoGeLJ;

@@ -185,7 +185,7 @@ namespace TALSALIA.NOTICE
             txtFMMC.Text = m_tzs.FAMINGMC;
             txtTZSMC.Text = m_tzs.TONGZHISMC;
             // Both branches call TzsKZ, and only the international number panel differs.
-            if (sqxx.ShenQingLX == FileCategory.PCT_GUOJI || sqxx.ShenQingLX == FileCategory.PCT_XIUGAI)
+            if (sqxx.ShenQingLX == EmSQLX.PCT_GUOJI || sqxx.ShenQingLX == EmSQLX.PCT_XIUGAI)
             {
                 TzsKZ(m_tzs.TONGZHISDM);
                 panelGJSQH.Visible = true;

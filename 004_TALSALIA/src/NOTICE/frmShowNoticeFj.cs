@@ -57,7 +57,7 @@ namespace TALSALIA.NOTICE
                     int i = int.Parse(t_bgdm);
                     string newfile_doc = newXmlfile.Replace(".xml", ".doc");
 
-                    TemplateItem mbpz = new TemplateService().GetMoBanPZ(t_bgdm);
+                    MoBanPZ mbpz = new TemplateService().GetMoBanPZ(t_bgdm);
                     File.Copy(Program.TEMPLE_ROOT_PATH + mbpz.BiaoGeLJ, newfile_doc, true);
                     axforApplication1.AllXmlToDoc(ref newXmlfile, ref i, ref newfile_doc);
                 }
@@ -68,7 +68,7 @@ namespace TALSALIA.NOTICE
                 if (File.Exists(xmlfile))
                 {
                     int i = int.Parse(t_bgdm);
-                    TemplateItem mbpz = new TemplateService().GetMoBanPZ(t_bgdm);
+                    MoBanPZ mbpz = new TemplateService().GetMoBanPZ(t_bgdm);
                     // Overwrites the document at Xmlpath with the blank template before filling it
                     // from the sibling .xml.
                     File.Copy(Program.TEMPLE_ROOT_PATH + mbpz.BiaoGeLJ, Xmlpath, true);

@@ -151,7 +151,7 @@ namespace TALSALIA.PCT
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.LinkLabel llMore;
         private System.Windows.Forms.ImageList imageList1;
-        private Model.FileCategory m_sqlx;
+        private Model.EmSQLX m_sqlx;
 
         private string s_text = "";
         private string s_bgdm = "";
@@ -167,7 +167,7 @@ namespace TALSALIA.PCT
             get { return containZJWJ; }
             set { containZJWJ = value; }
         }
-        private System.Collections.Generic.List<Model.TemplateItem> m_MbList = null;
+        private System.Collections.Generic.List<Model.MoBanPZ> m_MbList = null;
         private BLL.ShowItem m_SI = null;
         private string m_StrSQLX = "";
         private string m_StrItemType = "ExtraFiles";
@@ -204,7 +204,7 @@ namespace TALSALIA.PCT
 
         private TALSALIA.COMMON.frmImportWindow.ImportFileFormat importFormat = TALSALIA.COMMON.frmImportWindow.ImportFileFormat.TextFile;
 
-        public frmSelectPCTExtraFile(Model.FileCategory sqlx)
+        public frmSelectPCTExtraFile(Model.EmSQLX sqlx)
         {
             InitializeComponent();
             m_sqlx = sqlx;
@@ -214,7 +214,7 @@ namespace TALSALIA.PCT
         {
             if (this.lvMain.SelectedItems.Count > 0)
             {
-                Model.TemplateItem mb = this.lvMain.SelectedItems[0].Tag as Model.TemplateItem;
+                Model.MoBanPZ mb = this.lvMain.SelectedItems[0].Tag as Model.MoBanPZ;
                 s_text = mb.BiaoGeMC;
                 s_bgdm = mb.BiaoGeDM;
             }
@@ -315,13 +315,13 @@ namespace TALSALIA.PCT
             PX_px.LoadSize(this, PX_form_name);
         }
 
-        private void AddToListView(System.Collections.Generic.List<Model.TemplateItem> mbList)
+        private void AddToListView(System.Collections.Generic.List<Model.MoBanPZ> mbList)
         {
             if (null == mbList)
                 return;
             this.lvMain.Items.Clear();
             this.lvMain.BeginUpdate();
-            foreach (Model.TemplateItem mb in mbList)
+            foreach (Model.MoBanPZ mb in mbList)
             {
                 System.Windows.Forms.ListViewItem li = new System.Windows.Forms.ListViewItem();
                 li.Text = mb.BiaoGeMC;
@@ -339,7 +339,7 @@ namespace TALSALIA.PCT
 
         private void llMore_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Collections.Generic.List<Model.TemplateItem> totalMB = null;
+            System.Collections.Generic.List<Model.MoBanPZ> totalMB = null;
             if (!containZJWJ)
                 totalMB = new BLL.Models.TemplateService().GetMoBanFiles(m_sqlx, Model.EmWJLX.DuMiao);
             else
@@ -347,14 +347,14 @@ namespace TALSALIA.PCT
             TALSALIA.COMMON.frmSelShowItem f = new TALSALIA.COMMON.frmSelShowItem();
             f.TotalMBList = totalMB;
             if (null == m_MbList)
-                m_MbList = new System.Collections.Generic.List<Model.TemplateItem>();
+                m_MbList = new System.Collections.Generic.List<Model.MoBanPZ>();
             f.SelMBList = m_MbList;
             if (DialogResult.OK == f.ShowDialog())
             {
                 if (null != m_SI)
                 {
                     m_SI.Clear(m_StrSQLX, m_StrItemType);
-                    foreach (Model.TemplateItem mb in m_MbList)
+                    foreach (Model.MoBanPZ mb in m_MbList)
                     {
                         m_SI.Append(m_StrSQLX, m_StrItemType, mb.BiaoGeDM, mb.BiaoGeMC);
                     }

@@ -2319,7 +2319,7 @@ namespace TALSALIA.REI
                                 GeneratorXml();
                                 this.xmlfilenamef = Program.STORE_ROOT_PATH + Submission.XmlPath;
 
-                                TemplateItem model = new TemplateService().GetMoBanPZ(Submission.BIAOGEDM);
+                                MoBanPZ model = new TemplateService().GetMoBanPZ(Submission.BIAOGEDM);
                                 // The template is copied over the temp file with overwrite
                                 // enabled.
                                 File.Copy(Program.TEMPLE_ROOT_PATH + model.BiaoGeLJ, filepath, true);
