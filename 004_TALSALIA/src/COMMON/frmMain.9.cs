@@ -601,7 +601,7 @@ namespace TALSALIA.COMMON
             RegisterHelper p_register = new RegisterHelper("LOCAL_MACHINE");
             // "null" is the default when the value is missing. The result is also kept in
             // setupMode.
-            setupMode = p_register.GetRegVal("brasatix\\TALSALIA", "SetupMode", "null").Trim();
+            setupMode = p_register.GetRegVal("gwssi\\TALSALIA", "SetupMode", "null").Trim();
             return setupMode;
         }
 

@@ -168,6 +168,7 @@ namespace TALSALIA.COMMON
 
         public frmMain()
         {
+            showSplashWindow();
             InitializeComponent();
 
             // 重新创建缓存目录，清空原有文件夹
