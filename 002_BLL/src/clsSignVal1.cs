@@ -92,7 +92,7 @@ namespace BLL
                 strRet = fileNameMeg;//验证文件名是否包含中文
 				
 				//校验请求书相关信息
-                if (curSQLF.AJ.ANJUANLX.ToString() != "ZJWJ")
+                if (curSQLF.AJ.ANJUANLX != Model.EmAJLX.ZJWJ)
                 {
                      checkFmMcAll(curSQLF,listPath,DataPath);//检查请求书、说明书中的发明名称是否一致
                      checkFjQqs( curSQLF, listPath);//检查费用减缓请求书的减缓理由

@@ -398,6 +398,15 @@ namespace TALSALIA.COMMON
             }
         }
 
+        /// <summary>
+        /// 树节点的名称：一个取值有几个名称时，取最先声明的那个，即树节点的名称
+        /// </summary>
+        private static string NodeName(EmListViewShow e)
+        {
+            foreach (System.Reflection.FieldInfo f in typeof(EmListViewShow).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                if ((EmListViewShow)f.GetValue(null) == e) return f.Name;
+            return e.ToString();
+        }
         private System.Windows.Forms.TreeNode GetNodeFromListViewShow(EmListViewShow emListViewShow)
         {
             System.Windows.Forms.TreeNode node = null;
@@ -414,56 +423,56 @@ namespace TALSALIA.COMMON
                     case EmListViewShow.Draft:
                     case EmListViewShow.Outbox:
                     case EmListViewShow.NoticeBox:
-                        rootName = emListViewShow.ToString();
+                        rootName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName];
                         break;
                     case EmListViewShow.Emailbox_NotSigned:
                     case EmListViewShow.Emailbox_NeedSigned:
-                        rootName = EmListViewShow.Draft.ToString();
-                        childName = emListViewShow.ToString();
+                        rootName = NodeName(EmListViewShow.Draft);
+                        childName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName].Nodes[childName];
                         break;
                     case EmListViewShow.Outbox_WaitForSend:
                     case EmListViewShow.Outbox_Sent:
                     case EmListViewShow.Outbox_Rejected:
                     case EmListViewShow.Outbox_Deleted:
-                        rootName = EmListViewShow.Outbox.ToString();
-                        childName = emListViewShow.ToString();
+                        rootName = NodeName(EmListViewShow.Outbox);
+                        childName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName].Nodes[childName];
                         break;
                     case EmListViewShow.Emailbox_Packing:
                     case EmListViewShow.Emailbox_MidPackets:
-                        rootName = EmListViewShow.Outbox.ToString();
-                        childName = EmListViewShow.Outbox_WaitForSend.ToString();
-                        leafName = emListViewShow.ToString();
+                        rootName = NodeName(EmListViewShow.Outbox);
+                        childName = NodeName(EmListViewShow.Outbox_WaitForSend);
+                        leafName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName].Nodes[childName].Nodes[leafName];
                         break;
                     case EmListViewShow.Outbox_Sent_NewApply:
                     case EmListViewShow.Outbox_Sent_MidFiles:
-                        rootName = EmListViewShow.Outbox.ToString();
-                        childName = EmListViewShow.Outbox_Sent.ToString();
-                        leafName = emListViewShow.ToString();
+                        rootName = NodeName(EmListViewShow.Outbox);
+                        childName = NodeName(EmListViewShow.Outbox_Sent);
+                        leafName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName].Nodes[childName].Nodes[leafName];
                         break;
                     case EmListViewShow.Outbox_Rejected_NewApply:
                     case EmListViewShow.Outbox_Rejected_MidFiles:
-                        rootName = EmListViewShow.Outbox.ToString();
-                        childName = EmListViewShow.Outbox_Rejected.ToString();
-                        leafName = emListViewShow.ToString();
+                        rootName = NodeName(EmListViewShow.Outbox);
+                        childName = NodeName(EmListViewShow.Outbox_Rejected);
+                        leafName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName].Nodes[childName].Nodes[leafName];
                         break;
                     case EmListViewShow.Outbox_Deleted_NewApply:
                     case EmListViewShow.Outbox_Deleted_MidFiles:
-                        rootName = EmListViewShow.Outbox.ToString();
-                        childName = EmListViewShow.Outbox_Deleted.ToString();
-                        leafName = emListViewShow.ToString();
+                        rootName = NodeName(EmListViewShow.Outbox);
+                        childName = NodeName(EmListViewShow.Outbox_Deleted);
+                        leafName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName].Nodes[childName].Nodes[leafName];
                         break;
                     case EmListViewShow.NoticeBox_DownLoaded:
                     case EmListViewShow.NoticeBox_WaitForReply:
                     case EmListViewShow.NoticeBox_SOFTDELETE:
-                        rootName = EmListViewShow.NoticeBox.ToString();
-                        childName = emListViewShow.ToString();
+                        rootName = NodeName(EmListViewShow.NoticeBox);
+                        childName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName].Nodes[childName];
                         break;
                 }
@@ -475,13 +484,13 @@ namespace TALSALIA.COMMON
                     case EmListViewShow.Draft:
                     case EmListViewShow.Outbox:
                     case EmListViewShow.NoticeBox:
-                        rootName = emListViewShow.ToString();
+                        rootName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName];
                         break;
                     case EmListViewShow.Emailbox_NotSigned:
                     case EmListViewShow.Emailbox_NeedSigned:
-                        rootName = EmListViewShow.Draft.ToString();
-                        childName = emListViewShow.ToString();
+                        rootName = NodeName(EmListViewShow.Draft);
+                        childName = NodeName(emListViewShow);
                         node = tvBoxes.Nodes[rootName].Nodes[childName];
                         break;
                 }

@@ -650,7 +650,7 @@ namespace TALSALIA.COMMON
 
                 Guid anjuanbh = tempSQList.AJ.ANJUANBH;
                 string anjuanPath = tempSQList.AJ.ANJUANBLJ;
-                string anjuanlx = tempSQList.AJ.ANJUANLX.ToString();
+                string anjuanlx = tempSQList.AJ.ANJUANLX == EmAJLX.XSQ ? "XSQ" : "ZJWJ";
                 string sqbh = tempSQList.SQXX.ShenQingBH.ToString();
 
                 ShenQingXX sqOrignal = tempSQList.SQXX;
