@@ -11,11 +11,30 @@ using Utility;
 namespace TALSALIA.INV
 {
     /// <summary>
-    /// 发明专利请求书（引导模式）
+    /// 发明专利请求书（引导模式）。实用新型、外观设计、进入中国国家阶段声明和复审请求书的向导都由它
+    /// 派生，只在构造函数里设定与它不同之处（窗体名、标题、节点名、显示哪些页和栏）。
     /// </summary>
     public partial class frmPatentApplicationsWizard : Form, BLL.Interface.ISavable
     {
-        private const string ROOT = "发明专利请求书";
+        /// <summary>
+        /// XML的根节点
+        /// </summary>
+        protected string rootName = "发明专利请求书";
+
+        /// <summary>
+        /// 名称（tbFmName）的节点；保存时按此名从编辑器读专利名称
+        /// </summary>
+        protected string nameField = "发明名称";
+
+        /// <summary>
+        /// 发明人页的节点名：发明人或设计人
+        /// </summary>
+        protected string inventor = "发明人";
+
+        /// <summary>
+        /// 进入中国国家阶段声明：另有国际申请号、国际申请日，代表人写在“特别声明为代表人”下
+        /// </summary>
+        protected bool international = false;
 
         /// <summary>
         /// 案卷中该请求书的Word文件，预览时与XML一同打开
@@ -24,6 +43,7 @@ namespace TALSALIA.INV
         private string xmlfilename = string.Empty;
         private ShenQingWJ tsq;
         private bool saveFlag = false;
+        private int[] rowTops;
 
         /// <summary>
         /// Tsq must be assigned before the form loads.
@@ -32,6 +52,31 @@ namespace TALSALIA.INV
         {
             InitializeComponent();
             this.filename = filename;
+            ShowFields(tbFmName, tbNbbh, tbDbr);
+        }
+
+        /// <summary>
+        /// Shows only the given fields of the first page, each with the label the designer adds just
+        /// before it; the page's other fields are hidden. The designer lays the label/field pairs out
+        /// one row each: the shown fields take those rows (their places as first laid out and scaled)
+        /// in the order given.
+        /// </summary>
+        protected void ShowFields(params Control[] fields)
+        {
+            Control.ControlCollection c = tabPage1.Controls;
+            if (rowTops == null)
+            {
+                rowTops = new int[c.Count];
+                for (int i = 0; i < c.Count; i++) rowTops[i] = c[i].Top;
+            }
+            for (int i = 0; i + 1 < c.Count; i += 2)
+            {
+                int row = Array.IndexOf(fields, c[i + 1]);
+                c[i].Visible = c[i + 1].Visible = row >= 0;
+                if (row < 0) continue;
+                c[i].Top = rowTops[2 * row];
+                c[i + 1].Top = rowTops[2 * row + 1];
+            }
         }
 
         /// <summary>
@@ -120,7 +165,7 @@ namespace TALSALIA.INV
 
         #endregion
 
-        #region 发明人及代理人
+        #region 发明人（设计人）及代理人
 
         private void AddInventorItem(clsInventPeople p)
         {
@@ -134,7 +179,7 @@ namespace TALSALIA.INV
         {
             if (inventorName.Text.Trim() == "")
             {
-                MessageBox.Show("发明人姓名不能为空！", "提示");
+                MessageBox.Show(inventor + "姓名不能为空！", "提示");
                 return;
             }
             clsInventPeople p = new clsInventPeople();
@@ -185,7 +230,7 @@ namespace TALSALIA.INV
 
         #region 记忆性方法
 
-        private static XmlElement AddNode(XmlNode parent, string name, string text)
+        protected static XmlElement AddNode(XmlNode parent, string name, string text)
         {
             XmlElement el = parent.OwnerDocument.CreateElement(name);
             if (!string.IsNullOrEmpty(text)) el.InnerText = text;
@@ -193,7 +238,7 @@ namespace TALSALIA.INV
             return el;
         }
 
-        private static string NodeText(XmlNode parent, string xpath)
+        protected static string NodeText(XmlNode parent, string xpath)
         {
             XmlNode node = parent.SelectSingleNode(xpath);
             return node == null ? "" : node.InnerText;
@@ -206,14 +251,45 @@ namespace TALSALIA.INV
         {
             XmlDocument doc = new XmlDocument();
             doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
-            XmlElement root = doc.CreateElement(ROOT);
+            XmlElement root = doc.CreateElement(rootName);
             doc.AppendChild(root);
+            WriteXml(root);
+            doc.Save(xmlfilename);
+        }
 
-            AddNode(root, "发明名称", tbFmName.Text.Trim());
+        /// <summary>
+        /// Writes the fields under the root element.
+        /// </summary>
+        protected virtual void WriteXml(XmlElement root)
+        {
+            AddNode(root, nameField, tbFmName.Text.Trim());
             AddNode(root, "申请号", tsq.RelatedAnJuan.RelatedSQXX.ShenQingH);
+            if (international)
+            {
+                AddNode(root, "国际申请号", tbGjsqh.Text.Trim());
+                AddNode(root, "国际申请日", tbGjsqr.Text.Trim());
+            }
             AddNode(root, "内部编号", tbNbbh.Text.Trim());
+            WriteApplicants(AddNode(root, "申请人", null));
+            if (international)
+                AddNode(AddNode(root, "代表人", null), "特别声明为代表人", tbDbr.Text.Trim());
+            else
+                AddNode(root, "代表人", tbDbr.Text.Trim());
 
-            XmlElement sqr = AddNode(root, "申请人", null);
+            XmlElement fmr = AddNode(root, inventor, null);
+            for (int i = 0; i < lvInventor.Items.Count; i++)
+            {
+                clsInventPeople p = (clsInventPeople)lvInventor.Items[i].Tag;
+                XmlElement el = AddNode(fmr, (i == 0 ? "第一" : "其他") + inventor, null);
+                if (i > 0) el.SetAttribute("顺序", (i + 1).ToString());
+                AddNode(el, "姓名", p.INVENTCNAME);
+                AddNode(el, "国籍", p.COUNTRYID);
+            }
+            WriteAgency(root);
+        }
+
+        protected void WriteApplicants(XmlElement sqr)
+        {
             for (int i = 0; i < lvApplicant.Items.Count; i++)
             {
                 clsApplicant a = (clsApplicant)lvApplicant.Items[i].Tag;
@@ -227,18 +303,10 @@ namespace TALSALIA.INV
                 AddNode(el, "邮政编码", a.CONTACTPOSTCODE);
                 AddNode(el, "电话", a.CONTACTTEL);
             }
-            AddNode(root, "代表人", tbDbr.Text.Trim());
+        }
 
-            XmlElement fmr = AddNode(root, "发明人", null);
-            for (int i = 0; i < lvInventor.Items.Count; i++)
-            {
-                clsInventPeople p = (clsInventPeople)lvInventor.Items[i].Tag;
-                XmlElement el = AddNode(fmr, i == 0 ? "第一发明人" : "其他发明人", null);
-                if (i > 0) el.SetAttribute("顺序", (i + 1).ToString());
-                AddNode(el, "姓名", p.INVENTCNAME);
-                AddNode(el, "国籍", p.COUNTRYID);
-            }
-
+        protected void WriteAgency(XmlElement root)
+        {
             XmlElement dljg = AddNode(root, "专利代理机构", null);
             AddNode(dljg, "名称", tbDelegateName.Text.Trim());
             AddNode(dljg, "代码", tbDelegateCode.Text.Trim());
@@ -251,8 +319,6 @@ namespace TALSALIA.INV
                 AddNode(el, "工作证号", p.GONGZUOZH);
                 AddNode(el, "电话", p.DIANHUA);
             }
-
-            doc.Save(xmlfilename);
         }
 
         /// <summary>
@@ -260,16 +326,43 @@ namespace TALSALIA.INV
         /// </summary>
         private void xmlToUI(string fileName)
         {
-            clsGuideModel guideModel = new clsGuideModel();
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(fileName);
-            XmlNode root = doc.DocumentElement;
+            ReadXml(doc.DocumentElement);
+        }
 
-            tbFmName.Text = NodeText(root, "发明名称");
+        protected virtual void ReadXml(XmlNode root)
+        {
+            tbFmName.Text = NodeText(root, nameField);
+            if (international)
+            {
+                tbGjsqh.Text = NodeText(root, "国际申请号");
+                tbGjsqr.Text = NodeText(root, "国际申请日");
+            }
             tbNbbh.Text = NodeText(root, "内部编号");
-            tbDbr.Text = NodeText(root, "代表人");
-            foreach (XmlNode n in root.SelectNodes("申请人/第一申请人 | 申请人/其他申请人"))
+            tbDbr.Text = NodeText(root, international ? "代表人/特别声明为代表人" : "代表人");
+            ReadApplicants(root, "申请人");
+            clsGuideModel guideModel = new clsGuideModel();
+            foreach (XmlNode n in root.SelectNodes(inventor + "/第一" + inventor + " | " + inventor + "/其他" + inventor))
+            {
+                clsInventPeople p = new clsInventPeople();
+                p.INVENTCNAME = NodeText(n, "姓名");
+                if (p.INVENTCNAME.Trim() == "") continue;
+                p.COUNTRYID = NodeText(n, "国籍");
+                p.COUNTRY = guideModel.selectCountry(p.COUNTRYID);
+                AddInventorItem(p);
+            }
+            ReadAgency(root);
+        }
+
+        /// <summary>
+        /// The applicants under the element at path (第一申请人, 其他申请人).
+        /// </summary>
+        protected void ReadApplicants(XmlNode root, string path)
+        {
+            clsGuideModel guideModel = new clsGuideModel();
+            foreach (XmlNode n in root.SelectNodes(path + "/第一申请人 | " + path + "/其他申请人"))
             {
                 clsApplicant a = new clsApplicant();
                 a.APPLICANTCNAME = NodeText(n, "姓名或名称");
@@ -287,15 +380,10 @@ namespace TALSALIA.INV
                 SetApplicantItem(lvi, a);
                 lvApplicant.Items.Add(lvi);
             }
-            foreach (XmlNode n in root.SelectNodes("发明人/第一发明人 | 发明人/其他发明人"))
-            {
-                clsInventPeople p = new clsInventPeople();
-                p.INVENTCNAME = NodeText(n, "姓名");
-                if (p.INVENTCNAME.Trim() == "") continue;
-                p.COUNTRYID = NodeText(n, "国籍");
-                p.COUNTRY = guideModel.selectCountry(p.COUNTRYID);
-                AddInventorItem(p);
-            }
+        }
+
+        protected void ReadAgency(XmlNode root)
+        {
             XmlNodeList agents = root.SelectNodes("专利代理机构/代理人");
             foreach (XmlNode n in agents)
             {
@@ -322,20 +410,7 @@ namespace TALSALIA.INV
         /// </summary>
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedTab != tabPage5) return;
-            if (tbFmName.Text.Trim() == "")
-            {
-                MessageBox.Show("发明名称不能为空！", "提示");
-                tabControl1.SelectedTab = tabPage1;
-                tbFmName.Focus();
-                return;
-            }
-            if (lvApplicant.Items.Count == 0)
-            {
-                MessageBox.Show("请至少添加一个申请人！", "提示");
-                tabControl1.SelectedTab = tabPage2;
-                return;
-            }
+            if (tabControl1.SelectedTab != tabPage5 || !Check()) return;
             try
             {
                 using (new DevExpress.Utils.WaitDialogForm("预览生成中", "请等待..."))
@@ -353,6 +428,27 @@ namespace TALSALIA.INV
             }
         }
 
+        /// <summary>
+        /// 预览前检查必填项：缺时提示，转到该页并返回false
+        /// </summary>
+        protected virtual bool Check()
+        {
+            if (tbFmName.Text.Trim() == "")
+            {
+                MessageBox.Show(label1.Text + "不能为空！", "提示");
+                tabControl1.SelectedTab = tabPage1;
+                tbFmName.Focus();
+                return false;
+            }
+            if (lvApplicant.Items.Count == 0)
+            {
+                MessageBox.Show("请至少添加一个" + tabPage2.Text + "！", "提示");
+                tabControl1.SelectedTab = tabPage2;
+                return false;
+            }
+            return true;
+        }
+
         public int Save()
         {
             // Page count and the form fields are read from the editor, so saving needs the preview.
@@ -366,10 +462,15 @@ namespace TALSALIA.INV
                 saveFlag = true;
                 if (ConstClass.GetQQSBGDMList().Contains(tsq.BIAOGEDM))
                 {
-                    string fmmc = "发明名称";
+                    string fmmc = nameField;
                     tsq.RelatedAnJuan.RelatedSQXX.ZhuanLiMC = axforApplication1.FormField(ref fmmc);
                     string sqh = "申请号";
                     tsq.RelatedAnJuan.RelatedSQXX.ShenQingH = axforApplication1.FormField(ref sqh);
+                    if (international)
+                    {
+                        string gjsqh = "国际申请号";
+                        tsq.RelatedAnJuan.RelatedSQXX.GuoJiSQH = axforApplication1.FormField(ref gjsqh);
+                    }
                     string nbbh = "内部编号";
                     tsq.RelatedAnJuan.NEIBUBH = axforApplication1.FormField(ref nbbh);
                 }
