@@ -16,7 +16,7 @@ namespace BLL
             dic.Add(4, "校验语句为空");
             dic.Add(5, "校验集合未定义");
             dic.Add(6, "xpath后没有校验表达式");
-            dic.Add(7, "该表格不需要校验");
+            dic.Add(7, "该文件不需要校验");
             dic.Add(3001, "校验语句必须以{xpath}开头");
             dic.Add(3002, "xpath缺少结束符}");
             dic.Add(3003, "xpath为空或没有找到对应的节点");

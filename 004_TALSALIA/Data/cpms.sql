@@ -175,15 +175,30 @@ CREATE TABLE IF NOT EXISTS T_ShengPiZi (
 -- Reference data. The code only reads these tables; the installed database shipped them filled.
 -- A few rows each, as the code's own lookups use them.
 
--- Form templates: the invention application's forms (names as the code gives them). Template
--- files (CUNCHULJ, DTD, SCHEMA) come with the templates.
-INSERT INTO DZSQ_KHD_MOBANPZ (MoBanBH, BIAOGEDM, BIAOGEMC, SHENQINGLX, WENJIANLX, BANBEN, SHIFOUZX) VALUES
-    (1, '110101', '发明专利请求书', '0', '0', '1', '1'),
-    (2, '100001', '权利要求书', '0', '0', '1', '1'),
-    (3, '100002', '说明书', '0', '0', '1', '1'),
-    (4, '100003', '说明书附图', '0', '0', '1', '1'),
-    (5, '100004', '说明书摘要', '0', '0', '1', '1'),
-    (6, '100005', '摘要附图', '0', '0', '1', '1');
+-- Form templates: form code -> name, template folder (template\<code>\<code>.doc and .xml), DTD and
+-- XSD (from that folder), application type (EmSQLX), file type (EmWJLX: 0 the application's own
+-- forms, 1 attachments, 2 intermediate documents, 3 PCT amended texts).
+INSERT INTO DZSQ_KHD_MOBANPZ (MoBanBH, BIAOGEDM, BIAOGEMC, CUNCHULJ, DTD, "SCHEMA", SHENQINGLX, WENJIANLX, BANBEN, SHIFOUZX) VALUES
+    (1, '110101', '发明专利请求书', '\template\110101\', '', '..\110101.xsd', '0', '0', '1', '1'),
+    (2, '100001', '权利要求书', '\template\100001\', '..\DTD\cn-application-body.dtd', '', '0', '0', '1', '1'),
+    (3, '100002', '说明书', '\template\100002\', '..\DTD\cn-application-body.dtd', '', '0', '0', '1', '1'),
+    (4, '100003', '说明书附图', '\template\100003\', '..\DTD\cn-application-body.dtd', '', '0', '0', '1', '1'),
+    (5, '100004', '说明书摘要', '\template\100004\', '..\DTD\cn-application-body.dtd', '', '0', '0', '1', '1'),
+    (6, '100005', '摘要附图', '\template\100005\', '..\DTD\cn-application-body.dtd', '', '0', '0', '1', '1'),
+    (7, '120101', '实用新型专利请求书', '\template\120101\', '', '', '1', '0', '1', '1'),
+    (8, '130101', '外观设计专利请求书', '\template\130101\', '', '', '2', '0', '1', '1'),
+    (9, '130001', '外观设计图片或照片', '\template\130001\', '', '', '2', '0', '1', '1'),
+    (10, '130002', '外观设计简要说明', '\template\130002\', '', '', '2', '0', '1', '1'),
+    (11, '150101', '国际申请进入中国国家阶段声明', '\template\150101\', '', '', '3', '0', '1', '1'),
+    (12, '150102', '国际申请进入中国国家阶段声明', '\template\150102\', '', '', '4', '0', '1', '1'),
+    (13, '100901', '复审请求书', '\template\100901\', '', '', '5', '0', '1', '1'),
+    (14, '101001', '专利权无效宣告请求书', '\template\101001\', '', '..\101001.xsd', '6', '0', '1', '1'),
+    (15, '110401', '实质审查请求书', '\template\110401\', '', '', '0', '1', '1', '1'),
+    (16, '100009', '延长期限请求书', '\template\100009\', '', '', '0', '2', '1', '1'),
+    (17, '100010', '恢复权利请求书', '\template\100010\', '', '', '0', '2', '1', '1'),
+    (18, '100013', '撤回专利申请声明', '\template\100013\', '', '', '0', '2', '1', '1'),
+    (19, '100017', '中止程序请求书', '\template\100017\', '', '', '0', '2', '1', '1'),
+    (20, '150123', '按照条约第19条修改的声明或说明', '\template\150123\', '', '', '3', '3', '1', '1');
 
 -- Countries: selectCountry() lists all but its own fixed rows (CN, HK, TW, MO, GB, FR, DE, IT,
 -- JP, KR), and adds those itself.

@@ -74,9 +74,27 @@ namespace EvneTroStandIn
             get { return this.active == null ? 0 : 1; }
         }
 
+        /// <summary>
+        /// paraList ("field:value;field:value") pre-fills the form fields it names that the document
+        /// has; a filled field leaves the document unsaved.
+        /// </summary>
         public bool openDocumentXml(string xmlFileName, int fileType, string paraList = "", string destFileName = "")
         {
-            return this.Open(xmlFileName, string.IsNullOrEmpty(destFileName) ? Path.ChangeExtension(xmlFileName, ".doc") : destFileName);
+            if (!this.Open(xmlFileName, string.IsNullOrEmpty(destFileName) ? Path.ChangeExtension(xmlFileName, ".doc") : destFileName))
+            {
+                return false;
+            }
+            foreach (string pair in (paraList ?? "").Split(';'))
+            {
+                int colon = pair.IndexOf(':');
+                XmlElement field = colon > 0 ? this.Field(pair.Substring(0, colon)) : null;
+                if (field != null && field.InnerText != pair.Substring(colon + 1))
+                {
+                    field.InnerText = pair.Substring(colon + 1);
+                    this.active.Saved = false;
+                }
+            }
+            return true;
         }
 
         public bool OpenWordAndXml(string WordName, string XmlName)

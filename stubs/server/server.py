@@ -198,6 +198,11 @@ def receipt(handler, zipid, cn, info):
                       ('WEINEIBH', info.get('WEINEIBH', '')), ('ANJUANH', 'AJ' + zipid),
                       ('FAWENR', time.strftime('%Y-%m-%d'))):
         ET.SubElement(attrs, tag).text = text
+    # the dates the client reads from every package it downloads; a receipt has none of them, "19700101" as the client
+    # writes an absent one
+    extra = ET.SubElement(notice, 'ADDITIONAL')
+    for tag in ('GONGBUR', 'JINRUSSR', 'SHOUQUANGGR'):
+        ET.SubElement(extra, tag).text = '19700101'
     ET.SubElement(notice, 'QIANMINGXX').text = tzsid + '.txt'
     with zipfile.ZipFile(os.path.join(folder(handler, 'notices', cn), tzsid + '.zip'), 'w') as z:
         z.writestr('list.xml', ET.tostring(root, encoding='utf-8'))

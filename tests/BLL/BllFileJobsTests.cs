@@ -56,7 +56,7 @@ namespace Tests.BLL
                 + "{/r/x} exec(CheckSQH,123456788)\n{/r/x} exec(CheckSQH,12345678)\n/r/x required(true)\n{/r/x} nosuch(1)\n{/r/x} length(1,2)\n{/r/x} inset(无此集合)";
             Assert.Equal(new[] { "申请号验证失败", "申请号验证失败", "校验语句必须以{xpath}开头", "校验关键字不存在", "参数个数不正确", "校验集合未定义" },
                 Verify(xml, rules, "110101", KeyWords));
-            Assert.Equal(new[] { "该表格不需要校验" }, Verify(xml, rules, "100001", KeyWords));
+            Assert.Equal(new[] { "该文件不需要校验" }, Verify(xml, rules, "100001", KeyWords));
             Assert.Equal(new[] { "没有设置校验关键字或校验集合" }, Verify(xml, rules, "110101", null));
         }
 

@@ -1,9 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using TALSALIA;
 using Tests.DAL;
+using Xunit;
+
+// One test at a time: the window tests look for top-level windows by title.
+[assembly: CollectionBehavior(MaxParallelThreads = 1)]
 
 namespace Tests.Program
 {
@@ -19,6 +26,15 @@ namespace Tests.Program
         protected TalsaliaApp()
         {
             AppDir = Path.Combine(Path.GetTempPath(), "talsalia-" + Guid.NewGuid().ToString("N"));
+            // Mono's WinForms hands every call from another thread (such as the upload window's events) to the thread
+            // of the process's first control; in the program that is its one UI thread, here the test's.
+            FieldInfo invoker = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            if (invoker != null && invoker.GetValue(null) is Control first && first.InvokeRequired)
+            {
+                Control here = new Control();
+                here.CreateControl();
+                invoker.SetValue(null, here);
+            }
             CopyDir(Shipped("Config"), Path.Combine(AppDir, "Config"));
             CopyDir(Shipped("template"), Path.Combine(AppDir, "template"));
             TALSALIA.Program.STORE_ROOT_PATH = TALSALIA.Program.STORE_DATA_PATH = TALSALIA.Program.TEMPLE_ROOT_PATH = AppDir;
@@ -48,6 +64,48 @@ namespace Tests.Program
         protected static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Answers the modal windows a handler opens, as the user would: each time the program
+        /// waits, the newest open form whose type is named by the next answer gets that answer
+        /// (a MessageBox is named "MessageBoxForm"); what the handler then shows is recorded.
+        /// </summary>
+        protected List<string> Answer(Action run, params (string form, Action<Form> answer)[] answers)
+        {
+            List<string> seen = new List<string>();
+            Queue<(string form, Action<Form> answer)> queue = new Queue<(string, Action<Form>)>(answers);
+            EventHandler idle = (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (top == null || queue.Count == 0 || top.GetType().Name != queue.Peek().form) return;
+                FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                seen.Add(top.GetType().Name + ":" + top.Text + ":" + (text != null ? text.GetValue(top) : string.Join("|", top.Controls.Cast<Control>().Select(c => c.Text))));
+                queue.Dequeue().answer(top);
+            };
+            Application.Idle += idle;
+            try { run(); }
+            finally { Application.Idle -= idle; }
+            Assert.Empty(queue);
+            return seen;
+        }
+
+        /// <summary>Closes a modal window with the given result.</summary>
+        protected static Action<Form> Close(DialogResult result)
+        {
+            return f => { f.DialogResult = result; f.Close(); };
+        }
+
+        /// <summary>Types a file name into an open/save file dialog and presses its Open/Save button.</summary>
+        protected static Action<Form> Choose(string file)
+        {
+            return f =>
+            {
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                all(f).OfType<ComboBox>().Single(c => c.DropDownStyle != ComboBoxStyle.DropDownList && c.GetType() == typeof(ComboBox)).Text = file;
+                all(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
         }
 
         static string Shipped(string relative, [CallerFilePath] string here = "")

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Xml;
 using Utility;
@@ -13,68 +9,27 @@ using Xunit;
 
 namespace Tests.Transfer
 {
-    // The filing-server stand-in (stubs/server/server.py) on a free port with a fresh folder, signing with a
-    // certificate of a test CA; the user's certificate "<code>_<name>" of the same CA in the user's store.
+    // The filing-server stand-in with the user's certificate "<code>_<name>" of the test CA (FilingServer). Not
+    // alongside the send tests (tests/Send), which change the same certificate store.
+    [Collection("Database")]
     public class TransferTests : IDisposable
     {
-        const string Issuer = "CN=ZLJ CA FOR TEST, OU=ZLJ, O=ZLJ, L=HaiDian, S=BeiJing, C=CN";
         const string CN = "54321_李四";
-        readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        readonly string filing;
-        readonly string server;
-        readonly Process process;
-        readonly X509Certificate2 cert;
-        readonly SignClass sign = null;
-
-        void Run(string exe, string args)
-        {
-            using (Process p = Process.Start(new ProcessStartInfo(exe, args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true }))
-            {
-                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, exe + " " + args + ": " + output);
-            }
-        }
+        readonly FilingServer fs = new FilingServer(CN);
+        readonly string dir, filing, server;
+        readonly SignClass sign;
 
         public TransferTests()
         {
-            Directory.CreateDirectory(dir);
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days 2 -subj \"/C=CN/ST=BeiJing/L=HaiDian/O=ZLJ/OU=ZLJ/CN=ZLJ CA FOR TEST\"");
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout u.key -out u.crt -days 2 -utf8 -subj \"/CN=" + CN + "\" -CA ca.crt -CAkey ca.key");
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout s.key -out s.crt -days 2 -subj \"/CN=filing server\" -CA ca.crt -CAkey ca.key");
-            Run("openssl", "pkcs12 -export -in u.crt -inkey u.key -out u.pfx -passout pass:test -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
-            Run("certmgr", "-add -c -p test My u.pfx");
-            cert = new X509Certificate2(Path.Combine(dir, "u.crt"));
-            sign = new SignClass(Issuer);
-            Assert.True(sign.SetCurrentCert(CN));
-
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            string script = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(script, "stubs", "server", "server.py")))
-                script = Path.GetDirectoryName(script.TrimEnd('/'));
-            filing = Path.Combine(dir, "filing");
-            process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(script, "stubs", "server", "server.py") + "\" --port " + port
-                + " --filing \"" + filing + "\" --cert \"" + Path.Combine(dir, "s.crt") + "\" --key \"" + Path.Combine(dir, "s.key") + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
-            {
-                try { new TcpClient("127.0.0.1", port).Close(); break; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
-            server = "http://127.0.0.1:" + port;
+            dir = fs.Dir;
+            filing = fs.Filing;
+            server = fs.Url;
+            sign = fs.Sign;
         }
 
         public void Dispose()
         {
-            process.Kill();
-            process.WaitForExit();
-            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite);
-            store.Remove(cert);
-            store.Close();
-            Directory.Delete(dir, true);
+            fs.Dispose();
         }
 
         // The signed package of a case as the sign window makes it: <ajbh>.zip of the case folder and <ajbh>_ca.txt

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using Utility;
@@ -7,8 +6,10 @@ using Xunit;
 
 namespace Tests.Utility
 {
-    // Each test makes a test CA and a certificate "<code>_<name>" issued by it (openssl), puts the
-    // PFX into the user's store (CurrentUser, My) with Mono's certmgr, and takes it out afterwards.
+    // Each test puts a certificate "<code>_<name>" of a test CA into the user's store (FilingServer.UserCertificate)
+    // and takes it out afterwards.
+    // It shares the certificate store with the other certificate tests, so it runs with them, one at a time.
+    [Collection("Database")]
     public class SignClassTests : IDisposable
     {
         const string Issuer = "CN=ZLJ CA FOR TEST, OU=ZLJ, O=ZLJ, L=HaiDian, S=BeiJing, C=CN";
@@ -17,35 +18,17 @@ namespace Tests.Utility
         readonly X509Certificate2 cert;
         readonly string file;
 
-        void Run(string exe, string args)
-        {
-            ProcessStartInfo psi = new ProcessStartInfo(exe, args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true };
-            using (Process p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, exe + " " + args + ": " + output);
-            }
-        }
-
         public SignClassTests()
         {
             Directory.CreateDirectory(dir);
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days 2 -subj \"/C=CN/ST=BeiJing/L=HaiDian/O=ZLJ/OU=ZLJ/CN=ZLJ CA FOR TEST\"");
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout u.key -out u.crt -days 2 -utf8 -subj \"/CN=" + CN + "\" -CA ca.crt -CAkey ca.key");
-            Run("openssl", "pkcs12 -export -in u.crt -inkey u.key -out u.pfx -passout pass:test -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
-            Run("certmgr", "-add -c -p test My u.pfx");
-            cert = new X509Certificate2(Path.Combine(dir, "u.crt"));
+            cert = Tests.Transfer.FilingServer.UserCertificate(dir, CN);
             file = Path.Combine(dir, "case.zip");
             File.WriteAllText(file, "case data");
         }
 
         public void Dispose()
         {
-            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite);
-            store.Remove(cert);
-            store.Close();
+            Tests.Transfer.FilingServer.RemoveCertificate(cert);
             Directory.Delete(dir, true);
         }
 

@@ -1788,7 +1788,7 @@ namespace TALSALIA.COMMON
         {
             try
             {
-                string basePath = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + "\\";
+                string basePath = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
                 string fullPath = Path.GetFullPath(path);
                 return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
             }

@@ -70,8 +70,10 @@ namespace TALSALIA.COMMON
                     if (!IsPicture(file)) continue;
                     try
                     {
-                        // The picture is copied so the file is not kept open.
-                        using (Image img = Image.FromFile(file))
+                        // The picture is copied so the file is not kept open; read through a stream, as
+                        // the image library does not take the file paths the program builds.
+                        using (FileStream fs = File.OpenRead(file))
+                        using (Image img = Image.FromStream(fs))
                             ilPicture.Images.Add(new Bitmap(img));
                     }
                     catch (Exception ex)

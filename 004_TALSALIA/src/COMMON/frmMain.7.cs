@@ -682,8 +682,8 @@ namespace TALSALIA.COMMON
                 return;
             }
 
-            string fileNameExt = localFilePath.Substring(localFilePath.LastIndexOf("\\") + 1); //获取文件名，不带路径
-            string fileNamePath = localFilePath.Substring(0, localFilePath.LastIndexOf("\\")); //获取文件路径，不带文件名
+            string fileNameExt = localFilePath.Substring(localFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1); //获取文件名，不带路径
+            string fileNamePath = localFilePath.Substring(0, localFilePath.LastIndexOf(Path.DirectorySeparatorChar)); //获取文件路径，不带文件名
 
             TreeListNode tmpTN = null;
             object tmpObj = null;
@@ -968,8 +968,8 @@ namespace TALSALIA.COMMON
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 localFilePath = sfd.FileName.ToString();//获得文件路径          
-                string fileNameExt = localFilePath.Substring(localFilePath.LastIndexOf("\\") + 1); //获取文件名，不带路径
-                string fileNamePath = localFilePath.Substring(0, localFilePath.LastIndexOf("\\")); //获取文件路径，不带文件名
+                string fileNameExt = localFilePath.Substring(localFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1); //获取文件名，不带路径
+                string fileNamePath = localFilePath.Substring(0, localFilePath.LastIndexOf(Path.DirectorySeparatorChar)); //获取文件路径，不带文件名
             }
             else
                 return false;

@@ -362,7 +362,7 @@ namespace TALSALIA.COMMON
             // The base is normalised and given exactly one trailing separator. Without it, a base
             // of "C:\store\a" would also match "C:\store\ab\x". The comparison ignores case, as
             // Windows paths do.
-            string basePath = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + "\\";
+            string basePath = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             string fullPath = Path.GetFullPath(path);
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
@@ -536,10 +536,10 @@ namespace TALSALIA.COMMON
         /// <returns></returns>
        private string importFile(string localFilePath)
         {
-            // The path is expected to contain a backslash, which the open-file dialog path always
+            // The path is expected to contain a separator, which the open-file dialog path always
             // does. fileName and fileDir are computed but not used below.
-            string fileName = localFilePath.Substring(localFilePath.LastIndexOf("\\") + 1);//压缩包名
-            string fileDir = localFilePath.Substring(0, localFilePath.LastIndexOf("\\"));//压缩包所在目录
+            string fileName = localFilePath.Substring(localFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1);//压缩包名
+            string fileDir = localFilePath.Substring(0, localFilePath.LastIndexOf(Path.DirectorySeparatorChar));//压缩包所在目录
             string outPath = localFilePath;//压缩包路径
             // The unpack folder is shared by every import and wiped first, so leftovers from a
             // previous package are never read as part of this one.

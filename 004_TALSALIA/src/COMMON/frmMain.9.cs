@@ -40,8 +40,8 @@ namespace TALSALIA.COMMON
                 //的到选择的文件的目录
                 importPath = ofdImport.FileName;
                 string filename = ofdImport.FileName.ToString();
-                string fName = filename.Substring(filename.LastIndexOf("\\") + 1);
-                string path = filename.Substring(0, filename.LastIndexOf("\\"));
+                string fName = filename.Substring(filename.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                string path = filename.Substring(0, filename.LastIndexOf(Path.DirectorySeparatorChar));
             }
             else
                 importPath = "";
@@ -152,7 +152,7 @@ namespace TALSALIA.COMMON
             SaveFileDialog fd = new SaveFileDialog();
             fd.Filter = "Zip files(*.Zip)|*.Zip";        //设置文件类型
             fd.Title = "备份CPC案件";                    //设置标题
-            fd.FileName = System.DateTime.Now.ToShortDateString() + "备份CPC案件";   //设置文件名
+            fd.FileName = System.DateTime.Now.ToString("yyyy-M-d") + "备份CPC案件";   //设置文件名
 
             string backupFile = "";
             string time = null;
@@ -167,8 +167,9 @@ namespace TALSALIA.COMMON
 
             if (fd.FileName != "" && fd.ShowDialog() == DialogResult.OK)
             {
-                // The temp folder under the store root is named after today's short date.
-                time = System.DateTime.Now.ToShortDateString();
+                // The temp folder under the store root is named after today's date, written
+                // without "/" (which a culture's short date may hold) so it is one folder name.
+                time = System.DateTime.Now.ToString("yyyy-M-d");
                 tempPath = Program.STORE_ROOT_PATH + "\\" + time;
                 using (WaitDialogForm wdForm = new WaitDialogForm("数据备份中", "请等待..."))
                 {

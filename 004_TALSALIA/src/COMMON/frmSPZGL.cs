@@ -120,7 +120,8 @@ namespace TALSALIA.COMMON
             if (!File.Exists(pic)) return;
             try
             {
-                using (Image img = Image.FromFile(pic))
+                using (FileStream fs = File.OpenRead(pic))
+                using (Image img = Image.FromStream(fs))
                     pbPicture.Image = new Bitmap(img);
             }
             catch (Exception ex)

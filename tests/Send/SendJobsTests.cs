@@ -1,0 +1,357 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BLL;
+using BLL.Models;
+using DAL;
+using DevExpress.XtraTreeList;
+using Ionic.Zip;
+using Microsoft.Win32;
+using Model;
+using TALSALIA.COMMON;
+using TALSALIA.NOTICE;
+using Tests.Program;
+using Tests.Transfer;
+using Xunit;
+
+namespace Tests.Send
+{
+    // Signing, sending and notices, each from the main window, with the user's test certificate
+    // "<code>_<name>" in the store and the filing-server stand-in on this machine.
+    [Collection("Database")]
+    public class SendJobsTests : TalsaliaApp, IDisposable
+    {
+        const string CN = "11001_张三";
+        const string RequestForm = "<发明专利请求书><发明名称>一种装置</发明名称><申请人><第一申请人><姓名或名称>张三</姓名或名称><申请人类型>5</申请人类型></第一申请人></申请人><代表人></代表人>"
+            + "<专利代理机构><名称>某代理所</名称><代码>11001</代码><代理人><姓名>李四</姓名></代理人></专利代理机构>"
+            + "<申请文件清单><申请文件信息><申请文件><文件名称>请求书</文件名称><页数>1</页数><表格代码>110101</表格代码></申请文件></申请文件信息></申请文件清单><签章>张三</签章></发明专利请求书>";
+        readonly FilingServer fs = new FilingServer(CN);
+        readonly ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(frmMain).Assembly.GetType("TALSALIA.Properties.Settings").GetProperty("Default").GetValue(null);
+        readonly string[] placed;
+        const string Office = "SOFTWARE\\Microsoft\\Office";
+        readonly bool officeMade = Registry.LocalMachine.OpenSubKey(Office) == null;
+
+        public SendJobsTests()
+        {
+            settings["ServerIP"] = "127.0.0.1";
+            settings["ServerPort"] = fs.Port;
+            settings["IsTestIssuerDn"] = true;
+            TALSALIA.Program.TOOLS_ROOT_PATH = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/"; // testsign.exe
+            // the package names the Office version that made its documents, as an installed Office registers it
+            if (officeMade)
+                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Office + "\\12.0\\Common\\InstallRoot"))
+                    k.SetValue("Path", "C:\\Program Files\\Microsoft Office\\Office12\\");
+            // the checks before signing read Config\ and template\ beside the program (its start-up folder)
+            placed = new[] { "Config\\ValDtdOrSchema.xml", "template\\110101.xsd" }
+                .Select(f => Path.Combine(Application.StartupPath, f.Replace('\\', '/')))
+                .Where(f => !File.Exists(f)).ToArray();
+            foreach (string f in placed)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(f));
+                File.Copy(Path.Combine(AppDir, Path.GetFileName(Path.GetDirectoryName(f)), Path.GetFileName(f)), f);
+            }
+        }
+
+        public new void Dispose()
+        {
+            foreach (string f in placed)
+                File.Delete(f);
+            if (officeMade)
+                Registry.LocalMachine.DeleteSubKeyTree(Office);
+            fs.Dispose();
+            base.Dispose();
+        }
+
+        // A new invention application with its request form, saved as the editor saves it.
+        static ShenQingXX NewApplication()
+        {
+            ShenQingXX sq = SQWJClass.CreateTempNewApply(TALSALIA.Program.STORE_ROOT_PATH, EmSQLX.PTSQFM);
+            sq.ZhuanLiMC = "一种装置";
+            ShenQingWJ wj = new ShenQingWJ
+            {
+                WENJIANMC = "发明专利请求书", BIAOGEDM = "110101", WENJIANLX = EmWJLX.XSQ, CHUANGJIANLX = EmCJLX.NEW, WENJIANZT = EmWJZT.WBJ,
+                PAGES = 1, RelatedAnJuan = sq.RelatedAnJuan, ANJUANBH = sq.RelatedAnJuan.ANJUANBH, CUNCHULJ = sq.RelatedAnJuan.AnJuanPath + "110101\\110101.doc"
+            };
+            Directory.CreateDirectory(TALSALIA.Program.STORE_ROOT_PATH + sq.RelatedAnJuan.AnJuanPath + "110101");
+            File.WriteAllText(TALSALIA.Program.STORE_ROOT_PATH + sq.RelatedAnJuan.AnJuanPath + "110101\\110101.xml", RequestForm);
+            Assert.True(SQWJClass.SaveProjectAndCase(TALSALIA.Program.STORE_ROOT_PATH, wj) > 0);
+            return sq;
+        }
+
+        // Opens a folder of the main window's tree (as clicking it does) and checks the first row of its list.
+        static void OpenAndCheck(frmMain main, params int[] path)
+        {
+            TreeView boxes = Get<TreeView>(main, "tvBoxes");
+            TreeNodeCollection nodes = boxes.Nodes;
+            foreach (int i in path.Take(path.Length - 1))
+                nodes = nodes[i].Nodes;
+            boxes.SelectedNode = nodes[path.Last()];
+            Application.DoEvents();
+            Call(main, "SetCheckedNode", Get<TreeList>(main, "tlvMain").Nodes[0]);
+        }
+
+        // 签名 on the checked draft, with the first certificate of the test CA
+        List<string> Sign(frmMain main)
+        {
+            OpenAndCheck(main, 0, 0);
+            Call(main, "blbiSign_ItemClick", null, null);
+            frmZippedWindow zip = Get<frmZippedWindow>(main, "zipwindow");
+            Application.DoEvents();
+            return Answer(() => Call(zip, "btnZipped_Click", null, EventArgs.Empty), ("MessageBoxForm", Close(DialogResult.OK)));
+        }
+
+        // The main window with the new application signed and checked in 发件箱/待发送
+        frmMain SignedAndWaiting()
+        {
+            frmMain main = new frmMain();
+            main.Show();
+            Application.DoEvents();
+            Sign(main);
+            OpenAndCheck(main, 1, 0, 0);
+            return main;
+        }
+
+        // A notice's list.xml, naming its signature file
+        static string NoticeList(string id, string code)
+        {
+            return "<data-bus><TONGZHISID>" + id + "</TONGZHISID><FAWENXLH>X" + id + "</FAWENXLH><TONGZHISXJ><SHUXINGXX><TONGZHISBM>" + code
+                + "</TONGZHISBM><TONGZHISMC>受理通知书</TONGZHISMC><FAMINGMC>一种杯子</FAMINGMC><FAMINGLX>0</FAMINGLX><SHENQINGH>2024100000001</SHENQINGH>"
+                + "<SHENQINGR>20240102</SHENQINGR><FAWENR>20240105</FAWENR><QIXIAN>60</QIXIAN></SHUXINGXX><ADDITIONAL><GONGBUR>19700101</GONGBUR>"
+                + "<JINRUSSR>19700101</JINRUSSR><SHOUQUANGGR>19700101</SHOUQUANGGR></ADDITIONAL><QIANMINGXX>" + id + ".txt</QIANMINGXX></TONGZHISXJ></data-bus>";
+        }
+
+        // A page of a notice
+        static byte[] Tiff()
+        {
+            MemoryStream page = new MemoryStream();
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(80, 100))
+                b.Save(page, System.Drawing.Imaging.ImageFormat.Tiff);
+            return page.ToArray();
+        }
+
+        // A notice package as the office sends it: list.xml (the server adds the signature file it names), and
+        // <id>.zip holding <id>.zip with the notice's TIFF page.
+        static void NoticePackage(string zip, string id, string code)
+        {
+            MemoryStream pages = new MemoryStream(), inner = new MemoryStream();
+            using (ZipFile z = new ZipFile()) { z.AddEntry("00001.tif", Tiff()); z.Save(pages); }
+            using (ZipFile z = new ZipFile()) { z.AddEntry(id + ".zip", pages.ToArray()); z.Save(inner); }
+            using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
+            {
+                z.AddEntry("list.xml", NoticeList(id, code));
+                z.AddEntry(id + ".zip", inner.ToArray());
+                z.Save();
+            }
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(30); !done() && DateTime.Now < end; )
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void Sign_packs_a_checked_draft_into_its_signed_package_and_moves_it_to_waiting_to_send()
+        {
+            ShenQingXX sq = NewApplication();
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Assert.Contains("签名成功！", Sign(main).Single());
+                main.Close();
+            }
+            AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single();
+            Assert.Equal(EmAJZT.DFS, aj.ANJUANZT);
+            Assert.Equal(CN, aj.QIANMCN);
+            // the package: the case's zip with list.xml and the request form, and its signature
+            string unpacked = Path.Combine(AppDir, "unpacked");
+            using (ZipFile z = ZipFile.Read(Path.Combine(AppDir, "Temp", "Upload", aj.ANJUANBH + ".zip")))
+                z.ExtractAll(unpacked);
+            string inner = Path.Combine(unpacked, aj.ANJUANBH + ".zip");
+            Assert.True(fs.Sign.VerifyFile(inner, File.ReadAllText(Path.Combine(unpacked, aj.ANJUANBH + "_ca.txt")).Trim()));
+            using (ZipFile z = ZipFile.Read(inner))
+                Assert.Equal(new[] { "110101/110101.xml", "list.xml" }, z.EntryFileNames.Where(n => !n.EndsWith("/")).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void Send_uploads_the_signed_package_and_stores_its_receipt()
+        {
+            ShenQingXX sq = NewApplication();
+            using (frmMain main = SignedAndWaiting())
+            {
+                Call(main, "blbiSEND_ItemClick", null, null);
+                frmUploadWindow upload = Get<frmUploadWindow>(main, "uploadwindow");
+                Application.DoEvents();
+                Call(upload, "btnUpload_Click", null, EventArgs.Empty);
+                ListViewItem row = Get<ListView>(upload, "lvAJList").Items[0];
+                WaitFor(() => row.SubItems[3].Text != "");
+                Assert.Equal("下载成功", row.SubItems[3].Text);
+                main.Close();
+            }
+            AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single();
+            Assert.True(File.Exists(Path.Combine(fs.Filing, "uploads", aj.ANJUANBBH + ".zip")));
+            Assert.Equal(EmAJZT.YSDHZ, aj.ANJUANZT);
+            TongZhiShu receipt = new TongZhiShuS().GetTongZhiShuList(sq.ShenQingBH).Single();
+            Assert.Equal(("HZ" + aj.ANJUANBBH, "200105", "一种装置"), (receipt.TONGZHISBH, receipt.TONGZHISDM, receipt.FAMINGMC));
+            Assert.True(File.Exists(Path.Combine(AppDir, "cases", "notices", receipt.TONGZHISBH, "list.xml")));
+        }
+
+        // 接收: the notice N1 waiting on the server is listed, downloaded, acknowledged and stored
+        ListView Receive(frmMain main)
+        {
+            Directory.CreateDirectory(Path.Combine(fs.Filing, "notices", CN));
+            NoticePackage(Path.Combine(fs.Filing, "notices", CN, "N1.zip"), "N1", "200101");
+            Call(main, "blbiRECV_ItemClick", null, null);
+            frmDownloadWindow receive = Get<frmDownloadWindow>(main, "downloadwindow");
+            Application.DoEvents();
+            Call(receive, "btnFetchFileList_Click", null, EventArgs.Empty);
+            ListView list = Get<ListView>(receive, "lveDownloadFileList");
+            list.Items[0].Selected = true;
+            Call(receive, "btnStartDownload_Click", null, EventArgs.Empty);
+            Assert.StartsWith("下载列表中的文件是重要的法律文件", Get<Label>(receive, "label1").Text);
+            Call(receive, "btnWarnOK_Click", null, EventArgs.Empty);
+            WaitFor(() => Get<System.Threading.Thread[]>(receive, "threads").All(t => t == null || !t.IsAlive));
+            return list;
+        }
+
+        [Fact]
+        public void Receive_downloads_a_listed_notice_into_the_database_and_its_folder()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                ListView list = Receive(main);
+                Assert.Equal(new[] { "下载完成", "一种杯子", "2024100000001", "受理通知书", "100.0", "N1.zip" }, list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
+
+                OpenAndCheck(main, 2, 0);
+                // 收件箱/已下载通知书: the application, and under it the new notice, not yet viewed
+                TreeList tree = Get<TreeList>(main, "tlvMain");
+                Assert.Equal((1, 1), (tree.Nodes.Count, tree.Nodes[0].Nodes.Count));
+                Assert.Equal(("2024100000001", "未查看", "受理通知书"), (tree.Nodes[0][0], tree.Nodes[0].Nodes[0][1], tree.Nodes[0].Nodes[0][4]));
+                main.Close();
+            }
+            TongZhiShu tzs = new TongZhiShuS().GetTongZhiShuList().Single();
+            Assert.Equal(("N1", "200101", "一种杯子"), (tzs.TONGZHISBH, tzs.TONGZHISDM, tzs.FAMINGMC));
+            Assert.Equal("2024100000001", new ShenQingXXS().GetShenQingXX(tzs.SHENQINGBH).ShenQingH);
+            Assert.True(File.Exists(Path.Combine(AppDir, "cases", "notices", "N1", "N1", "N1", "00001.tif")));
+            Assert.True(File.Exists(Path.Combine(fs.Filing, "received", CN, "N1.zip")));
+        }
+
+        [Fact]
+        public void Export_notices_zips_the_checked_notice_folders()
+        {
+            string zip = Path.Combine(AppDir, "notices.zip");
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Receive(main);
+                OpenAndCheck(main, 2, 0);
+                var seen = Answer(() => Call(main, "bbiTZSExport_ItemClick", null, null), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)));
+                Assert.Contains("导出通知书成功", seen.Last());
+                main.Close();
+            }
+            using (ZipFile z = ZipFile.Read(zip))
+                Assert.Contains("N1/N1/N1/00001.tif", z.EntryFileNames);
+        }
+
+        [Fact]
+        public void Cancel_sign_puts_a_signed_case_back_among_the_drafts()
+        {
+            ShenQingXX sq = NewApplication();
+            using (frmMain main = SignedAndWaiting())
+            {
+                Call(main, "blbiCancelSign_ItemClick", null, null);
+                frmCancelSign cancel = Get<frmCancelSign>(main, "cancelsignwindow");
+                Application.DoEvents();
+                Call(cancel, "btnCancelSign_Click", null, EventArgs.Empty);
+                Assert.Equal("已撤销", Get<ListView>(cancel, "lvAJList").Items[0].Text);
+                OpenAndCheck(main, 0, 0);
+                Assert.Equal("一种装置", Get<TreeList>(main, "tlvMain").Nodes[0][0]);
+                main.Close();
+            }
+            AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single();
+            Assert.Equal((EmAJZT.BJ, ""), (aj.ANJUANZT, aj.QIANMCN));
+        }
+
+        [Fact]
+        public void Import_notices_stores_each_signed_notice_folder_of_the_zip()
+        {
+            // the notices as another client exports them: a folder per notice
+            string zip = Path.Combine(AppDir, "notices.zip"), list = NoticeList("N2", "200101");
+            using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
+            {
+                z.AddEntry("N2/list.xml", list);
+                z.AddEntry("N2/QIANMINGWJ/N2.txt", fs.Sign.SignString(list));
+                z.AddEntry("N2/N2/N2/00001.tif", Tiff());
+                z.Save();
+            }
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Assert.Empty(Answer(() => Call(main, "bbiTZSImport_ItemClick", null, null), ("DialogForm", Choose(zip))).Skip(1));
+                main.Close();
+            }
+            TongZhiShu tzs = new TongZhiShuS().GetTongZhiShuList().Single();
+            Assert.Equal(("N2", "200101", "一种杯子"), (tzs.TONGZHISBH, tzs.TONGZHISDM, tzs.FAMINGMC));
+            Assert.Equal("2024100000001", new ShenQingXXS().GetShenQingXX(tzs.SHENQINGBH).ShenQingH);
+            Assert.True(File.Exists(Path.Combine(AppDir, "cases", "notices", "N2", "N2", "N2", "00001.tif")));
+        }
+
+        [Fact]
+        public void View_shows_the_notice_pages_and_fields_and_marks_it_read()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Receive(main);
+                OpenAndCheck(main, 2, 0);
+                TreeList tree = Get<TreeList>(main, "tlvMain");
+                tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                Call(main, "smiTreeListView_Click", null, EventArgs.Empty);
+                frmShowNotice view = Application.OpenForms.OfType<frmShowNotice>().Single();
+                Application.DoEvents();
+                Assert.Equal(new[] { "00001.tif" }, Get<ListView>(view, "lvImgList").Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(("2024100000001", "一种杯子", "受理通知书", "2024-01-05"), (Get<TextBox>(view, "txtSQH").Text, Get<TextBox>(view, "txtFMMC").Text, Get<TextBox>(view, "txtTZSMC").Text, Get<TextBox>(view, "txtFWR").Text));
+                view.Close();
+                main.Close();
+            }
+            Assert.Equal(EmTZSZT.修改过, new TongZhiShuS().GetTongZhiShuList().Single().ZHUANGTAI);
+        }
+
+        [Fact]
+        public void Delete_moves_a_notice_to_the_deleted_notices_and_from_there_removes_it_with_its_folder()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Receive(main);
+                foreach (int folder in new[] { 0, 2 })
+                {
+                    OpenAndCheck(main, 2, folder);
+                    TreeList tree = Get<TreeList>(main, "tlvMain");
+                    tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                    Assert.Contains("确实要删除选中的通知书吗？", Answer(() => Call(main, "smiTreeListDelete_Click", null, EventArgs.Empty), ("MessageBoxForm", Close(DialogResult.Yes))).Single());
+                    if (folder == 0)
+                        Assert.Equal(EmSFSC.YSC, new TongZhiShuS().GetTongZhiShuList().Single().SHIFOUSC);
+                }
+                Assert.Equal(0, Get<TreeList>(main, "tlvMain").Nodes.Count);
+                main.Close();
+            }
+            Assert.Empty(new TongZhiShuS().GetTongZhiShuList());
+            Assert.False(Directory.Exists(Path.Combine(AppDir, "cases", "notices", "N1")));
+        }
+    }
+}
