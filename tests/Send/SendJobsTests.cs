@@ -247,6 +247,25 @@ namespace Tests.Send
         }
 
         [Fact]
+        public void Print_sends_each_page_of_the_checked_notices_to_the_chosen_printer()
+        {
+            // the printer: CUPS' PDF printer, which .ci/run sets up as the default, writes each job into ~/PDF
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            int before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Receive(main);
+                OpenAndCheck(main, 2, 0);
+                var seen = Answer(() => Call(main, "llPrint_Click", null, EventArgs.Empty), ("MessageBoxForm", Close(DialogResult.Yes)), ("DialogForm", Close(DialogResult.OK)));
+                Assert.Contains("确实要打印选中的通知书吗？", seen[0]);
+                main.Close();
+            }
+            WaitFor(() => Directory.Exists(pdfs) && Directory.GetFiles(pdfs).Length == before + 1);
+        }
+
+        [Fact]
         public void Export_notices_zips_the_checked_notice_folders()
         {
             string zip = Path.Combine(AppDir, "notices.zip");
