@@ -246,12 +246,17 @@ namespace Tests.Send
             Assert.True(File.Exists(Path.Combine(fs.Filing, "received", CN, "N1.zip")));
         }
 
+        // The jobs the default printer has finished (CUPS' PDF printer, which .ci/run sets up)
+        static int PrintedJobs()
+        {
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o") { UseShellExecute = false, RedirectStandardOutput = true }))
+                return p.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+        }
+
         [Fact]
         public void Print_sends_each_page_of_the_checked_notices_to_the_chosen_printer()
         {
-            // the printer: CUPS' PDF printer, which .ci/run sets up as the default, writes each job into ~/PDF
-            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            int before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
+            int before = PrintedJobs();
             using (frmMain main = new frmMain())
             {
                 main.Show();
@@ -262,7 +267,7 @@ namespace Tests.Send
                 Assert.Contains("确实要打印选中的通知书吗？", seen[0]);
                 main.Close();
             }
-            WaitFor(() => Directory.Exists(pdfs) && Directory.GetFiles(pdfs).Length == before + 1);
+            WaitFor(() => PrintedJobs() == before + 1);
         }
 
         [Fact]
