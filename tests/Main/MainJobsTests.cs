@@ -74,22 +74,6 @@ namespace Tests.Main
             return main;
         }
 
-        /// <summary>Answers Mono's file dialog with a file name.</summary>
-        static Action<Form> Choose(string file)
-        {
-            return f =>
-            {
-                Control[] all = All(f).ToArray();
-                all.OfType<ComboBox>().Single(c => c.DropDownStyle != ComboBoxStyle.DropDownList && c.GetType() == typeof(ComboBox)).Text = file;
-                all.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            };
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        }
-
         static TreeList List(frmMain main) { return Get<TreeList>(main, "tlvMain"); }
 
         /// <summary>A click on a row's check box: the row gets the focus and its check changes.</summary>

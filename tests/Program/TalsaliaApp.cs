@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using TALSALIA;
 using Tests.DAL;
 using Xunit;
@@ -35,8 +34,8 @@ namespace Tests.Program
                 here.CreateControl();
                 invoker.SetValue(null, here);
             }
-            CopyDir(Shipped("Config"), Path.Combine(AppDir, "Config"));
-            CopyDir(Shipped("template"), Path.Combine(AppDir, "template"));
+            CopyDir(Tests.BLL.BllFiles.Shipped("Config"), Path.Combine(AppDir, "Config"));
+            CopyDir(Tests.BLL.BllFiles.Shipped("template"), Path.Combine(AppDir, "template"));
             TALSALIA.Program.STORE_ROOT_PATH = TALSALIA.Program.STORE_DATA_PATH = TALSALIA.Program.TEMPLE_ROOT_PATH = AppDir;
             TALSALIA.Program.TEMP_ROOT_PATH = AppDir + "\\Temp\\";
             TALSALIA.Program.CONFIG_ROOT_PATH = AppDir + "\\Config\\";
@@ -106,11 +105,6 @@ namespace Tests.Program
                 all(f).OfType<ComboBox>().Single(c => c.DropDownStyle != ComboBoxStyle.DropDownList && c.GetType() == typeof(ComboBox)).Text = file;
                 all(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             };
-        }
-
-        static string Shipped(string relative, [CallerFilePath] string here = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(here), "..", "..", "004_TALSALIA", relative);
         }
 
         static void CopyDir(string from, string to)

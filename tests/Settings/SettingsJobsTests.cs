@@ -52,29 +52,7 @@ namespace Tests.Settings
             Answer(() => Call(main, handler, null, null), answers);
         }
 
-        static T Field<T>(Form f, string name) { return Get<T>(f, name); }
-
         static Action<Form> Then(Action<Form> act) { return f => { act(f); f.Close(); }; }
-
-        /// <summary>Types a file name into the open or save dialog and presses its Open/Save button.</summary>
-        static Action<Form> Choose(string file)
-        {
-            return f =>
-            {
-                Control[] all = Flatten(f).ToArray();
-                all.OfType<ComboBox>().Single(c => c.DropDownStyle != ComboBoxStyle.DropDownList && c.GetType() == typeof(ComboBox)).Text = file;
-                all.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            };
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> Flatten(Control c)
-        {
-            foreach (Control x in c.Controls)
-            {
-                yield return x;
-                foreach (Control y in Flatten(x)) yield return y;
-            }
-        }
 
         [Fact]
         public void Interface_configuration_writes_ServerConfig_with_the_password_shifted_and_reads_it_back()
@@ -82,11 +60,11 @@ namespace Tests.Settings
             Click("bbiJKPZ_ItemClick",
                 ("frmInterfaceOptions", f =>
                 {
-                    Field<TextBox>(f, "txtStorePath").Text = AppDir + "\\gwtb";
-                    Field<TextBox>(f, "txtServerAddress").Text = "127.0.0.1";
-                    Field<TextBox>(f, "txtDBName").Text = "exchange";
-                    Field<TextBox>(f, "txtUserName").Text = "user";
-                    Field<TextBox>(f, "txtPWD").Text = "abc";
+                    Get<TextBox>(f, "txtStorePath").Text = AppDir + "\\gwtb";
+                    Get<TextBox>(f, "txtServerAddress").Text = "127.0.0.1";
+                    Get<TextBox>(f, "txtDBName").Text = "exchange";
+                    Get<TextBox>(f, "txtUserName").Text = "user";
+                    Get<TextBox>(f, "txtPWD").Text = "abc";
                     Call(f, "btnOK_Click", null, EventArgs.Empty);
                 }),
                 ("MessageBoxForm", Close(DialogResult.OK)));
@@ -96,7 +74,7 @@ namespace Tests.Settings
             Assert.Equal(AppDir + "\\gwtb", doc.SelectSingleNode("config/Server[@status='true']/FileServer/FileRoot").InnerText);
             Assert.Equal("def", doc.SelectSingleNode("config/Server/DataBase[@type='mysql']/password").InnerText);
             using (TALSALIA.BATCH.frmInterfaceOptions again = new TALSALIA.BATCH.frmInterfaceOptions())
-                Assert.Equal("abc", Field<TextBox>(again, "txtPWD").Text);
+                Assert.Equal("abc", Get<TextBox>(again, "txtPWD").Text);
         }
 
         [Fact]
@@ -113,11 +91,11 @@ namespace Tests.Settings
             Click("bbiJSLBGDR_ItemClick",
                 ("frmBatchToXML", Then(f =>
                 {
-                    Field<TextBox>(f, "txtPath").Text = dir;
+                    Get<TextBox>(f, "txtPath").Text = dir;
                     Call(f, "btnRead_Click", null, EventArgs.Empty);
                     Call(f, "btnGenerate_Click", null, EventArgs.Empty);
                 })),
-                ("frmBatchInfo", Then(f => results = Field<ListView>(f, "lvMain").Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text).OrderBy(r => r).ToArray())));
+                ("frmBatchInfo", Then(f => results = Get<ListView>(f, "lvMain").Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text).OrderBy(r => r).ToArray())));
 
             Assert.Equal(new[] { "A-1:生成成功", "A-2:生成失败" }, results);
             AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single(a => a.ANJUANLX == EmAJLX.ZJWJ);
@@ -166,9 +144,9 @@ namespace Tests.Settings
                 Click("bbiCertificateManager_ItemClick",
                     ("frmCertificateManager", Then(f =>
                     {
-                        ListView certs = Field<ListView>(f, "lvCert");
+                        ListView certs = Get<ListView>(f, "lvCert");
                         certs.Items.Cast<ListViewItem>().Single(i => i.Text == fs.CN).Selected = true;
-                        info = Field<ListView>(f, "lvInfo").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                        info = Get<ListView>(f, "lvInfo").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
                         Call(f, "btnDefault_Click", null, EventArgs.Empty);
                     })));
 
@@ -192,11 +170,11 @@ namespace Tests.Settings
                 Click("bbiOptions_ItemClick",
                     ("frmOptions", f =>
                     {
-                        Field<TextBox>(f, "txtServerPort").Text = fs.Port.ToString();
-                        Field<RadioButton>(f, "rbTestEnv").Checked = true;
+                        Get<TextBox>(f, "txtServerPort").Text = fs.Port.ToString();
+                        Get<RadioButton>(f, "rbTestEnv").Checked = true;
                         seen.AddRange(Answer(() => Call(f, "btnProxyTest_Click", null, EventArgs.Empty), ("MessageBoxForm", Close(DialogResult.OK))));
-                        Field<CheckBox>(f, "ckbAllFunctions").Checked = false;
-                        Field<CheckBox>(f, "ckbEditor").Checked = true;
+                        Get<CheckBox>(f, "ckbAllFunctions").Checked = false;
+                        Get<CheckBox>(f, "ckbEditor").Checked = true;
                         Call(f, "btnOK_Click", null, EventArgs.Empty);
                     }));
 
@@ -218,18 +196,18 @@ namespace Tests.Settings
             Click("bbiAgencyOrganSet_ItemClick",
                 ("frmDelegateCompany", f =>
                 {
-                    Field<TextBox>(f, "txtDLJGDM").Text = "11001";
-                    Field<TextBox>(f, "txtDLJGMC").Text = "某代理所";
+                    Get<TextBox>(f, "txtDLJGDM").Text = "11001";
+                    Get<TextBox>(f, "txtDLJGMC").Text = "某代理所";
                     Call(f, "btnOK_Click", null, EventArgs.Empty);
                 }));
             int shown = 0;
             Click("bbiAgentSet_ItemClick",
                 ("frmDelegatePerson", Then(f =>
                 {
-                    Field<TextBox>(f, "txtXM").Text = "李四";
-                    Field<TextBox>(f, "txtGZZH").Text = "Z123";
+                    Get<TextBox>(f, "txtXM").Text = "李四";
+                    Get<TextBox>(f, "txtGZZH").Text = "Z123";
                     Call(f, "btnAdd_Click", null, EventArgs.Empty);
-                    shown = Field<DataGridView>(f, "dgvPerson").Rows.Count;
+                    shown = Get<DataGridView>(f, "dgvPerson").Rows.Count;
                 })));
 
             Assert.Equal(1, shown);
@@ -344,8 +322,8 @@ namespace Tests.Settings
         {
             File.WriteAllText(AppDir + "/Config/update.txt", "1.3.10.14 升级说明", Encoding.GetEncoding("GB2312"));
             string notes = null, about = null;
-            Click("bbiSJSM_ItemClick", ("frmSJSM", Then(f => notes = Field<TextBox>(f, "txtSJSM").Text)));
-            Click("bbiAbout_ItemClick", ("frmAbout", Then(f => about = Field<Label>(f, "lblMainVersion").Text + "|" + Field<Label>(f, "lblEditorVersion").Text)));
+            Click("bbiSJSM_ItemClick", ("frmSJSM", Then(f => notes = Get<TextBox>(f, "txtSJSM").Text)));
+            Click("bbiAbout_ItemClick", ("frmAbout", Then(f => about = Get<Label>(f, "lblMainVersion").Text + "|" + Get<Label>(f, "lblEditorVersion").Text)));
 
             Assert.Contains("1.3.10.14 升级说明", notes);
             Assert.Matches(@"^程序版本:1\.3\.10\.14\|程序版本:\d+(\.\d+)+$", about);

@@ -181,13 +181,8 @@ namespace Utility
             {
                 byte[] body = System.Text.Encoding.UTF8.GetBytes("userid=" + System.Web.HttpUtility.UrlEncode(USERID)
                     + "&fileName=" + System.Web.HttpUtility.UrlEncode(serverName) + "&sign=" + System.Web.HttpUtility.UrlEncode(signString));
-                HttpWebRequest r = UploadManager.CreateRequest(FileSuccessURL, UseHttps, SelCN);
-                r.Method = "POST";
-                r.ContentType = "application/x-www-form-urlencoded";
-                r.ContentLength = body.Length;
-                using (Stream s = r.GetRequestStream())
-                    s.Write(body, 0, body.Length);
-                return UploadManager.ReadText(r).StartsWith("0001");
+                return UploadManager.PostText(UploadManager.CreateRequest(FileSuccessURL, UseHttps, SelCN),
+                    "application/x-www-form-urlencoded", body, body.Length).StartsWith("0001");
             }
             catch (Exception ex)
             {

@@ -161,13 +161,8 @@ namespace Utility
         private string Post(string url, byte[] data, int size)
         {
             HttpWebRequest r = CreateRequest(url, UseHttps, SelCN);
-            r.Method = "POST";
-            r.ContentType = "application/octet-stream";
-            r.ContentLength = size;
             request = r;
-            using (Stream body = r.GetRequestStream())
-                body.Write(data, 0, size);
-            return ReadText(r);
+            return PostText(r, "application/octet-stream", data, size);
         }
 
         private void Raise(EventHandler handler)
@@ -198,6 +193,19 @@ namespace Utility
                 store.Close();
             }
             return r;
+        }
+
+        /// <summary>
+        /// POST 前 size 个字节, 返回应答的正文
+        /// </summary>
+        internal static string PostText(HttpWebRequest r, string contentType, byte[] data, int size)
+        {
+            r.Method = "POST";
+            r.ContentType = contentType;
+            r.ContentLength = size;
+            using (Stream body = r.GetRequestStream())
+                body.Write(data, 0, size);
+            return ReadText(r);
         }
 
         /// <summary>
