@@ -2,7 +2,7 @@
 // 001_AxEvneTro. Mono cannot show an AxHost (its CreateHandle throws NotSupportedException), so the
 // wrappers, which name their base "AxHost" inside namespace AxEvneTro, get this plain Control
 // instead. It holds the managed editor object of EvneTroStandIn in place of the ActiveX control,
-// with only the AxHost members the wrappers and their forms use.
+// shows what that object shows, with only the AxHost members the wrappers and their forms use.
 namespace AxEvneTro
 {
     using System;
@@ -24,6 +24,9 @@ namespace AxEvneTro
                 case "adbf7568-a259-45e4-b268-77e8f4decdd3": this.ocx = new DoubleEditor(); break;
                 default: throw new ArgumentException("No stand-in for the ActiveX control " + clsid);
             }
+            Control surface = ((EventSource) this.ocx).Surface;
+            surface.Dock = DockStyle.Fill;
+            this.Controls.Add(surface);
         }
 
         /// <summary>

@@ -2,14 +2,17 @@
 // type library), a document editor hosting Word, which cannot be had here. It keeps each open form
 // document's XML instead of a Word document: it opens the XML, gives and takes the form fields (the
 // elements of that name), saves the XML, reports Saved and its Version, and raises the events of
-// __forApplication and __brasatixOA to the sinks connected to it. Members no caller uses throw
-// NotSupportedException.
+// __forApplication and __brasatixOA to the sinks connected to it. In place of the Word window it
+// shows the active document's text-bearing elements as labelled lines to edit, with the
+// document's own menu (导入文件清单, 导入代理人, 插入特殊字符) on a right-click. Members no caller
+// uses throw NotSupportedException.
 namespace EvneTroStandIn
 {
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Windows.Forms;
     using System.Xml;
     using EvneTro;
 
@@ -20,6 +23,11 @@ namespace EvneTroStandIn
     public abstract class EventSource
     {
         internal readonly List<object> Sinks = new List<object>();
+
+        /// <summary>
+        /// What the control shows in its wrapper's place.
+        /// </summary>
+        internal abstract Control Surface { get; }
 
         protected List<T> SinksOf<T>()
         {
@@ -39,6 +47,39 @@ namespace EvneTroStandIn
 
         private readonly List<Document> documents = new List<Document>();
         private Document active;
+        private readonly DataGridView lines = new DataGridView();
+        private bool filling;
+
+        public Editor()
+        {
+            this.lines.Dock = DockStyle.Fill;
+            this.lines.AllowUserToAddRows = false;
+            this.lines.AllowUserToDeleteRows = false;
+            this.lines.RowHeadersVisible = false;
+            this.lines.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.lines.Columns.Add("field", "项目");
+            this.lines.Columns.Add("text", "内容");
+            this.lines.Columns[0].ReadOnly = true;
+            this.lines.Columns[0].FillWeight = 30;
+            this.lines.CellValueChanged += this.LineChanged;
+            this.lines.CellMouseDown += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+                {
+                    this.lines.CurrentCell = this.lines.Rows[e.RowIndex].Cells[1];
+                }
+            };
+            this.lines.ContextMenuStrip = new ContextMenuStrip();
+            foreach (string caption in new[] { "导入文件清单", "导入代理人", "插入特殊字符" })
+            {
+                this.lines.ContextMenuStrip.Items.Add(caption, null, (s, e) => this.MenuItemClicked(((ToolStripItem) s).Text));
+            }
+        }
+
+        internal override Control Surface
+        {
+            get { return this.lines; }
+        }
 
         /// <summary>
         /// In double-file mode the pane that opens, beside this one's document, the sheet whose
@@ -55,7 +96,7 @@ namespace EvneTroStandIn
         /// </summary>
         public bool Saved
         {
-            get { return this.active == null || this.active.Saved; }
+            get { return this.active == null || this.active.Saved && !this.lines.IsCurrentCellDirty; }
         }
 
         /// <summary>
@@ -94,6 +135,7 @@ namespace EvneTroStandIn
                     this.active.Saved = false;
                 }
             }
+            this.ShowLines();
             return true;
         }
 
@@ -143,6 +185,7 @@ namespace EvneTroStandIn
         public void ActiveOpenedDocument(ref string FileName)
         {
             this.active = this.Find(FileName) ?? this.active;
+            this.ShowLines();
         }
 
         public void CloseDocument(ref string FileName)
@@ -155,6 +198,7 @@ namespace EvneTroStandIn
                 {
                     this.active = this.documents.LastOrDefault();
                 }
+                this.ShowLines();
             }
         }
 
@@ -163,6 +207,7 @@ namespace EvneTroStandIn
         /// </summary>
         public string FormField(ref string fieldName)
         {
+            this.lines.EndEdit();
             XmlElement field = this.Field(fieldName);
             return field == null ? "" : field.InnerText;
         }
@@ -175,7 +220,7 @@ namespace EvneTroStandIn
                 return false;
             }
             field.InnerText = sValue;
-            this.active.Saved = false;
+            this.Changed();
             return true;
         }
 
@@ -185,9 +230,25 @@ namespace EvneTroStandIn
             {
                 return this.Fail("91", "No form document is open.");
             }
+            this.lines.EndEdit();
+            // The DOCTYPE names the DTD by its file name, as a document beside its DTD does.
+            string dtd = (dtdfile ?? "").Substring((dtdfile ?? "").LastIndexOfAny(new[] { '\\', '/' }) + 1);
+            XmlDocument xml = this.active.Xml;
+            if (dtd != "")
+            {
+                XmlDocumentType type = xml.CreateDocumentType(xml.DocumentElement.Name, null, dtd, null);
+                if (xml.DocumentType != null)
+                {
+                    xml.ReplaceChild(type, xml.DocumentType);
+                }
+                else
+                {
+                    xml.InsertBefore(type, xml.DocumentElement);
+                }
+            }
             try
             {
-                this.active.Xml.Save(xmlFileName);
+                xml.Save(xmlFileName);
             }
             catch (Exception ex)
             {
@@ -248,6 +309,113 @@ namespace EvneTroStandIn
             return sCaption;
         }
 
+        /// <summary>
+        /// The answer of the host to one of the document's menu items goes into the selected line.
+        /// </summary>
+        private void MenuItemClicked(string caption)
+        {
+            XmlElement line = this.lines.CurrentRow == null ? null : this.lines.CurrentRow.Tag as XmlElement;
+            string answer = this.ClickMenu(caption);
+            if (line != null && !string.IsNullOrEmpty(answer) && answer != caption)
+            {
+                line.InnerText = answer;
+                this.Changed();
+            }
+        }
+
+        /// <summary>
+        /// The paragraphs of the active document: its elements with a number (claims, description
+        /// and abstract paragraphs).
+        /// </summary>
+        internal List<XmlElement> Paragraphs()
+        {
+            if (this.active == null || this.active.Xml == null)
+            {
+                return new List<XmlElement>();
+            }
+            return this.active.Xml.GetElementsByTagName("*").Cast<XmlElement>().Where(e => e.HasAttribute("num")).ToList();
+        }
+
+        internal void Changed()
+        {
+            int row = this.lines.CurrentCell == null ? 0 : this.lines.CurrentCell.RowIndex;
+            this.active.Saved = false;
+            this.ShowLines();
+            if (row < this.lines.Rows.Count)
+            {
+                this.lines.CurrentCell = this.lines.Rows[row].Cells[1];
+            }
+        }
+
+        /// <summary>
+        /// A line for each element that holds text, or could: one with text of its own or with no
+        /// child elements. A document with paragraphs has an empty line at the end for its next
+        /// paragraph.
+        /// </summary>
+        private void ShowLines()
+        {
+            this.filling = true;
+            this.lines.Rows.Clear();
+            XmlDocument xml = this.active == null ? null : this.active.Xml;
+            foreach (XmlElement line in xml == null ? new XmlElement[0] : xml.GetElementsByTagName("*").Cast<XmlElement>().Where(IsLine))
+            {
+                if (!(line.ParentNode is XmlElement parent && parent.SelectSingleNode("ancestor-or-self::*[" + LineTest + "]") != null))
+                {
+                    this.lines.Rows[this.lines.Rows.Add(Label(line), line.InnerText)].Tag = line;
+                }
+            }
+            if (this.Paragraphs().Count > 0)
+            {
+                this.lines.Rows.Add();
+            }
+            this.filling = false;
+        }
+
+        private const string LineTest = "not(*) or text()[normalize-space()]";
+
+        private static bool IsLine(XmlElement element)
+        {
+            return (bool) element.CreateNavigator().Evaluate("boolean(" + LineTest + ")");
+        }
+
+        private static string Label(XmlElement element)
+        {
+            string label = element.LocalName + (element.HasAttribute("num") ? "[" + element.GetAttribute("num") + "]" : "");
+            return element.ParentNode is XmlElement parent && parent.ParentNode is XmlElement ? Label(parent) + "/" + label : label;
+        }
+
+        private void LineChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (this.filling || e.RowIndex < 0 || e.ColumnIndex != 1)
+            {
+                return;
+            }
+            DataGridViewRow row = this.lines.Rows[e.RowIndex];
+            XmlElement line = row.Tag as XmlElement;
+            if (line == null)
+            {
+                // The next paragraph: the last one again, empty down to its first line, with the
+                // next number.
+                XmlElement last = this.Paragraphs().Last();
+                XmlElement next = (XmlElement) last.CloneNode(false);
+                line = next;
+                for (XmlElement from = last; !IsLine(from); from = from.ChildNodes.OfType<XmlElement>().First())
+                {
+                    line = (XmlElement) line.AppendChild(from.ChildNodes.OfType<XmlElement>().First().CloneNode(false));
+                }
+                string num = last.GetAttribute("num");
+                next.SetAttribute("num", (int.Parse(num) + 1).ToString(new string('0', num.Length)));
+                last.ParentNode.InsertAfter(next, last);
+                row.Tag = line;
+                this.filling = true;
+                row.Cells[0].Value = Label(line);
+                this.lines.Rows.Add();
+                this.filling = false;
+            }
+            line.InnerText = Convert.ToString(row.Cells[1].Value);
+            this.active.Saved = false;
+        }
+
         internal bool Open(string xmlPath, string docPath)
         {
             XmlDocument xml = null;
@@ -268,6 +436,7 @@ namespace EvneTroStandIn
             this.documents.RemoveAll(d => Same(d.XmlPath, xmlPath) || Same(d.DocPath, docPath));
             this.active = new Document { XmlPath = xmlPath, DocPath = docPath, Xml = xml };
             this.documents.Add(this.active);
+            this.ShowLines();
             this.ErrorCode = "";
             this.ErrorDescription = "";
             foreach (__forApplication sink in this.SinksOf<__forApplication>())

@@ -203,28 +203,53 @@ namespace Tests.Editor
             }
         }
 
+        /// <summary>Types into the open document's line of that label (null: the empty line for a next paragraph).</summary>
+        static void Type(Form sheet, string label, string text)
+        {
+            DataGridView lines = Get<AxforApplication>(sheet, "axforApplication1").Controls.OfType<DataGridView>().Single();
+            lines.CurrentCell = lines.Rows.Cast<DataGridViewRow>().Last(r => (string)r.Cells[0].Value == label).Cells[1];
+            lines.BeginEdit(true);
+            lines.EditingControl.Text = text;
+            lines.EndEdit();
+        }
+
         [Fact]
-        public void Job23_a_document_opens_in_the_editor_sheet_with_its_tab_and_takes_edits()
+        public void Job23_a_title_and_claims_typed_into_the_documents_are_saved_exported_and_imported_back()
         {
             using (frmMain main = Start())
             {
                 frmEditor ed = OpenEditor(main, "blbiPTSQ_ItemClick");
                 dockcontrol docs = Get<dockcontrol>(ed, "dcDocument");
                 Assert.Equal(new[] { "发明专利请求书", "说明书", "权利要求书" }, docs.Lists.Items.Cast<ListViewItem>().Select(i => i.Text));
-                docs.Lists.Items[2].Selected = true;
-                Call(ed, "dcDocument_EditClick", docs, new FileInfoEvent("权利要求书"));
-                docs.Lists.Items[2].Selected = false;
-                docs.Lists.Items[0].Selected = true;
-                Call(ed, "dcDocument_EditClick", docs, new FileInfoEvent("发明专利请求书"));
-
+                Edit(ed, docs, "权利要求书");
                 frmEditSheet sheet = ed.MdiChildren.OfType<frmEditSheet>().Single();
-                Assert.Equal("发明专利请求书", sheet.Text);
+                Type(sheet, "cn-claims/claim[1]/claim-text", "一种杯子，有把手。");
+                Type(sheet, null, "根据权利要求1所述的杯子，由玻璃制成。");
+                Assert.False(Get<AxforApplication>(sheet, "axforApplication1").Saved);
+                Edit(ed, docs, "发明专利请求书");
                 Assert.Equal(new[] { "权利要求书", "发明专利请求书" },
                     ((System.Collections.IEnumerable)Get<DevExpress.XtraBars.BarManager>(ed, "bmMainBar").Items).OfType<DevExpress.XtraBars.BarCheckItem>().Select(c => c.Caption));
-                SetField(sheet, "发明名称", "一种杯子");
-                Assert.Equal("一种杯子", Field(sheet, "发明名称"));
-                Assert.False(Get<AxforApplication>(sheet, "axforApplication1").Saved);
-                ed.Dispose();
+                Type(sheet, "发明名称", "一种杯子");
+                Answer(() => Call(ed, "bbiSaveALL_ItemClick", null, null), ("frmVerify", Close(DialogResult.OK)));
+                Assert.Equal("1页:2项", docs.Lists.Items[2].SubItems[1].Text);
+                Call(ed, "bbiExit_ItemClick", null, null);
+
+                TreeView boxes = Get<TreeView>(main, "tvBoxes");
+                boxes.SelectedNode = boxes.Nodes["DraftBox"].Nodes["DraftXSQ"];
+                Application.DoEvents();
+                Tests.Main.MainJobsTests.Check(main, Get<DevExpress.XtraTreeList.TreeList>(main, "tlvMain").Nodes[0]);
+                string zip = Path.Combine(AppDir, "cases.zip");
+                Call(main, "llExport_Click", null, EventArgs.Empty);
+                Assert.Contains("导出案卷成功！", Answer(() => Get<ToolStripMenuItem>(main, "tsm_exportCase").PerformClick(), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK))).Last());
+                Assert.Contains("案卷导入成功！", string.Join("##", Answer(() => Call(main, "kzt_importCase_Click", null, EventArgs.Empty), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)))));
+                main.Close();
+            }
+            ShenQingXX[] cups = new ShenQingXXS().GetShenQingXXList(null, "一种杯子", "").ToArray();
+            Assert.Equal(2, cups.Length);
+            foreach (ShenQingXX cup in cups)
+            {
+                string claims = File.ReadAllText(CommonHelper.Get_XSQ_Case_FullPath(cup.ShenQingLX, cup.ShenQingBH.ToString()) + "100001\\100001.xml");
+                Assert.Contains("<claim num=\"2\"><claim-text>根据权利要求1所述的杯子，由玻璃制成。</claim-text></claim>", claims);
             }
         }
 
@@ -392,7 +417,8 @@ namespace Tests.Editor
             new IShenQingWJ().Insert(claims);
             Directory.CreateDirectory(Path.GetDirectoryName(AppDir + claims.CUNCHULJ));
             File.WriteAllText(AppDir + claims.CUNCHULJ, "");
-            File.WriteAllText(AppDir + Path.ChangeExtension(claims.CUNCHULJ, ".xml"), "<cn-application-body><cn-claims><claim num=\"1\"><claim-text>一种杯子。</claim-text></claim></cn-claims></cn-application-body>");
+            File.WriteAllText(AppDir + Path.ChangeExtension(claims.CUNCHULJ, ".xml"), "<cn-application-body><cn-claims><claim num=\"1\"><claim-text>一种杯子。</claim-text></claim>"
+                + "<claim num=\"2\"><claim-text>根据权利要求1所述的杯子。</claim-text></claim></cn-claims></cn-application-body>");
             using (frmMain main = Start())
             {
                 frmEditor ed = OpenEditor(main, "blbiDFBZ_ItemClick");
@@ -411,10 +437,17 @@ namespace Tests.Editor
                 frmEditPatchSheet sheet = ed.MdiChildren.OfType<frmEditPatchSheet>().Single();
                 Assert.True(Get<DevExpress.XtraBars.BarButtonItem>(ed, "bbiParagraphReplace").Enabled);
                 Call(ed, "bbiParagraphReplace_ItemClick", null, null);
+                // The earlier text's claim 1 goes in place of the correction's claim 2, chosen on its line.
+                Control panes = Get<AxdoubleApplication>(sheet, "axdoubleApplication1").Controls[0];
+                ListView paras = panes.Controls.OfType<ListView>().Single();
+                Assert.Equal(new[] { "1", "2" }, paras.Items.Cast<ListViewItem>().Select(i => i.Text));
+                DataGridView correction = (DataGridView)panes.Controls.OfType<SplitContainer>().Single().Panel2.Controls[0];
+                correction.CurrentCell = correction.Rows[1].Cells[1];
+                paras.FocusedItem = paras.Items[0];
+                Call(paras, "OnItemActivate", EventArgs.Empty);
                 string amended = AppDir + sheet.Tsq.XmlPath;
-                File.Delete(amended);
                 Assert.Empty(Answer(() => Call(ed, "bbiSave_ItemClick", null, null)));
-                Assert.Contains("一种杯子。", File.ReadAllText(amended));
+                Assert.Contains("<claim num=\"2\"><claim-text>一种杯子。</claim-text></claim>", File.ReadAllText(amended));
                 Assert.Contains("\\others\\", sheet.Tsq.XmlPath);
                 Assert.Equal(EmWJLX.BZWJ, sheet.Tsq.WENJIANLX);
                 Assert.True(sheet.Tsq.IsSaved);
@@ -463,12 +496,21 @@ namespace Tests.Editor
             {
                 frmEditor ed = NewInvention(main, out dockcontrol docs);
                 Edit(ed, docs, "发明专利请求书");
-                object control = Get<object>(Get<AxforApplication>(ed.MdiChildren.Single(), "axforApplication1"), "ocx");
-                Func<string, string> click = caption => (string)control.GetType().GetMethod("ClickMenu").Invoke(control, new object[] { caption });
+                frmEditSheet sheet = ed.MdiChildren.OfType<frmEditSheet>().Single();
+                DataGridView lines = Get<AxforApplication>(sheet, "axforApplication1").Controls.OfType<DataGridView>().Single();
+                Func<string, string, string> menu = (label, caption) =>
+                {
+                    lines.CurrentCell = lines.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == label).Cells[1];
+                    lines.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+                    return (string)lines.CurrentRow.Cells[1].Value;
+                };
 
-                Assert.Equal("0,1,110101,发明专利请求书,0,;0,2,100002,说明书,0,;0,3,100001,权利要求书,0,0;", click("导入文件清单"));
-                string agent = null, character = null;
-                Answer(() => agent = click("导入代理人"), ("frmDelegateInfo", f =>
+                Assert.Equal("0,1,110101,发明专利请求书,0,;0,2,100002,说明书,0,;0,3,100001,权利要求书,0,0;", menu("代表人", "导入文件清单"));
+                string agent = null;
+                Action<Form> none = f => Call(f, "btnOK_Click", null, EventArgs.Empty), cancel = Close(DialogResult.Cancel);
+                Assert.Contains("请选择代理人!", Answer(() => agent = menu("国际申请号", "导入代理人"), ("frmDelegateInfo", none), ("MessageBoxForm", Close(DialogResult.OK)), ("frmDelegateInfo", cancel))[1]);
+                Assert.Equal("", agent);
+                Answer(() => agent = menu("国际申请号", "导入代理人"), ("frmDelegateInfo", f =>
                 {
                     Get<ListView>(f, "lvPerson").Items[0].Checked = true;
                     Call(f, "btnOK_Click", null, EventArgs.Empty);
@@ -480,9 +522,17 @@ namespace Tests.Editor
                     Get<ListView>(f, "lvPicture").Items[0].Selected = true;
                     Call(f, "btnOK_Click", null, EventArgs.Empty);
                 };
-                Answer(() => character = click("插入特殊字符"), ("GetPicture", pick), ("DialogForm", ChooseFile(jpg)));
+                string character = null;
+                Answer(() => character = menu("内部编号", "插入特殊字符"), ("GetPicture", pick), ("DialogForm", ChooseFile(jpg)));
                 Assert.EndsWith("SpecialChar/char.jpg", character.Replace('\\', '/'));
                 Assert.True(File.Exists(character));
+
+                Type(sheet, "发明名称", "一种杯子");
+                Answer(() => Call(ed, "bbiSave_ItemClick", null, null), ("frmVerify", Close(DialogResult.OK)));
+                string saved = File.ReadAllText(AppDir + Path.ChangeExtension(sheet.Tsq.CUNCHULJ, ".xml"));
+                Assert.Contains("<代表人>0,1,110101,", saved);
+                Assert.Contains("<国际申请号>" + agent + "</国际申请号>", saved);
+                Assert.Contains("<内部编号>" + character + "</内部编号>", saved);
                 ed.Dispose();
             }
         }

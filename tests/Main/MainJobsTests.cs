@@ -77,7 +77,7 @@ namespace Tests.Main
         static TreeList List(frmMain main) { return Get<TreeList>(main, "tlvMain"); }
 
         /// <summary>A click on a row's check box: the row gets the focus and its check changes.</summary>
-        static void Check(frmMain main, TreeListNode node)
+        internal static void Check(frmMain main, TreeListNode node)
         {
             List(main).FocusedNode = node;
             Call(main, "SetCheckedNode", node);
