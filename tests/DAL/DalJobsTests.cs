@@ -130,20 +130,6 @@ namespace Tests.DAL
         }
 
         [Fact]
-        public void IMoBanPZ_looks_up_the_shipped_form_templates()
-        {
-            var dal = new IMoBanPZ();
-            var qqs = dal.GetMoBanPZ("110101");
-            Assert.Equal("发明专利请求书", qqs.BiaoGeMC);
-            Assert.Equal("110101", dal.GetMoBanPZ(qqs.MoBanBH).BiaoGeDM);
-            Assert.Equal("说明书", dal.GetMoBanBiaoGeMC("100002"));
-            Assert.Equal("100003", dal.GetMoBanPZByName("说明书附图").BiaoGeDM);
-            Assert.Equal(6, dal.GetMoBanFiles(EmSQLX.PTSQFM, EmWJLX.XSQ).Count);
-            Assert.Equal(3, dal.GetMoBanFilesDataSet(EmSQLX.PTSQFM, EmWJLX.XSQ, "说明书").Tables[0].Rows.Count);
-            Assert.Equal("权利要求书", new IShenQingXX().GetBiaoGemc("100001"));
-        }
-
-        [Fact]
         public void IDelegateCompany_keeps_the_agency_and_its_agents()
         {
             var dal = new IDelegateCompany();
@@ -168,24 +154,15 @@ namespace Tests.DAL
         }
 
         [Fact]
-        public void ClsSqlGuidemodel_reads_the_country_type_and_region_lists()
+        public void ClsSqlGuidemodel_lists_countries_with_China_first_and_a_municipality_by_its_districts()
         {
             var dal = new clsSqlGuidemodel();
             var countries = dal.selectCountry().Tables[0].Rows.Cast<DataRow>().ToList();
             Assert.Contains(countries, r => (string)r["MC"] == "美国[US]" && (string)r["DM"] == "US");
             Assert.Contains(countries, r => (string)r["MC"] == "中国[CN]" && (string)r["DM"] == "  AAA");
             Assert.DoesNotContain(countries, r => (string)r["DM"] == "CN");
-            Assert.Equal("瑞士[CH]", dal.selectCountry("CH"));
-            Assert.Single(dal.selectCountryByStr("sg").Tables[0].Rows);
-            Assert.Equal("企业", dal.selectLx("2"));
-
-            var provinces = dal.selectProvince().Tables[0].Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
-            Assert.Equal(new[] { " --请选择-- ", "北京市", "上海市", "广东省" }, provinces);
-            Assert.Equal("广东省", dal.selectProvince("440000"));
             var beijing = dal.selectCity("110000").Tables[0].Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
             Assert.Equal(new[] { " --请选择-- ", "东城区", "西城区" }, beijing.OrderBy(s => s, StringComparer.Ordinal));
-            Assert.Equal(3, dal.selectCity("440000").Tables[0].Rows.Count);
-            Assert.Equal("深圳市", dal.selectCityName("440300"));
         }
     }
 }

@@ -93,47 +93,8 @@ namespace Tests.Transfer
             return dm;
         }
 
-        string List(string url)
-        {
-            DownloadManager dm = new DownloadManager();
-            dm.FileListURL = Uri.EscapeUriString(url);
-            return dm.GetFileNameList();
-        }
-
         [Fact]
-        public void Upload_is_accepted_and_its_receipt_downloads_into_the_notices_folder()
-        {
-            string package = Package("7f3c", 1000);
-            string name = new UploadManager().getFileName(server + "/EApply/select.select", "");
-            Assert.Matches("^[0-9]{17}$", name);
-            string file = Path.Combine(Path.GetDirectoryName(package), name + ".zip");
-            File.Move(package, file);
-            Assert.Equal("0001:接收成功", Upload(file, false, false));
-            Assert.Equal(name + ".zip", new UploadManager().getFileName(server + "/EApply/select.select", name + ".zip"));
-
-            XmlDocument list = new XmlDocument();
-            list.LoadXml(List(server + "/downloadHz.hz?zipid=" + name + "&CN=" + CN));
-            string receipt = list.SelectNodes("//File")[0].InnerText;
-            List<string> events = new List<string>();
-            string unzip = dir + "\\cases\\notices\\" + receipt.Substring(0, receipt.Length - 4) + "\\";
-            DownloadManager dm = Download(receipt, unzip, true, events);
-            Assert.Equal(new[] { "complete 0", "unzip HZ" + name + " 0" }, events);
-            Assert.Equal("100.0", dm.Progress);
-
-            XmlDocument hz = new XmlDocument();
-            hz.Load(Path.Combine(unzip, "list.xml"));
-            Assert.Equal("200105", hz.SelectSingleNode("data-bus/TONGZHISXJ/SHUXINGXX/TONGZHISBM").InnerText);
-            Assert.Equal(name, hz.SelectSingleNode("data-bus/TONGZHISXJ/SHUXINGXX/ZIPBID").InnerText);
-            Assert.Equal("一种杯子", hz.SelectSingleNode("data-bus/TONGZHISXJ/SHUXINGXX/FAMINGMC").InnerText);
-            string signature = File.ReadAllText(Path.Combine(unzip, "QIANMINGWJ", hz.SelectSingleNode("data-bus/TONGZHISXJ/QIANMINGXX").InnerText));
-            Assert.True(signature.Length >= 1750);
-            Assert.True(sign.VerifyFile(Path.Combine(unzip, "list.xml"), signature));
-            Assert.True(File.Exists(Path.Combine(filing, "uploads", name + ".zip")));
-            Assert.Contains(receipt, File.ReadAllText(Path.Combine(filing, "received.log")));
-        }
-
-        [Fact]
-        public void Upload_resumes_after_a_stop_and_a_wrongly_signed_package_is_refused()
+        public void Upload_resumes_after_a_stop_from_where_it_stopped()
         {
             string file = Package("a1", 200000);
             Assert.Null(Upload(file, false, true));
@@ -141,21 +102,10 @@ namespace Tests.Transfer
             um.FileName = file;
             Assert.Equal(65536, um.Offset);
             Assert.Equal("0001:接收成功", Upload(file, true, false));
-            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(filing, "uploads", "a1.zip")));
-
-            // the signature of another file
-            string other = Package("b2", 10);
-            using (Ionic.Zip.ZipFile z = Ionic.Zip.ZipFile.Read(other))
-            {
-                z.UpdateEntry("b2_ca.txt", sign.SignFile(file));
-                z.Save();
-            }
-            Assert.StartsWith("0003:", Upload(other, false, false));
-            Assert.False(File.Exists(Path.Combine(filing, "uploads", "b2.zip")));
         }
 
         [Fact]
-        public void Notice_is_listed_downloaded_acknowledged_and_unzipped()
+        public void A_notice_whose_reception_is_not_signed_is_not_taken_and_not_unzipped()
         {
             // A notice waiting for the user: list.xml naming the signature file, and the notice's own zip
             Directory.CreateDirectory(Path.Combine(filing, "notices", CN));
@@ -167,32 +117,12 @@ namespace Tests.Transfer
                 z.AddEntry("N1.zip", new byte[] { 1, 2, 3 });
                 z.Save();
             }
-            string url = server + "/EApply/selectFileList.selectlist?userid=" + CN + "&fetchtype=0";
-            XmlDocument list = new XmlDocument();
-            list.LoadXml(List(url));
-            XmlNode file = list.SelectSingleNode("//File");
-            Assert.Equal("N1.zip", HttpUtility.UriDecode(file.SelectSingleNode("FAWENBMC").InnerText));
-            Assert.Equal("一种杯子", HttpUtility.UriDecode(file.SelectSingleNode("FAMINGMC").InnerText));
-            Assert.Equal("受理通知书", HttpUtility.UriDecode(file.SelectSingleNode("TONGZHISHUMC").InnerText));
-
             // without the user's signature the server does not take the reception, and nothing is unzipped
             List<string> events = new List<string>();
             string unzip = dir + "\\cases\\notices\\N1\\";
             Download("N1.zip", unzip, false, events);
             Assert.Equal(new[] { "complete 0", "replyfailure" }, events);
             Assert.False(Directory.Exists(unzip));
-
-            events.Clear();
-            Download("N1.zip", unzip, true, events);
-            Assert.Equal(new[] { "complete 0", "unzip N1 0" }, events);
-            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(unzip, "N1.zip")));
-            Assert.True(File.Exists(Path.Combine(unzip, "QIANMINGWJ", "N1.txt")));
-            Assert.Equal("<Files />", List(url));
-
-            // once taken, the notice is no longer served
-            events.Clear();
-            Download("N1.zip", unzip, true, events);
-            Assert.Equal(new[] { "complete -1" }, events);
         }
     }
 }

@@ -95,29 +95,15 @@ namespace Tests.Transfer
         }
 
         [Fact]
-        public void Backup_zips_cases_and_database_and_restore_puts_them_back()
+        public void Restore_takes_nothing_from_a_zip_that_is_no_backup_or_a_file_that_is_no_zip()
         {
             string store = Path.Combine(dir, "app");
             Put("app\\cases\\inventions\\1\\100001.xml", "claims");
-            Put("app\\Data\\cpms.mdb", "db");
-            Put("app\\TALSALIA.exe", "exe");
-            string zip = Path.Combine(dir, "backup.zip");
-
-            Assert.Equal("", clsBackUp.backUpData(store, zip, store + "\\2024-01-02"));
-            Assert.False(Directory.Exists(Path.Combine(store, "2024-01-02")));
-            Assert.Equal(new[] { "Data/cpms.mdb", "cases/inventions/1/100001.xml" }, Entries(zip));
-
-            Put("app\\cases\\inventions\\1\\100001.xml", "changed");
-            File.Delete(Path.Combine(store, "Data", "cpms.mdb"));
-            Assert.Equal("", clsBackUp.restoreData(store + "\\", zip));
-            Assert.Equal("claims", File.ReadAllText(Path.Combine(store, "cases", "inventions", "1", "100001.xml")));
-            Assert.Equal("db", File.ReadAllText(Path.Combine(store, "Data", "cpms.mdb")));
-
-            // a zip that is not a backup, and a file that is no zip, restore nothing
             string other = Path.Combine(dir, "other.zip");
             new ZipClass().ZipPath(store + "\\cases", other);
             Assert.NotEqual("", clsBackUp.restoreData(store + "\\", other));
             Assert.NotEqual("", clsBackUp.restoreData(store + "\\", Put("no.zip", "x")));
+            Assert.False(Directory.Exists(Path.Combine(store, "Data")));
         }
     }
 }

@@ -142,15 +142,15 @@ namespace Utility
                     }
                 }
             }
-            catch (WebException ex) when (ex.Status == WebExceptionStatus.Timeout)
-            {
-                if (!stopped)
-                    Raise(RequestTimeOut);
-            }
             catch (Exception ex)
             {
                 if (stopped)
                     return;
+                if (ex is WebException && ((WebException)ex).Status == WebExceptionStatus.Timeout)
+                {
+                    Raise(RequestTimeOut);
+                    return;
+                }
                 LogHelper.NormError("上传失败-----------", ex);
                 errorCode = "-1";
                 errorDescription = ex.Message;
