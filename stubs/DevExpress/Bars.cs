@@ -255,12 +255,34 @@ namespace DevExpress.XtraBars
             view.DropDownOpening += delegate
             {
                 if (Manager != null && Manager.Controller != null)
-                    view.DropDown.BackgroundImage = Manager.Controller.AppearancesBar.SubMenu.Menu.Image;
+                    view.DropDown.Renderer = new SubMenuRenderer(Manager.Controller.AppearancesBar.SubMenu.Menu.Image);
             };
             return view;
         }
 
         internal override void OnClicked() { }
+    }
+
+    /// <summary>
+    /// Tiles the sub-menu picture over a drop-down's own background, under its items. Mono paints a
+    /// drop-down that has a BackgroundImage black, whatever the picture.
+    /// </summary>
+    internal class SubMenuRenderer : ToolStripProfessionalRenderer
+    {
+        private readonly Image image;
+
+        internal SubMenuRenderer(Image image)
+        {
+            this.image = image;
+        }
+
+        protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+        {
+            base.OnRenderToolStripBackground(e);
+            if (image != null)
+                using (TextureBrush brush = new TextureBrush(image))
+                    e.Graphics.FillRectangle(brush, e.AffectedBounds);
+        }
     }
 
     /// <summary>A text on the status bar; Spring lets it take the free width.</summary>
