@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraBars (bar manager, bars, bar items, pop-up menus) and
 // DevExpress.XtraBars.Localization. The bars become a MenuStrip, ToolStrips and a StatusStrip
-// hosted in the form's BarDockControls. Written on plain Windows Forms from the forms' calls.
+// hosted in the form's BarDockControls; a right-click on them shows or hides them. Written on
+// plain Windows Forms from the forms' calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -482,6 +483,7 @@ namespace DevExpress.XtraBars
             DockStyle[] edges = { DockStyle.Top, DockStyle.Bottom, DockStyle.Left, DockStyle.Right };
             for (int i = 0; i < docks.Length && i < edges.Length; i++)
                 docks[i].Dock = edges[i];
+            ContextMenuStrip customization = CustomizationMenu();
             // A strip added later is docked nearer the form's edge, so the last row goes in first.
             foreach (Bar bar in Bars.OrderByDescending(b => b.DockRow))
             {
@@ -490,6 +492,7 @@ namespace DevExpress.XtraBars
                 strip.Tag = bar;
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 strip.Visible = bar.Visible;
+                strip.ContextMenuStrip = customization;
                 LinkPersistInfo.AddTo(strip.Items, bar.LinksPersistInfo, strip is MenuStrip);
                 bar.Strip = strip;
                 docks[bar.DockStyle == BarDockStyle.Bottom ? 1 : 0].Controls.Add(strip);
@@ -498,6 +501,36 @@ namespace DevExpress.XtraBars
             }
             foreach (BarDockControl dock in docks)
                 dock.Fit();
+        }
+
+        /// <summary>
+        /// The bars' right-click menu: it lists the bars, checked when shown, and a click shows or hides
+        /// one; when the menu closes, the customization ends.
+        /// </summary>
+        private ContextMenuStrip CustomizationMenu()
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            foreach (Bar bar in Bars)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem(bar.Text);
+                item.Click += delegate { bar.Visible = !bar.Visible; };
+                menu.Items.Add(item);
+            }
+            menu.Opening += delegate
+            {
+                for (int i = 0; i < Bars.Count; i++)
+                    ((ToolStripMenuItem)menu.Items[i]).Checked = Bars[i].Visible;
+            };
+            // Mono closes the menu before the clicked item's Click, so the end is raised once that click is handled.
+            menu.Closed += delegate
+            {
+                Form.BeginInvoke(new MethodInvoker(delegate
+                {
+                    if (EndCustomization != null)
+                        EndCustomization(this, EventArgs.Empty);
+                }));
+            };
+            return menu;
         }
 
         /// <summary>Writes which bars are shown.</summary>

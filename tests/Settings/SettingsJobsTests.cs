@@ -2,8 +2,10 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -289,17 +291,27 @@ namespace Tests.Settings
         }
 
         [Fact]
-        public void Toolbar_layout_is_saved_on_closing_and_restored_at_the_next_start()
+        public void Toolbar_hidden_from_the_bars_right_click_menu_stays_hidden_at_the_next_start()
         {
-            Bar bar = Get<BarManager>(main, "bmMainBar").Bars.Cast<Bar>().First(b => b.Visible);
-            bar.Visible = false;
-            main.Close();
+            Bar bar = Get<Bar>(main, "bar2");
+            ToolStrip strip = Get<BarDockControl>(main, "barDockControlTop").Controls.OfType<ToolStrip>().Single(s => s.Text == bar.Text);
+            ContextMenuStrip menu = strip.ContextMenuStrip;
+            menu.Show(strip, Point.Empty);
+            // A left click on the bar's item, as the menu gets it from the mouse.
+            Rectangle item = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == bar.Text).Bounds;
+            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, item.X + 2, item.Y + 2, 0);
+            foreach (string e in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(e, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new object[] { at });
+            Application.DoEvents();
+            Assert.False(menu.Visible);
+            Assert.False(strip.Visible);
 
+            // The layout is saved when the menu closes: a start beside this window, which has not closed, finds it.
             using (frmMain next = new frmMain())
             {
                 next.Show();
                 Application.DoEvents();
-                Assert.False(Get<BarManager>(next, "bmMainBar").Bars.Cast<Bar>().Single(b => b.BarName == bar.BarName).Visible);
+                Assert.False(Get<Bar>(next, "bar2").Visible);
                 next.Close();
             }
         }
