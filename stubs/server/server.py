@@ -6,8 +6,12 @@
 # Filing server (the e-filing server TALSALIA.exe calls; its settings ServerIP/ServerPort point here). Its folder
 # (--filing): uploads/ the packages received; notices/<user CN>/ the packages waiting for that user (notices put
 # there in the zip layout the client unpacks, and the receipts made here); received/<user CN>/ those the user has
-# acknowledged, logged in received.log. Packages are signed on first serve (QIANMINGWJ/<QIANMINGXX>, a detached
-# PKCS#7 of list.xml in base64) with --cert/--key, by default a certificate made once in the folder (openssl).
+# acknowledged, logged in received.log; numbers.log the application numbers given. Packages are signed on first
+# serve (QIANMINGWJ/<QIANMINGXX>, a detached PKCS#7 of list.xml in base64) with --cert/--key, by default a
+# certificate made once in the folder (openssl). A receipt (200105) holds list.xml and 200105.xml, the receipt's page
+# data (GBK) read from the package received: its request, its files (name, format, size), the signer's name (from the
+# signature's certificate, "<code>_<name>"), the signing time (of <X>_ca.txt) and the time received; a new
+# application (WENJIANLX 0, no SHENQINGH) gets a new application number: year, kind, serial and check digit.
 #   GET  /index.jsp                                  -> 200 (connection test)
 #   GET  /EApply/select.select?fileName=             -> a new package name; with fileName=<name>.zip (a resend) -> it
 #   POST /EApply/fileupLoad.up?fileName=&offset=&fileSize=&CN=   body: the bytes from offset -> "0000:..." until all
@@ -33,6 +37,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, parse_qs, quote
 
 RECEIPT_CODES = ('200105', '200109', '200603', '200112', '200113')
+KIND_DIGITS = {'0': '1', '1': '2', '2': '3', '3': '8', '4': '9'}  # YEWULX -> the kind digit of an application number
 lock = threading.Lock()
 
 
@@ -90,7 +95,8 @@ def openssl(*args, data=None):
 
 
 def verify(signature, data):
-    # True when signature (one line of base64, a detached PKCS#7) is a valid signature of data
+    # The signer's common name when signature (one line of base64, a detached PKCS#7) is a valid signature of data,
+    # else None
     with tempfile.TemporaryDirectory() as tmp:
         with open(os.path.join(tmp, 'data'), 'wb') as f:
             f.write(data)
@@ -98,9 +104,14 @@ def verify(signature, data):
             with open(os.path.join(tmp, 'sig'), 'wb') as f:
                 f.write(base64.b64decode(signature, validate=True))
         except ValueError:
-            return False
-        return openssl('cms', '-verify', '-binary', '-noverify', '-inform', 'DER', '-in', os.path.join(tmp, 'sig'),
-                       '-content', os.path.join(tmp, 'data'), '-out', os.devnull)
+            return None
+        signer = os.path.join(tmp, 'signer')
+        if not openssl('cms', '-verify', '-binary', '-noverify', '-inform', 'DER', '-in', os.path.join(tmp, 'sig'),
+                       '-content', os.path.join(tmp, 'data'), '-out', os.devnull, '-signer', signer):
+            return None
+        subject = subprocess.run(['openssl', 'x509', '-in', signer, '-noout', '-subject', '-nameopt',
+                                  'utf8,-esc_msb,sname,sep_multiline'], stdout=subprocess.PIPE).stdout.decode('utf-8')
+        return next((line.strip()[3:] for line in subject.splitlines() if line.strip().startswith('CN=')), '')
 
 
 def sign(handler, data):
@@ -171,22 +182,49 @@ def upload(handler, query):
 
 
 def check(path):
-    # The request data of an accepted package: <X>.zip signed by <X>_ca.txt, with list.xml inside
+    # What an accepted package (<X>.zip signed by <X>_ca.txt, with list.xml inside) tells: its request (QINGQIUXX),
+    # and as 'files' the (name, format, size) of each file it lists, 'signer' and 'signed' (the signature's time)
     with zipfile.ZipFile(path) as outer:
         names = outer.namelist()
         inner = next((n for n in names if n.endswith('.zip') and n[:-4] + '_ca.txt' in names), None)
         if inner is None:
             raise ValueError('案卷包中没有签名的数据包')
         data, signature = outer.read(inner), outer.read(inner[:-4] + '_ca.txt').decode('ascii').strip()
-    if not verify(signature, data):
+        signed = '%04d%02d%02d%02d%02d%02d' % outer.getinfo(inner[:-4] + '_ca.txt').date_time
+    signer = verify(signature, data)
+    if signer is None:
         raise ValueError('签名验证失败')
     with zipfile.ZipFile(io.BytesIO(data)) as z:
-        request = ET.fromstring(z.read('list.xml')).find('QINGQIUXX')
-    return {} if request is None else {e.tag: e.text or '' for e in request}
+        listing = ET.fromstring(z.read('list.xml'))
+        files = [(f.findtext('WENJIANBZ', '').strip(), f.findtext('GESHILX', '').strip().lstrip('.'),
+                  z.getinfo(f.findtext('XIANGDUILJ', '').strip().replace('\\', '/')).file_size)
+                 for f in listing.iter('BAONEIWJXX')]
+    request = listing.find('QINGQIUXX')
+    info = {} if request is None else {e.tag: (e.text or '').strip() for e in request}
+    info.update(files=files, signer=signer, signed=signed)
+    return info
+
+
+def application_number(handler, kind, now, zipid):
+    # The next number of the year and kind, as the office gives it: year, kind digit, 7-digit serial, check digit
+    prefix = time.strftime('%Y', now) + KIND_DIGITS[kind]
+    log = os.path.join(folder(handler), 'numbers.log')
+    with lock:
+        given = []
+        if os.path.isfile(log):
+            with open(log, encoding='utf-8') as f:
+                given = [line.split('\t')[0] for line in f]
+        digits = prefix + '%07d' % (1 + max((int(n[5:12]) for n in given if n.startswith(prefix)), default=0))
+        number = digits + '0123456789X'[sum((i % 8 + 2) * int(d) for i, d in enumerate(digits)) % 11]
+        with open(log, 'a', encoding='utf-8') as f:
+            f.write('\t'.join((number, zipid, time.strftime('%Y-%m-%d %H:%M:%S', now))) + '\n')
+    return number
 
 
 def receipt(handler, zipid, cn, info):
-    tzsid = 'HZ' + zipid
+    tzsid, anjuanh, now, number = 'HZ' + zipid, 'AJ' + zipid, time.localtime(), info.get('SHENQINGH', '')
+    if info.get('WENJIANLX') == '0' and not number and info.get('YEWULX') in KIND_DIGITS:
+        number = application_number(handler, info['YEWULX'], now, zipid)
     root = ET.Element('data-bus')
     ET.SubElement(root, 'TONGZHISID').text = tzsid
     ET.SubElement(root, 'FAWENXLH').text = zipid
@@ -194,9 +232,9 @@ def receipt(handler, zipid, cn, info):
     attrs = ET.SubElement(notice, 'SHUXINGXX')
     for tag, text in (('TONGZHISBM', '200105'), ('TONGZHISMC', '电子申请回执'), ('ZIPBID', zipid),
                       ('FAMINGMC', info.get('FAMINGMC', '')), ('FAMINGLX', info.get('YEWULX', '')),
-                      ('SHENQINGH', info.get('SHENQINGH', '')), ('PCTSHENQINGH', info.get('GUOJISQH', '')),
-                      ('WEINEIBH', info.get('WEINEIBH', '')), ('ANJUANH', 'AJ' + zipid),
-                      ('FAWENR', time.strftime('%Y-%m-%d'))):
+                      ('SHENQINGH', number), ('PCTSHENQINGH', info.get('GUOJISQH', '')),
+                      ('WEINEIBH', info.get('WEINEIBH', '')), ('ANJUANH', anjuanh),
+                      ('FAWENR', time.strftime('%Y-%m-%d', now))):
         ET.SubElement(attrs, tag).text = text
     # the dates the client reads from every package it downloads; a receipt has none of them, "19700101" as the client
     # writes an absent one
@@ -204,8 +242,19 @@ def receipt(handler, zipid, cn, info):
     for tag in ('GONGBUR', 'JINRUSSR', 'SHOUQUANGGR'):
         ET.SubElement(extra, tag).text = '19700101'
     ET.SubElement(notice, 'QIANMINGXX').text = tzsid + '.txt'
+    # the receipt's page: what was received, from whom, when
+    page = ET.Element('data-bus')
+    for tag, text in (('SHENQINGH', number), ('ANJIANBH', anjuanh), ('NEIBUBH', info.get('NEIBUBH', '')),
+                      ('FAMINGCZMC', info.get('FAMINGMC', '')), ('XINGMINGHMC', info['signer'].split('_', 1)[-1]),
+                      ('QIANMINGSJC', info['signed']), ('SHOUDAOSJ', time.strftime('%Y%m%d%H%M%S', now))):
+        ET.SubElement(page, tag).text = text
+    for name, kind, size in info['files']:
+        row = ET.SubElement(ET.SubElement(page, 'SHOUDAOWJ'), 'WENJIANLB')
+        for tag, text in (('WENJIANMC', name), ('WENJIANGS', kind), ('WENJIANDX', '%dKB' % -(-size // 1024))):
+            ET.SubElement(row, tag).text = text
     with zipfile.ZipFile(os.path.join(folder(handler, 'notices', cn), tzsid + '.zip'), 'w') as z:
         z.writestr('list.xml', ET.tostring(root, encoding='utf-8'))
+        z.writestr('200105.xml', ET.tostring(page, encoding='GBK'))
 
 
 def file_list(handler, query):
@@ -242,7 +291,7 @@ def receiver(handler, query):
     if not os.path.isfile(path):
         return send_text(handler, '0003:没有该文件')
     with open(path, 'rb') as f:
-        if not verify(arg(form, 'sign'), f.read()):
+        if verify(arg(form, 'sign'), f.read()) is None:
             return send_text(handler, '0002:签名验证失败')
     os.replace(path, os.path.join(folder(handler, 'received', user), name))
     with lock, open(os.path.join(folder(handler), 'received.log'), 'a', encoding='utf-8') as log:
