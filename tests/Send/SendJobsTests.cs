@@ -185,6 +185,7 @@ namespace Tests.Send
         public void Send_uploads_the_signed_package_and_stores_its_receipt()
         {
             ShenQingXX sq = NewApplication();
+            string page;
             using (frmMain main = SignedAndWaiting())
             {
                 Call(main, "blbiSEND_ItemClick", null, null);
@@ -194,8 +195,18 @@ namespace Tests.Send
                 ListViewItem row = Get<ListView>(upload, "lvAJList").Items[0];
                 WaitFor(() => row.SubItems[3].Text != "");
                 Assert.Equal("下载成功", row.SubItems[3].Text);
+                // 收件箱/已下载通知书: viewing the receipt writes its page (then opened with the program for .doc, none here)
+                upload.Close();
+                OpenAndCheck(main, 2, 0);
+                TreeList tree = Get<TreeList>(main, "tlvMain");
+                tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                Call(main, "smiTreeListView_Click", null, EventArgs.Empty);
+                page = File.ReadAllText(Path.Combine(AppDir, "template", "200105", "200105.doc"));
                 main.Close();
             }
+            // the page shows the files received and the application number the office gave
+            Assert.Contains("110101.xml", page);
+            Assert.Matches("宋体'>[0-9]{12}[0-9X]</span>", page);
             AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single();
             Assert.True(File.Exists(Path.Combine(fs.Filing, "uploads", aj.ANJUANBBH + ".zip")));
             Assert.Equal(EmAJZT.YSDHZ, aj.ANJUANZT);
