@@ -11,7 +11,10 @@
 # certificate made once in the folder (openssl). A receipt (200105) holds list.xml and 200105.xml, the receipt's page
 # data (GBK) read from the package received: its request, its files (name, format, size), the signer's name (from the
 # signature's certificate, "<code>_<name>"), the signing time (of <X>_ca.txt) and the time received; a new
-# application (WENJIANLX 0, no SHENQINGH) gets a new application number: year, kind, serial and check digit.
+# application (WENJIANLX 0, no SHENQINGH) gets a new application number: year, kind, serial and check digit, and an
+# acceptance notice (200101, "SL<number>") for the signer beside the receipt: list.xml with the number, the filing
+# date (the day received) and the package's ZIPBID, by which the client finds the application, and its page, a blank
+# TIFF, in <id>.zip holding <id>.zip.
 #   GET  /index.jsp                                  -> 200 (connection test)
 #   GET  /EApply/select.select?fileName=             -> a new package name; with fileName=<name>.zip (a resend) -> it
 #   POST /EApply/fileupLoad.up?fileName=&offset=&fileSize=&CN=   body: the bytes from offset -> "0000:..." until all
@@ -27,6 +30,7 @@ import argparse
 import base64
 import io
 import os
+import struct
 import subprocess
 import tempfile
 import threading
@@ -221,27 +225,63 @@ def application_number(handler, kind, now, zipid):
     return number
 
 
-def receipt(handler, zipid, cn, info):
-    tzsid, anjuanh, now, number = 'HZ' + zipid, 'AJ' + zipid, time.localtime(), info.get('SHENQINGH', '')
-    if info.get('WENJIANLX') == '0' and not number and info.get('YEWULX') in KIND_DIGITS:
-        number = application_number(handler, info['YEWULX'], now, zipid)
+def notice_list(tzsid, code, name, zipid, info, number, *more):
+    # The list.xml of a notice (code, name) about the application of the package zipid (ZIPBID): its id, its
+    # attributes (SHUXINGXX: the application's from the package's request info, its number, and more), the dates the
+    # client reads from every package it downloads ("19700101" as the client writes an absent one) and the name of
+    # its signature file
     root = ET.Element('data-bus')
     ET.SubElement(root, 'TONGZHISID').text = tzsid
     ET.SubElement(root, 'FAWENXLH').text = zipid
     notice = ET.SubElement(root, 'TONGZHISXJ')
     attrs = ET.SubElement(notice, 'SHUXINGXX')
-    for tag, text in (('TONGZHISBM', '200105'), ('TONGZHISMC', '电子申请回执'), ('ZIPBID', zipid),
+    for tag, text in (('TONGZHISBM', code), ('TONGZHISMC', name), ('ZIPBID', zipid),
                       ('FAMINGMC', info.get('FAMINGMC', '')), ('FAMINGLX', info.get('YEWULX', '')),
                       ('SHENQINGH', number), ('PCTSHENQINGH', info.get('GUOJISQH', '')),
-                      ('WEINEIBH', info.get('WEINEIBH', '')), ('ANJUANH', anjuanh),
-                      ('FAWENR', time.strftime('%Y-%m-%d', now))):
+                      ('WEINEIBH', info.get('WEINEIBH', ''))) + more:
         ET.SubElement(attrs, tag).text = text
-    # the dates the client reads from every package it downloads; a receipt has none of them, "19700101" as the client
-    # writes an absent one
     extra = ET.SubElement(notice, 'ADDITIONAL')
     for tag in ('GONGBUR', 'JINRUSSR', 'SHOUQUANGGR'):
         ET.SubElement(extra, tag).text = '19700101'
     ET.SubElement(notice, 'QIANMINGXX').text = tzsid + '.txt'
+    return ET.tostring(root, encoding='utf-8')
+
+
+def blank_page(width=827, height=1169, dpi=100):
+    # A blank A4 page: an uncompressed bilevel TIFF in one strip, white is zero; the resolutions follow the IFD,
+    # then the strip
+    row, resolution = (width + 7) // 8, 8 + 2 + 12 * 12 + 4
+    entries = ((256, 4, width), (257, 4, height), (258, 3, 1), (259, 3, 1), (262, 3, 0), (273, 4, resolution + 16),
+               (277, 3, 1), (278, 4, height), (279, 4, row * height), (282, 5, resolution), (283, 5, resolution + 8),
+               (296, 3, 2))
+    ifd = struct.pack('<H', len(entries)) + b''.join(struct.pack('<HHII', *e[:2], 1, e[2]) for e in entries)
+    return (struct.pack('<2sHI', b'II', 42, 8) + ifd + struct.pack('<IIIII', 0, dpi, 1, dpi, 1)
+            + bytes(row * height))
+
+
+def acceptance(handler, zipid, cn, info, number, now):
+    # The acceptance notice (200101) of a new application: its number and filing date, for the package zipid (ZIPBID,
+    # by which the client finds the application); list.xml and <id>.zip holding <id>.zip holding its page
+    tzsid = 'SL' + number
+    listing = notice_list(tzsid, '200101', '受理通知书', zipid, info, number, ('NEIBUBH', info.get('NEIBUBH', '')),
+                          ('SHENQINGR', time.strftime('%Y%m%d', now)), ('FAWENR', time.strftime('%Y%m%d', now)))
+    pages, inner = io.BytesIO(), io.BytesIO()
+    with zipfile.ZipFile(pages, 'w', zipfile.ZIP_DEFLATED) as z:
+        z.writestr('00001.tif', blank_page())
+    with zipfile.ZipFile(inner, 'w') as z:
+        z.writestr(tzsid + '.zip', pages.getvalue())
+    with zipfile.ZipFile(os.path.join(folder(handler, 'notices', cn), tzsid + '.zip'), 'w') as z:
+        z.writestr('list.xml', listing)
+        z.writestr(tzsid + '.zip', inner.getvalue())
+
+
+def receipt(handler, zipid, cn, info):
+    tzsid, anjuanh, now, number = 'HZ' + zipid, 'AJ' + zipid, time.localtime(), info.get('SHENQINGH', '')
+    if info.get('WENJIANLX') == '0' and not number and info.get('YEWULX') in KIND_DIGITS:
+        number = application_number(handler, info['YEWULX'], now, zipid)
+        acceptance(handler, zipid, cn, info, number, now)
+    listing = notice_list(tzsid, '200105', '电子申请回执', zipid, info, number, ('ANJUANH', anjuanh),
+                          ('FAWENR', time.strftime('%Y-%m-%d', now)))
     # the receipt's page: what was received, from whom, when
     page = ET.Element('data-bus')
     for tag, text in (('SHENQINGH', number), ('ANJIANBH', anjuanh), ('NEIBUBH', info.get('NEIBUBH', '')),
@@ -253,7 +293,7 @@ def receipt(handler, zipid, cn, info):
         for tag, text in (('WENJIANMC', name), ('WENJIANGS', kind), ('WENJIANDX', '%dKB' % -(-size // 1024))):
             ET.SubElement(row, tag).text = text
     with zipfile.ZipFile(os.path.join(folder(handler, 'notices', cn), tzsid + '.zip'), 'w') as z:
-        z.writestr('list.xml', ET.tostring(root, encoding='utf-8'))
+        z.writestr('list.xml', listing)
         z.writestr('200105.xml', ET.tostring(page, encoding='GBK'))
 
 
