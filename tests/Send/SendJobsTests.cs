@@ -185,7 +185,7 @@ namespace Tests.Send
         public void Send_uploads_the_signed_package_and_stores_its_receipt()
         {
             ShenQingXX sq = NewApplication();
-            string page;
+            string page, number;
             using (frmMain main = SignedAndWaiting())
             {
                 Call(main, "blbiSEND_ItemClick", null, null);
@@ -202,24 +202,35 @@ namespace Tests.Send
                 tree.FocusedNode = tree.Nodes[0].Nodes[0];
                 Call(main, "smiTreeListView_Click", null, EventArgs.Empty);
                 page = File.ReadAllText(Path.Combine(AppDir, "template", "200105", "200105.doc"));
+                // 接收 takes the office's acceptance notice, which gives the application its number in 发件箱/已发送/新申请
+                Download(main);
+                OpenAndCheck(main, 1, 1, 0);
+                number = (string)Get<TreeList>(main, "tlvMain").Nodes[0][1];
                 main.Close();
             }
             // the page shows the files received and the application number the office gave
             Assert.Contains("110101.xml", page);
-            Assert.Matches("宋体'>[0-9]{12}[0-9X]</span>", page);
+            Assert.Matches("^[0-9]{12}[0-9X]$", number);
+            Assert.Contains("宋体'>" + number + "</span>", page);
             AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single();
             Assert.True(File.Exists(Path.Combine(fs.Filing, "uploads", aj.ANJUANBBH + ".zip")));
             Assert.Equal(EmAJZT.YSDHZ, aj.ANJUANZT);
-            TongZhiShu receipt = new TongZhiShuS().GetTongZhiShuList(sq.ShenQingBH).Single();
+            TongZhiShu receipt = new TongZhiShuS().GetTongZhiShuList(sq.ShenQingBH).Single(t => t.TONGZHISDM == "200105");
             Assert.Equal(("HZ" + aj.ANJUANBBH, "200105", "一种装置"), (receipt.TONGZHISBH, receipt.TONGZHISDM, receipt.FAMINGMC));
             Assert.True(File.Exists(Path.Combine(AppDir, "cases", "notices", receipt.TONGZHISBH, "list.xml")));
         }
 
-        // 接收: the notice N1 waiting on the server is listed, downloaded, acknowledged and stored
+        // 接收 of the notice N1, put on the server
         ListView Receive(frmMain main)
         {
             Directory.CreateDirectory(Path.Combine(fs.Filing, "notices", CN));
             NoticePackage(Path.Combine(fs.Filing, "notices", CN, "N1.zip"), "N1", "200101");
+            return Download(main);
+        }
+
+        // 接收: the first notice waiting on the server is listed, downloaded, acknowledged and stored
+        ListView Download(frmMain main)
+        {
             Call(main, "blbiRECV_ItemClick", null, null);
             frmDownloadWindow receive = Get<frmDownloadWindow>(main, "downloadwindow");
             Application.DoEvents();
