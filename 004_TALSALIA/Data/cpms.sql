@@ -6,6 +6,8 @@
 --    GUID -> Guid (stored as text), DATETIME -> DateTime, VARCHAR/TEXT -> string, INT -> Int32,
 --    BLOB -> byte[]. Text columns are COLLATE NOCASE: Jet compares text without regard to case.
 --  * Autonumber keys are INTEGER PRIMARY KEY AUTOINCREMENT (read back with SELECT @@IDENTITY).
+--  * The code deletes parent rows only, so the relations cascade: deleting an application
+--    deletes its cases, a case its documents, a notice its attachments.
 
 -- 申请信息 (application).  DAL/IShenQingXX.cs:17-41, BLL/SQWJClass.cs:56-70
 CREATE TABLE IF NOT EXISTS DZSQ_KHD_SHENQINGXX (
@@ -33,7 +35,7 @@ CREATE TABLE IF NOT EXISTS DZSQ_KHD_AJ (
     ANJUANMC      VARCHAR(80) COLLATE NOCASE,           -- VarChar(80) in DAL, 255 in BLL inserts
     TIANXIEMS     VARCHAR(4) COLLATE NOCASE,            -- VarChar(4): EmTXMS as integer text
     ANJUANLX      VARCHAR(4) COLLATE NOCASE,            -- VarChar(4): EmAJLX as integer text ('0' = XSQ new application)
-    SHENQINGBH    GUID,                                 -- GUID -> DZSQ_KHD_SHENQINGXX.SHENQINGBH
+    SHENQINGBH    GUID REFERENCES DZSQ_KHD_SHENQINGXX(SHENQINGBH) ON DELETE CASCADE, -- GUID; its application
     CHUANGJIANRQ  DATETIME,                             -- Date/Time
     ZHUCEDM       TEXT COLLATE NOCASE,                  -- registration code (read only; size unknown, TZS uses 20)
     ANJUANZT      VARCHAR(4) COLLATE NOCASE,            -- VarChar(4): EmAJZT as integer text ('5' deleted, '4' rejected)
@@ -55,7 +57,7 @@ CREATE TABLE IF NOT EXISTS DZSQ_KHD_SQWJ (
     WENJIANMC     VARCHAR(255) COLLATE NOCASE,          -- VarChar(255) file title
     BIAOGEDM      VARCHAR(80) COLLATE NOCASE,           -- VarChar(80) form code, e.g. '100001'
     WENJIANLX     VARCHAR(4) COLLATE NOCASE,            -- VarChar(4): EmWJLX as integer text
-    ANJUANBH      GUID,                                 -- GUID -> DZSQ_KHD_AJ.ANJUANBH
+    ANJUANBH      GUID REFERENCES DZSQ_KHD_AJ(ANJUANBH) ON DELETE CASCADE, -- GUID; its case
     CHUANGJIANLX  VARCHAR(4) COLLATE NOCASE,            -- VarChar(4): EmCJLX as integer text
     CHUANGJIANRQ  DATETIME,                             -- Date/Time
     CUNCHULJ      VARCHAR(255) COLLATE NOCASE,          -- VarChar(255) storage path (relative, ends in .doc)
@@ -101,7 +103,7 @@ CREATE TABLE IF NOT EXISTS DZSQ_KHD_WJFJ (
     FUJIANLX      VARCHAR(16) COLLATE NOCASE,           -- VarChar(16): EmFJLX as integer text
     FUJIANMC      VARCHAR(80) COLLATE NOCASE,           -- VarChar(80) attachment file name
     FUJIANDX      BIGINT,                               -- OleDbType.BigInt size in bytes (Jet 4 has no BigInt: Long/Double/Decimal in the mdb)
-    TONGZHISBH    VARCHAR(16) COLLATE NOCASE,           -- VarChar(16) -> DZSQ_KHD_TZS.TONGZHISBH
+    TONGZHISBH    VARCHAR(16) COLLATE NOCASE REFERENCES DZSQ_KHD_TZS(TONGZHISBH) ON DELETE CASCADE, -- VarChar(16); its notice
     CHUANGJIANRQ  DATETIME,                             -- Date/Time
     WENJIANBH     BIGINT                                -- OleDbType.BigInt -> DZSQ_KHD_SQWJ.WENJIANBH
 );

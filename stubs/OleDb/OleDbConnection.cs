@@ -49,10 +49,12 @@ namespace JetOleDb
                 inner = new SqliteConnection("Data Source=" + path + ";Version=3;BinaryGUID=False");
                 inner.Open();
                 // Column names come back as alias.COL, so the reader can give joined columns
-                // found in more than one table Jet's names (see OleDbDataReader).
+                // found in more than one table Jet's names (see OleDbDataReader). Jet enforces
+                // the database's relations and their cascades; SQLite does so only when asked,
+                // on each connection.
                 using (SqliteCommand cmd = inner.CreateCommand())
                 {
-                    cmd.CommandText = "PRAGMA full_column_names=1; PRAGMA short_column_names=0;";
+                    cmd.CommandText = "PRAGMA full_column_names=1; PRAGMA short_column_names=0; PRAGMA foreign_keys=ON;";
                     cmd.ExecuteNonQuery();
                 }
             }

@@ -113,8 +113,10 @@ namespace Tests.DAL
         }
 
         [Fact]
-        public void IWenJianFJ_stores_the_attachments_of_a_notice_and_deletes_them()
+        public void IWenJianFJ_stores_the_attachments_of_a_notice_deletes_them_and_they_go_with_the_notice()
         {
+            var notices = new ITongZhiShu();
+            notices.Insert(new TongZhiShu { TONGZHISBH = "T1", TONGZHISDM = "200101", TONGZHISMC = "受理通知书", ZHUANGTAI = EmTZSZT.WCK, SHIFOUSC = EmSFSC.WSC });
             var dal = new IWenJianFJ();
             var fj = new WenJianFJ { FUJIANLX = EmFJLX.JSBG, FUJIANMC = "检索报告", FUJIANDX = 12345, TONGZHISBH = "T1", CHUANGJIANRQ = new DateTime(2021, 1, 2), WENJIANBH = 7 };
             Assert.Equal(1, dal.InsertFromTZS(fj));
@@ -126,6 +128,11 @@ namespace Tests.DAL
             Assert.Equal(7, back.WENJIANBH);
 
             Assert.Equal(1, dal.DeleteFromTZS("T1"));
+            Assert.Null(dal.GetFuJianList("T1"));
+
+            // Deleting the notice deletes its attachments.
+            Assert.Equal(1, dal.InsertFromTZS(fj));
+            Assert.Equal(1, notices.DeleteTongZhiShuSecond("T1"));
             Assert.Null(dal.GetFuJianList("T1"));
         }
 

@@ -542,16 +542,24 @@ namespace Tests.Editor
             using (frmMain main = Start())
             {
                 frmEditor ed = NewInvention(main, out dockcontrol docs);
-                Guid sqbh = ed.PubSQXX.ShenQingBH;
+                Guid sqbh = ed.PubSQXX.ShenQingBH, ajbh = ed.PubSQXX.RelatedAnJuan.ANJUANBH;
                 string folder = CommonHelper.Get_Project_FullPath(EmSQLX.PTSQFM, sqbh.ToString());
                 Assert.NotNull(new ShenQingXXS().GetShenQingXX(sqbh));
                 Edit(ed, docs, "说明书");
                 Assert.Empty(Answer(() => Call(ed, "bbiExit_ItemClick", null, null)));
                 Assert.True(ed.IsDisposed);
                 Assert.Null(new ShenQingXXS().GetShenQingXX(sqbh));
+                Assert.Null(new AnJuanS().GetAnJuanListByShenQingBH(sqbh));
+                Assert.Empty(new ShenQingWJS().GetSQFileList(ajbh));
                 Assert.False(Directory.Exists(folder));
                 Assert.Null(TALSALIA.Program.m_Current_SQXX);
                 Assert.True(main.NeedRefreshTreeList);
+
+                // 草稿箱 counts no new application, as its list shows none.
+                TreeView boxes = Get<TreeView>(main, "tvBoxes");
+                boxes.SelectedNode = boxes.Nodes["DraftBox"];
+                Application.DoEvents();
+                Assert.Equal("0", Get<DevExpress.XtraTreeList.TreeList>(main, "tlvMain").Nodes[0].GetDisplayText(1));
             }
         }
 

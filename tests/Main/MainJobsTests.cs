@@ -261,6 +261,8 @@ namespace Tests.Main
                 seen = Answer(() => Call(main, "smiTreeListDelete_Click", null, EventArgs.Empty), ("MessageBoxForm", Close(DialogResult.Yes)));
                 Assert.Contains("确实要删除选中的案卷和文件吗？", seen.Single());
                 Assert.Null(new ShenQingXXS().GetShenQingXX(sq.ShenQingBH));
+                Assert.Null(new AnJuanS().GetAnJuanListByShenQingBH(sq.ShenQingBH));
+                Assert.Empty(new ShenQingWJS().GetSQFileList(sq.RelatedAnJuan.ANJUANBH));
                 Assert.False(Directory.Exists(folder));
                 Assert.Empty(Roots(main));
                 main.Close();
