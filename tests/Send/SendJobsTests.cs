@@ -4,6 +4,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AxEvneTro;
 using BLL;
 using BLL.Models;
 using DAL;
@@ -15,6 +16,7 @@ using TALSALIA.COMMON;
 using TALSALIA.NOTICE;
 using Tests.Program;
 using Tests.Transfer;
+using Utility.Controls;
 using Xunit;
 
 namespace Tests.Send
@@ -93,14 +95,14 @@ namespace Tests.Send
             Call(main, "SetCheckedNode", Get<TreeList>(main, "tlvMain").Nodes[0]);
         }
 
-        // 签名 on the checked draft, with the first certificate of the test CA
-        List<string> Sign(frmMain main)
+        // 签名 on the checked draft, with the first certificate of the test CA: what it shows
+        List<string> Sign(frmMain main, params (string form, Action<Form> answer)[] answers)
         {
             OpenAndCheck(main, 0, 0);
             Call(main, "blbiSign_ItemClick", null, null);
             frmZippedWindow zip = Get<frmZippedWindow>(main, "zipwindow");
             Application.DoEvents();
-            return Answer(() => Call(zip, "btnZipped_Click", null, EventArgs.Empty), ("MessageBoxForm", Close(DialogResult.OK)));
+            return Answer(() => Call(zip, "btnZipped_Click", null, EventArgs.Empty), answers);
         }
 
         // The main window with the new application signed and checked in 发件箱/待发送
@@ -109,7 +111,7 @@ namespace Tests.Send
             frmMain main = new frmMain();
             main.Show();
             Application.DoEvents();
-            Sign(main);
+            Sign(main, ("MessageBoxForm", Close(DialogResult.OK)));
             OpenAndCheck(main, 1, 0, 0);
             return main;
         }
@@ -165,7 +167,7 @@ namespace Tests.Send
             {
                 main.Show();
                 Application.DoEvents();
-                Assert.Contains("签名成功！", Sign(main).Single());
+                Assert.Contains("签名成功！", Sign(main, ("MessageBoxForm", Close(DialogResult.OK))).Single());
                 main.Close();
             }
             AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single();
@@ -179,6 +181,34 @@ namespace Tests.Send
             Assert.True(fs.Sign.VerifyFile(inner, File.ReadAllText(Path.Combine(unpacked, aj.ANJUANBH + "_ca.txt")).Trim()));
             using (ZipFile z = ZipFile.Read(inner))
                 Assert.Equal(new[] { "110101/110101.xml", "list.xml" }, z.EntryFileNames.Where(n => !n.EndsWith("/")).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void Sign_refuses_a_new_application_made_in_the_editor_with_the_checks_own_messages()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                // 新申请文件制作 → 发明专利: the request form gets a title and is saved; the description stays blank.
+                Call(main, "blbiPTSQ_ItemClick", null, null);
+                Application.DoEvents();
+                frmEditor ed = Get<frmEditor>(main, "editor");
+                dockcontrol docs = Get<dockcontrol>(ed, "dcDocument");
+                docs.Lists.Items[0].Selected = true;
+                Call(ed, "dcDocument_EditClick", docs, new FileInfoEvent("发明专利请求书"));
+                string field = "发明名称", title = "一种杯子";
+                Get<AxforApplication>(ed.MdiChildren.Single(), "axforApplication1").setFormField(ref field, ref title);
+                Answer(() => Call(ed, "bbiSave_ItemClick", null, null), ("frmVerify", Close(DialogResult.OK)));
+                Call(ed, "bbiExit_ItemClick", null, null);
+
+                Assert.Empty(Sign(main));
+                string refused = Get<TextBox>(Get<frmZippedWindow>(main, "zipwindow"), "tsslStatus").Text;
+                Assert.Contains("请求书和说明书的发明名称不一致", refused);
+                Assert.Contains("中的文件清单不能为空", refused);
+                Assert.DoesNotContain("验证签名失败", refused);
+                main.Close();
+            }
         }
 
         [Fact]
