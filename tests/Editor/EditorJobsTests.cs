@@ -118,6 +118,16 @@ namespace Tests.Editor
                 frmEditSheet sheet = ed.MdiChildren.OfType<frmEditSheet>().Single();
                 Assert.Equal(Sqh, Field(sheet, "申请号"));
                 Assert.Equal("权利丧失通知书", Field(sheet, "通知书名称"));
+
+                // Saved with its number cleared, the reply is checked against its own rule file.
+                SetField(sheet, "申请号", "");
+                string[] findings = null;
+                Answer(() => Call(ed, "bbiSave_ItemClick", null, null), ("frmVerify", f =>
+                {
+                    findings = Get<ListView>(f, "lvResult").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray();
+                    f.Close();
+                }));
+                Assert.Equal(new[] { "必填内容为空或不应填写的内容已填写" }, findings);
                 ed.Dispose();
             }
         }
@@ -513,13 +523,7 @@ namespace Tests.Editor
                     Get<TextBox>(wizard, "claimerPostCode").Text = "100010";
                     Get<TextBox>(wizard, "claimerId").Text = "110101199001011234";
                     Get<TabControl>(wizard, "tabControl1").SelectedTab = Get<TabPage>(wizard, "tabPage9");
-                    string finding = null;
-                    Answer(() => Call(ed, "bbiSave_ItemClick", null, null), ("frmVerify", f =>
-                    {
-                        finding = Get<ListView>(f, "lvResult").Items[0].SubItems[3].Text;
-                        f.Close();
-                    }));
-                    Assert.Equal("验证规则文件不存在或无法读取", finding);
+                    Assert.Empty(Answer(() => Call(ed, "bbiSave_ItemClick", null, null)));
 
                     ShenQingWJ wj = new ShenQingWJS().GetShenQingWJ(ed.PubSQXX.RelatedAnJuan.ANJUANBH, "101001");
                     Assert.Equal(1, wj.PAGES);
@@ -564,20 +568,17 @@ namespace Tests.Editor
         }
 
         /// <summary>
-        /// Fills the request form's wizard as far as preview needs, previews it and saves; a form
-        /// with no rule file is reported by the format check.
+        /// Fills the request form's wizard as far as preview needs, previews it and saves; the
+        /// filled form passes its format check.
         /// </summary>
-        void SaveFromWizard(frmEditor ed, TALSALIA.INV.frmPatentApplicationsWizard wizard, string name, bool ruleFile)
+        void SaveFromWizard(frmEditor ed, TALSALIA.INV.frmPatentApplicationsWizard wizard, string name)
         {
             Func<string, object> field = f => typeof(TALSALIA.INV.frmPatentApplicationsWizard).GetField(f, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard);
             ((TextBox)field("tbFmName")).Text = name;
             ((TextBox)field("claimerName")).Text = "张三";
             typeof(TALSALIA.INV.frmPatentApplicationsWizard).GetMethod("btAddApplicant_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(wizard, new object[] { null, EventArgs.Empty });
             ((TabControl)field("tabControl1")).SelectedTab = (TabPage)field("tabPage5");
-            if (ruleFile)
-                Assert.Empty(Answer(() => Call(ed, "bbiSave_ItemClick", null, null)));
-            else
-                Assert.Contains("格式校验", Answer(() => Call(ed, "bbiSave_ItemClick", null, null), ("frmVerify", Close(DialogResult.OK))).Single());
+            Assert.Empty(Answer(() => Call(ed, "bbiSave_ItemClick", null, null)));
         }
 
         [Fact]
@@ -607,7 +608,7 @@ namespace Tests.Editor
                         Assert.Equal(wizard, ed.MdiChildren.Single().Name);
                     }
 
-                    SaveFromWizard(ed, (TALSALIA.INV.frmPatentApplicationsWizard)ed.MdiChildren.Single(), "一种杯子", true);
+                    SaveFromWizard(ed, (TALSALIA.INV.frmPatentApplicationsWizard)ed.MdiChildren.Single(), "一种杯子");
                     ShenQingWJ wj = new ShenQingWJS().GetShenQingWJ(ed.PubSQXX.RelatedAnJuan.ANJUANBH, "110101");
                     Assert.Equal(1, wj.PAGES);
                     Assert.Equal("一种杯子", new ShenQingXXS().GetShenQingXX(ed.PubSQXX.ShenQingBH).ZhuanLiMC);
@@ -642,7 +643,7 @@ namespace Tests.Editor
                     Call(ed, "dcPCTNewApply_EditClick", docs, new FileInfoEvent("国际申请进入中国国家阶段声明"));
                     TALSALIA.PCT.frmPCTFMApplicationsWizard wizard = ed.MdiChildren.OfType<TALSALIA.PCT.frmPCTFMApplicationsWizard>().Single();
                     ((TextBox)typeof(TALSALIA.INV.frmPatentApplicationsWizard).GetField("tbGjsqh", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard)).Text = "PCT/CN2020/000001";
-                    SaveFromWizard(ed, wizard, "一种灯", false);
+                    SaveFromWizard(ed, wizard, "一种灯");
 
                     ShenQingXX sq = new ShenQingXXS().GetShenQingXX(ed.PubSQXX.ShenQingBH);
                     Assert.Equal("一种灯", sq.ZhuanLiMC);
@@ -674,7 +675,7 @@ namespace Tests.Editor
                     Call(ed, "dcFSWXNewApply_EditClick", docs, new FileInfoEvent("复审请求书"));
                     TALSALIA.REI.frmFSApplicationsWizard wizard = ed.MdiChildren.OfType<TALSALIA.REI.frmFSApplicationsWizard>().Single();
                     ((TextBox)typeof(TALSALIA.INV.frmPatentApplicationsWizard).GetField("tbZlNo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard)).Text = Sqh;
-                    SaveFromWizard(ed, wizard, "一种装置", false);
+                    SaveFromWizard(ed, wizard, "一种装置");
 
                     ShenQingWJ wj = new ShenQingWJS().GetShenQingWJ(ed.PubSQXX.RelatedAnJuan.ANJUANBH, "100901");
                     System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
