@@ -446,6 +446,9 @@ namespace DAL
         /// </summary>
         public ShenQingListFiles GetSQInfoByAnJuanBBH(string AnJuanBBH)
         {
+            // A notice with no package number belongs to no case by it; a cancelled signature leaves ANJUANBBH ''.
+            if (AnJuanBBH == "")
+                return null;
             ShenQingListFiles sqaj = new ShenQingListFiles();
             string strSql = "Select A.*,B.* From [DZSQ_KHD_SHENQINGXX] as A,[DZSQ_KHD_AJ] as B Where A.SHENQINGBH=B.SHENQINGBH and B.ANJUANBBH=@ANJUANBBH";
             OleDbParameter[] parms = new OleDbParameter[1]{

@@ -288,8 +288,22 @@ namespace Tests.Send
                 Assert.Contains("N1/N1/N1/00001.tif", z.EntryFileNames);
         }
 
+        // Notices as another client exports them: a folder per notice
+        string NoticesZip(string id)
+        {
+            string zip = Path.Combine(AppDir, "notices.zip"), list = NoticeList(id, "200101");
+            using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
+            {
+                z.AddEntry(id + "/list.xml", list);
+                z.AddEntry(id + "/QIANMINGWJ/" + id + ".txt", fs.Sign.SignString(list));
+                z.AddEntry(id + "/" + id + "/" + id + "/00001.tif", Tiff());
+                z.Save();
+            }
+            return zip;
+        }
+
         [Fact]
-        public void Cancel_sign_puts_a_signed_case_back_among_the_drafts()
+        public void Cancel_sign_puts_a_signed_case_back_among_the_drafts_and_later_notices_land_on_their_own_applications()
         {
             ShenQingXX sq = NewApplication();
             using (frmMain main = SignedAndWaiting())
@@ -301,24 +315,21 @@ namespace Tests.Send
                 Assert.Equal("已撤销", Get<ListView>(cancel, "lvAJList").Items[0].Text);
                 OpenAndCheck(main, 0, 0);
                 Assert.Equal("一种装置", Get<TreeList>(main, "tlvMain").Nodes[0][0]);
+                // notices without a package number, downloaded and imported, for application 2024100000001
+                Receive(main);
+                Assert.Empty(Answer(() => Call(main, "bbiTZSImport_ItemClick", null, null), ("DialogForm", Choose(NoticesZip("N2")))).Skip(1));
                 main.Close();
             }
             AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single();
             Assert.Equal((EmAJZT.BJ, ""), (aj.ANJUANZT, aj.QIANMCN));
+            Assert.Equal("", new ShenQingXXS().GetShenQingXX(sq.ShenQingBH).ShenQingH ?? "");
+            Assert.Equal(2, new TongZhiShuS().GetTongZhiShuList().Count(t => t.SHENQINGBH != sq.ShenQingBH));
         }
 
         [Fact]
         public void Import_notices_stores_each_signed_notice_folder_of_the_zip()
         {
-            // the notices as another client exports them: a folder per notice
-            string zip = Path.Combine(AppDir, "notices.zip"), list = NoticeList("N2", "200101");
-            using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
-            {
-                z.AddEntry("N2/list.xml", list);
-                z.AddEntry("N2/QIANMINGWJ/N2.txt", fs.Sign.SignString(list));
-                z.AddEntry("N2/N2/N2/00001.tif", Tiff());
-                z.Save();
-            }
+            string zip = NoticesZip("N2");
             using (frmMain main = new frmMain())
             {
                 main.Show();
