@@ -107,7 +107,7 @@ namespace Tests.Program
             };
         }
 
-        static void CopyDir(string from, string to)
+        protected static void CopyDir(string from, string to)
         {
             Directory.CreateDirectory(to);
             foreach (string f in Directory.GetFiles(from))

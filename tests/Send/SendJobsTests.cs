@@ -39,7 +39,8 @@ namespace Tests.Send
             settings["ServerIP"] = "127.0.0.1";
             settings["ServerPort"] = fs.Port;
             settings["IsTestIssuerDn"] = true;
-            TALSALIA.Program.TOOLS_ROOT_PATH = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/"; // testsign.exe
+            // testsign.exe in the program folder's Tools\, as installed
+            CopyDir(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tools"), Path.Combine(AppDir, "Tools"));
             // the package names the Office version that made its documents, as an installed Office registers it
             if (officeMade)
                 using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Office + "\\12.0\\Common\\InstallRoot"))

@@ -148,7 +148,8 @@ namespace Utility
             if (cur_cert == null)
                 throw new System.Exception("没有指定证书");
 
-            ProcessStartInfo psi = new ProcessStartInfo(signExe, "\"" + cur_cert.CommonName + "\" \"" + strIssuerDn + "\" \"" + path + "\"");
+            // The full path in the file system's own form: Mono takes a started program's folder from it.
+            ProcessStartInfo psi = new ProcessStartInfo(System.IO.Path.GetFullPath(signExe), "\"" + cur_cert.CommonName + "\" \"" + strIssuerDn + "\" \"" + path + "\"");
             psi.UseShellExecute = false;
             psi.CreateNoWindow = true;
             psi.RedirectStandardOutput = true;
