@@ -62,14 +62,14 @@ namespace BLL
         WS_YC = DeletedZJWJ, XingShiShenQingJuan = DeletedZJWJ, ItemManager = DeletedZJWJ, 没有申请标号的信息查询_报办处 = DeletedZJWJ,
         通知书箱 = NoticeBox, NoticeBox1 = NoticeBox, Options = NoticeBox,
         已下载通知书 = DownloadNotice, NoticeBox_DownLoaded = DownloadNotice, NoticeBoxDownload = DownloadNotice, FILE9 = DownloadNotice, NewTongZhiSMat = DownloadNotice,
-        TZSManager_Receive = DownloadNotice, TongzhishuXinxi = DownloadNotice, RecyList = DownloadNotice,
+        TZSManager_Receive = DownloadNotice, TongzhishuXinxi = DownloadNotice, RecyList = DownloadNotice, 实审回执 = DownloadNotice,
         待答复通知书 = WaitForReplyNotice, NoticeBox_WaitForReply = WaitForReplyNotice, NoticeBoxWaitForReply = WaitForReplyNotice, FILE10 = WaitForReplyNotice, AllTongZhiSMat = WaitForReplyNotice,
-        TZSManager_Export = WaitForReplyNotice, TongzhishuLiebiao = WaitForReplyNotice, RecyDel = WaitForReplyNotice,
+        TZSManager_Export = WaitForReplyNotice, TongzhishuLiebiao = WaitForReplyNotice, RecyDel = WaitForReplyNotice, 形审回执 = WaitForReplyNotice,
         已删除通知书 = DeletedNotice, NoticeBox_SOFTDELETE = DeletedNotice, NoticeBoxDeleted = DeletedNotice, FILE11 = DeletedNotice, JiaofeiTZSRemove = DeletedNotice,
-        TZSManager_Rubbish = DeletedNotice, TongzhishuBJNR = DeletedNotice, RecyDes = DeletedNotice,
+        TZSManager_Rubbish = DeletedNotice, TongzhishuBJNR = DeletedNotice, RecyDes = DeletedNotice, 通知书 = DeletedNotice,
         // Views the main window has no folder for.
         FILE7 = 40, FILE8 = 41, 下载的受理通知书信息 = 80,
-        下载的专家鉴定通知书 = 81, 下载的重要NOTiCE查询 = 82, 实审回执 = 83, 形审回执 = 84, 通知书 = 85,
+        下载的专家鉴定通知书 = 81, 下载的重要NOTiCE查询 = 82,
     }
 
     public enum EmDeleteType

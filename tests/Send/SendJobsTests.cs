@@ -272,21 +272,24 @@ namespace Tests.Send
         }
 
         [Fact]
-        public void Export_notices_zips_the_checked_notice_folders()
+        public void Export_notices_zips_the_checked_notice_folders_from_the_menu_and_from_the_folder_link()
         {
-            string zip = Path.Combine(AppDir, "notices.zip");
             using (frmMain main = new frmMain())
             {
                 main.Show();
                 Application.DoEvents();
                 Receive(main);
                 OpenAndCheck(main, 2, 0);
-                var seen = Answer(() => Call(main, "bbiTZSExport_ItemClick", null, null), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)));
-                Assert.Contains("导出通知书成功", seen.Last());
+                foreach (string handler in new[] { "bbiTZSExport_ItemClick", "llExport_Click" })
+                {
+                    string zip = Path.Combine(AppDir, handler + ".zip");
+                    var seen = Answer(() => Call(main, handler, null, null), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)));
+                    Assert.Contains("导出通知书成功", seen.Last());
+                    using (ZipFile z = ZipFile.Read(zip))
+                        Assert.Contains("N1/N1/N1/00001.tif", z.EntryFileNames);
+                }
                 main.Close();
             }
-            using (ZipFile z = ZipFile.Read(zip))
-                Assert.Contains("N1/N1/N1/00001.tif", z.EntryFileNames);
         }
 
         // Notices as another client exports them: a folder per notice
