@@ -383,7 +383,7 @@ namespace Tests.Main
         [Fact]
         public void Job14_exporting_checked_documents_of_a_draft_zips_each_with_its_list()
         {
-            ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
+            NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             string zip = Path.Combine(AppDir, "files.zip"), unzip = Path.Combine(AppDir, "unzip");
             using (frmMain main = Open("DraftBox", "DraftXSQ"))
             {
@@ -393,10 +393,10 @@ namespace Tests.Main
                 main.Close();
             }
             Assert.True(new global::Utility.ZipClass().UnZip(zip, unzip));
-            string fileDir = Path.Combine(unzip, sq.RelatedAnJuan.ANJUANBH.ToString(), "100001");
+            string fileDir = Path.Combine(unzip, "100001");
             Assert.Equal(new[] { "100001.doc", "100001.xml", "list.xml" }, Directory.GetFiles(fileDir).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Contains("<BIAOGEDM>100001</BIAOGEDM>", File.ReadAllText(Path.Combine(fileDir, "list.xml")));
-            Assert.Single(Directory.GetDirectories(Path.Combine(unzip, sq.RelatedAnJuan.ANJUANBH.ToString())));
+            Assert.Equal(new[] { fileDir }, Directory.GetDirectories(unzip));
         }
 
         [Fact]
@@ -420,28 +420,31 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job16_importing_a_document_package_adds_it_to_the_selected_case()
+        public void Job16_documents_exported_from_one_case_import_into_another_case_and_open_there()
         {
-            ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101");
-            string package = Path.Combine(AppDir, "package", "100003"), zip = Path.Combine(AppDir, "files.zip");
-            Directory.CreateDirectory(package);
-            File.WriteAllText(Path.Combine(package, "100003.doc"), "doc");
-            File.WriteAllText(Path.Combine(package, "100003.xml"), "<root/>");
-            File.WriteAllText(Path.Combine(package, "list.xml"), "<data-bus><WENJIANBYSXX><BAONEIWJXX><WENJIANBZ>100003.xml</WENJIANBZ><GESHILX>.XML</GESHILX>"
-                + "<BIAOGEDM>100003</BIAOGEDM><XIANGDUILJ>100003\\100003.xml</XIANGDUILJ><PAGES>2</PAGES><COUNTS>0</COUNTS><SHIFOUBZ>0</SHIFOUBZ>"
-                + "<WENJIANMC>说明书附图</WENJIANMC></BAONEIWJXX></WENJIANBYSXX></data-bus>");
-            Assert.True(new global::Utility.ZipClass().ZipPath(Path.GetDirectoryName(package), zip));
+            NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
+            ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种工具", "110101");
+            string zip = Path.Combine(AppDir, "files.zip");
             using (frmMain main = Open("DraftBox", "DraftXSQ"))
             {
-                List(main).FocusedNode = List(main).Nodes[0];
+                Func<string, TreeListNode> draft = name => List(main).Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(0) == name);
+                Check(main, draft("一种装置").Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(3) == "100001"));
+                Assert.Contains("导出文件成功！", string.Join("##", Answer(() => Call(main, "tsm_exportFile_Click", null, EventArgs.Empty), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)))));
+                List(main).FocusedNode = draft("一种工具");
                 var seen = Answer(() => Call(main, "kzt_importFile_Click", null, EventArgs.Empty), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)));
                 Assert.Contains("文件导入成功!!", string.Join("##", seen));
-                Assert.Contains("说明书附图", List(main).Nodes[0].Nodes.Cast<TreeListNode>().Select(n => n.GetDisplayText(1)));
+                TreeListNode claims = draft("一种工具").Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(3) == "100001");
+                List(main).FocusedNode = claims;
+                Call(main, "llModify_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                frmEditor editor = Application.OpenForms.OfType<frmEditor>().Single();
+                Assert.Equal(sq.ShenQingBH, TALSALIA.Program.m_Current_SQXX.ShenQingBH);
+                Assert.Equal("权利要求书", editor.MdiChildren.Single().Text);
+                editor.Close();
                 main.Close();
             }
-            ShenQingWJ added = new ShenQingWJS().GetShenQingWJ(sq.RelatedAnJuan.ANJUANBH, "100003");
-            Assert.Equal(2, added.PAGES);
-            Assert.True(File.Exists(TALSALIA.Program.STORE_ROOT_PATH + added.CUNCHULJ));
+            ShenQingWJ added = new ShenQingWJS().GetShenQingWJ(sq.RelatedAnJuan.ANJUANBH, "100001");
+            Assert.Contains("一种装置。", File.ReadAllText(TALSALIA.Program.STORE_ROOT_PATH + Path.ChangeExtension(added.CUNCHULJ, ".xml")));
         }
     }
 }

@@ -89,10 +89,10 @@ namespace TALSALIA.COMMON
                                     MessageBox.Show("该文件不存在!!");
                                     return false;
                                 }
-                                // Files are staged as export\<ANJUANBH>\<BIAOGEDM>. Two checked
-                                // files with the same case and BIAOGEDM share a folder, and the
-                                // later list.xml replaces the earlier one.
-                                localTempPath = Program.TEMP_ROOT_PATH + "export\\" + tempSQFile.ANJUANBH + "\\" + tempSQFile.BIAOGEDM;
+                                // Files are staged as export\<BIAOGEDM>, the folders importFile
+                                // reads. Two checked files with the same BIAOGEDM share a folder,
+                                // and the later list.xml replaces the earlier one.
+                                localTempPath = Program.TEMP_ROOT_PATH + "export\\" + tempSQFile.BIAOGEDM;
                                 if (!Directory.Exists(localTempPath))
                                 {
                                     Directory.CreateDirectory(localTempPath);
@@ -156,7 +156,7 @@ namespace TALSALIA.COMMON
                                             MessageBox.Show(tempSQFile.WENJIANMC + "文件不存在!!");
                                             return false;
                                         }
-                                        localTempPath = Program.TEMP_ROOT_PATH + "export\\" + tempSQFile.ANJUANBH + "\\" + tempSQFile.BIAOGEDM;
+                                        localTempPath = Program.TEMP_ROOT_PATH + "export\\" + tempSQFile.BIAOGEDM;
                                         if (!Directory.Exists(localTempPath))
                                         {
                                             Directory.CreateDirectory(localTempPath);
