@@ -382,7 +382,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job30_a_correction_made_from_an_earlier_text_opens_side_by_side_and_saves_the_amended_XML()
+        public void Job30_the_correction_dialog_browses_folders_and_a_correction_made_from_an_earlier_text_opens_side_by_side_and_saves_the_amended_XML()
         {
             ShenQingXX sq = FiledApplication();
             AnJuan aj = NewCase(sq);
@@ -399,6 +399,16 @@ namespace Tests.Editor
                 Get<NoticeList>(ed, "nlNoticeList").Lists.Items[0].Selected = true;
                 Action<Form> earlierText = f =>
                 {
+                    // 其他文件: the folders from "/" down to the program's Config\, which lists its XML files
+                    TreeView folders = Get<TreeView>(f, "tvDirectoryList");
+                    TreeNode folder = folders.Nodes.Cast<TreeNode>().Single(n => n.Text == "/");
+                    foreach (string name in (AppDir + "/Config").Split('/').Skip(1))
+                    {
+                        folder.Expand();
+                        folder = folder.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+                    }
+                    folders.SelectedNode = folder;
+                    Assert.Contains("ShowItem.xml", Get<ListView>(f, "lvModify").Items.Cast<ListViewItem>().Select(i => i.Text));
                     Get<DevExpress.XtraBars.BarCheckItem>(f, "bciModify").Checked = true;
                     Call(f, "bciModify_CheckedChanged", null, null);
                     Get<ListView>(f, "lvAnJuanList").Items[0].Selected = true;

@@ -250,6 +250,8 @@ namespace TALSALIA.MID
             {
                 TreeNode tnRootNode = new TreeNode();
                 tnRootNode.Text = di.Name;
+                // Each folder's node is named by its full path, as the file system writes it.
+                tnRootNode.Name = di.Name;
                 switch (di.DriveType)
                 {
                     case DriveType.CDRom:
@@ -619,13 +621,14 @@ namespace TALSALIA.MID
             // the loaded children.
             if (tnTemp.Tag == null || tnTemp.Tag.ToString() != "temp")
                 return;
-            string strFullPath = node.FullPath;
+            string strFullPath = node.Name;
             DirectoryInfo df = new DirectoryInfo(strFullPath);
             DirectoryInfo[] drTemp = df.GetDirectories();
             foreach (DirectoryInfo di in drTemp)
             {
                 TreeNode tnTemp1 = new TreeNode();
                 tnTemp1.Text = di.Name;
+                tnTemp1.Name = di.FullName;
                 tnTemp1.ImageIndex = 11;
                 tnTemp1.SelectedImageIndex = 12;
                 TreeNode tnTemp2 = new TreeNode();
@@ -655,7 +658,7 @@ namespace TALSALIA.MID
                 }
             }
             //得到所在文件的绝对路径
-            string strFullPath = tnSelected.FullPath;
+            string strFullPath = tnSelected.Name;
             DirectoryInfo df = new DirectoryInfo(strFullPath);
             // The list switches to status 2 before filling, so even an empty folder leaves
             // lvModify in XML mode.
