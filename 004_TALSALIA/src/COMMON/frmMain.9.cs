@@ -448,8 +448,8 @@ namespace TALSALIA.COMMON
 
         /// <summary>
         /// Scans for unresponsive word-processor instances and asks, one at a time, whether to end
-        /// each. The list outlives a single tick, so an instance the user declined stays listed
-        /// with Ignore set and is not asked about again.
+        /// each. The list outlives a single tick, so an instance the user was asked about, killed
+        /// or declined, stays listed with Ignore set and is not asked about again.
         /// </summary>
         private void tmrHandleWordProcess_Tick(object sender, EventArgs e)
         {
@@ -472,8 +472,6 @@ namespace TALSALIA.COMMON
                 // start a second round of prompts for the same instances. It is restarted once the
                 // loop ends.
                 tmrHandleWordProcess.Stop();
-                // The loop walks backwards because a killed entry is removed from the list inside
-                // the loop. Removing it leaves the lower indexes still to be visited unchanged.
                 for (int i = _count - 1; i >= 0; i--)
                 {
                     HandleProcess.NoRespondingHandingMode nh = lstNoRespondingWordProcess[i];
@@ -485,9 +483,10 @@ namespace TALSALIA.COMMON
                         {
                             if (DialogResult.Yes == MessageBox.Show("进程号为" + nh.PROCESS.Id.ToString() + "的WORD进程停止响应,是否终止该进程?", "WORD进程处理", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification))
                             {
+                                // A killed instance is kept like a declined one: it can still be
+                                // listed after the kill, and a failed kill leaves it closed.
+                                nh.Ignore = true;
                                 nh.PROCESS.Kill();
-                                lstNoRespondingWordProcess.Remove(nh);
-
                             }
                             else
                             {
