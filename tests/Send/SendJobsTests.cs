@@ -41,7 +41,8 @@ namespace Tests.Send
             settings["ServerIP"] = "127.0.0.1";
             settings["ServerPort"] = fs.Port;
             settings["IsTestIssuerDn"] = true;
-            TALSALIA.Program.TOOLS_ROOT_PATH = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/"; // testsign.exe
+            // testsign.exe in the program folder's Tools\, as installed
+            CopyDir(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tools"), Path.Combine(AppDir, "Tools"));
             // the package names the Office version that made its documents, as an installed Office registers it
             if (officeMade)
                 using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Office + "\\12.0\\Common\\InstallRoot"))
@@ -323,25 +324,42 @@ namespace Tests.Send
         }
 
         [Fact]
-        public void Export_notices_zips_the_checked_notice_folders()
+        public void Export_notices_zips_the_checked_notice_folders_from_the_menu_and_from_the_folder_link()
         {
-            string zip = Path.Combine(AppDir, "notices.zip");
             using (frmMain main = new frmMain())
             {
                 main.Show();
                 Application.DoEvents();
                 Receive(main);
                 OpenAndCheck(main, 2, 0);
-                var seen = Answer(() => Call(main, "bbiTZSExport_ItemClick", null, null), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)));
-                Assert.Contains("导出通知书成功", seen.Last());
+                foreach (string handler in new[] { "bbiTZSExport_ItemClick", "llExport_Click" })
+                {
+                    string zip = Path.Combine(AppDir, handler + ".zip");
+                    var seen = Answer(() => Call(main, handler, null, null), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)));
+                    Assert.Contains("导出通知书成功", seen.Last());
+                    using (ZipFile z = ZipFile.Read(zip))
+                        Assert.Contains("N1/N1/N1/00001.tif", z.EntryFileNames);
+                }
                 main.Close();
             }
-            using (ZipFile z = ZipFile.Read(zip))
-                Assert.Contains("N1/N1/N1/00001.tif", z.EntryFileNames);
+        }
+
+        // Notices as another client exports them: a folder per notice
+        string NoticesZip(string id)
+        {
+            string zip = Path.Combine(AppDir, "notices.zip"), list = NoticeList(id, "200101");
+            using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
+            {
+                z.AddEntry(id + "/list.xml", list);
+                z.AddEntry(id + "/QIANMINGWJ/" + id + ".txt", fs.Sign.SignString(list));
+                z.AddEntry(id + "/" + id + "/" + id + "/00001.tif", Tiff());
+                z.Save();
+            }
+            return zip;
         }
 
         [Fact]
-        public void Cancel_sign_puts_a_signed_case_back_among_the_drafts()
+        public void Cancel_sign_puts_a_signed_case_back_among_the_drafts_and_later_notices_land_on_their_own_applications()
         {
             ShenQingXX sq = NewApplication();
             using (frmMain main = SignedAndWaiting())
@@ -353,24 +371,21 @@ namespace Tests.Send
                 Assert.Equal("已撤销", Get<ListView>(cancel, "lvAJList").Items[0].Text);
                 OpenAndCheck(main, 0, 0);
                 Assert.Equal("一种装置", Get<TreeList>(main, "tlvMain").Nodes[0][0]);
+                // notices without a package number, downloaded and imported, for application 2024100000001
+                Receive(main);
+                Assert.Empty(Answer(() => Call(main, "bbiTZSImport_ItemClick", null, null), ("DialogForm", Choose(NoticesZip("N2")))).Skip(1));
                 main.Close();
             }
             AnJuan aj = new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single();
             Assert.Equal((EmAJZT.BJ, ""), (aj.ANJUANZT, aj.QIANMCN));
+            Assert.Equal("", new ShenQingXXS().GetShenQingXX(sq.ShenQingBH).ShenQingH ?? "");
+            Assert.Equal(2, new TongZhiShuS().GetTongZhiShuList().Count(t => t.SHENQINGBH != sq.ShenQingBH));
         }
 
         [Fact]
         public void Import_notices_stores_each_signed_notice_folder_of_the_zip()
         {
-            // the notices as another client exports them: a folder per notice
-            string zip = Path.Combine(AppDir, "notices.zip"), list = NoticeList("N2", "200101");
-            using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
-            {
-                z.AddEntry("N2/list.xml", list);
-                z.AddEntry("N2/QIANMINGWJ/N2.txt", fs.Sign.SignString(list));
-                z.AddEntry("N2/N2/N2/00001.tif", Tiff());
-                z.Save();
-            }
+            string zip = NoticesZip("N2");
             using (frmMain main = new frmMain())
             {
                 main.Show();
