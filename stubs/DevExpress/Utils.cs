@@ -42,7 +42,6 @@ namespace DevExpress.Utils
             FormBorderStyle = FormBorderStyle.FixedSingle;
             ControlBox = false;
             ShowInTaskbar = false;
-            TopMost = true;
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(260, 70);
             Controls.Add(new Label { Text = caption + "\n" + title, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = BorderStyle.FixedSingle, BackColor = SystemColors.Window });

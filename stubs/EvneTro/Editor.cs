@@ -231,10 +231,11 @@ namespace EvneTroStandIn
                 return this.Fail("91", "No form document is open.");
             }
             this.lines.EndEdit();
-            // The DOCTYPE names the DTD by its file name, as a document beside its DTD does.
+            // The DOCTYPE names the DTD by its file name, as a document beside its DTD does; a form
+            // with no DTD is handed the template folder.
             string dtd = (dtdfile ?? "").Substring((dtdfile ?? "").LastIndexOfAny(new[] { '\\', '/' }) + 1);
             XmlDocument xml = this.active.Xml;
-            if (dtd != "")
+            if (Path.GetExtension(dtd).ToLowerInvariant() == ".dtd")
             {
                 XmlDocumentType type = xml.CreateDocumentType(xml.DocumentElement.Name, null, dtd, null);
                 if (xml.DocumentType != null)

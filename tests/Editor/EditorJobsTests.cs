@@ -251,7 +251,9 @@ namespace Tests.Editor
                 string zip = Path.Combine(AppDir, "cases.zip");
                 Call(main, "llExport_Click", null, EventArgs.Empty);
                 Assert.Contains("导出案卷成功！", Answer(() => Get<ToolStripMenuItem>(main, "tsm_exportCase").PerformClick(), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK))).Last());
-                Assert.Contains("案卷导入成功！", string.Join("##", Answer(() => Call(main, "kzt_importCase_Click", null, EventArgs.Empty), ("DialogForm", Choose(zip)), ("MessageBoxForm", Close(DialogResult.OK)))));
+                // the description, never saved, is listed with no pages, which the import reports before it takes the real count
+                Assert.Contains("案卷导入成功！", Answer(() => Call(main, "kzt_importCase_Click", null, EventArgs.Empty), ("DialogForm", Choose(zip)),
+                    ("MessageBoxForm", Close(DialogResult.OK)), ("MessageBoxForm", Close(DialogResult.OK))).Last());
                 main.Close();
             }
             ShenQingXX[] cups = new ShenQingXXS().GetShenQingXXList(null, "一种杯子", "").ToArray();
@@ -525,7 +527,7 @@ namespace Tests.Editor
                     return (string)lines.CurrentRow.Cells[1].Value;
                 };
 
-                Assert.Equal("0,1,110101,发明专利请求书,0,;0,2,100002,说明书,0,;0,3,100001,权利要求书,0,0;", menu("代表人", "导入文件清单"));
+                Assert.Equal("0,1,110101,发明专利请求书,0,;0,2,100002,说明书,0,;0,3,100001,权利要求书,0,0;", menu("申请文件清单/申请文件信息", "导入文件清单"));
                 string agent = null;
                 Action<Form> none = f => Call(f, "btnOK_Click", null, EventArgs.Empty), cancel = Close(DialogResult.Cancel);
                 Assert.Contains("请选择代理人!", Answer(() => agent = menu("国际申请号", "导入代理人"), ("frmDelegateInfo", none), ("MessageBoxForm", Close(DialogResult.OK)), ("frmDelegateInfo", cancel))[1]);
@@ -550,7 +552,7 @@ namespace Tests.Editor
                 Type(sheet, "发明名称", "一种杯子");
                 Answer(() => Call(ed, "bbiSave_ItemClick", null, null), ("frmVerify", Close(DialogResult.OK)));
                 string saved = File.ReadAllText(AppDir + Path.ChangeExtension(sheet.Tsq.CUNCHULJ, ".xml"));
-                Assert.Contains("<代表人>0,1,110101,", saved);
+                Assert.Contains("<申请文件信息>0,1,110101,", saved);
                 Assert.Contains("<国际申请号>" + agent + "</国际申请号>", saved);
                 Assert.Contains("<内部编号>" + character + "</内部编号>", saved);
                 ed.Dispose();
