@@ -168,6 +168,13 @@ namespace Tests.Send
             {
                 main.Show();
                 Application.DoEvents();
+                // a case with a file named .pdf that is none is not packed
+                string pdf = TALSALIA.Program.STORE_ROOT_PATH + sq.RelatedAnJuan.AnJuanPath + "110101\\附件.pdf";
+                File.WriteAllText(pdf, "PK a zipped .docx renamed");
+                Assert.Empty(Sign(main));
+                Assert.Contains("不是PDF文件", Get<TextBox>(Get<frmZippedWindow>(main, "zipwindow"), "tsslStatus").Text);
+                Assert.Equal(EmAJZT.BJ, new IAnJuan().GetAnJuanListByShenQingBH(sq.ShenQingBH).Single().ANJUANZT);
+                File.Delete(pdf);
                 Assert.Contains("签名成功！", Sign(main, ("MessageBoxForm", Close(DialogResult.OK))).Single());
                 main.Close();
             }
