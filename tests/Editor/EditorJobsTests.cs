@@ -213,11 +213,18 @@ namespace Tests.Editor
             }
         }
 
-        /// <summary>Types into the open document's line of that label (null: the empty line for a next paragraph).</summary>
-        static void Type(Form sheet, string label, string text)
+        /// <summary>Selects the open document's line of that label (null: the empty line for a next paragraph), as a click does.</summary>
+        static DataGridView Select(Form sheet, string label)
         {
             DataGridView lines = Get<AxforApplication>(sheet, "axforApplication1").Controls.OfType<DataGridView>().Single();
             lines.CurrentCell = lines.Rows.Cast<DataGridViewRow>().Last(r => (string)r.Cells[0].Value == label).Cells[1];
+            return lines;
+        }
+
+        /// <summary>Types into the open document's line of that label.</summary>
+        static void Type(Form sheet, string label, string text)
+        {
+            DataGridView lines = Select(sheet, label);
             lines.BeginEdit(true);
             lines.EditingControl.Text = text;
             lines.EndEdit();
@@ -228,8 +235,7 @@ namespace Tests.Editor
         {
             using (frmMain main = Start())
             {
-                frmEditor ed = OpenEditor(main, "blbiPTSQ_ItemClick");
-                dockcontrol docs = Get<dockcontrol>(ed, "dcDocument");
+                frmEditor ed = NewInvention(main, out dockcontrol docs);
                 Assert.Equal(new[] { "发明专利请求书", "说明书", "权利要求书" }, docs.Lists.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Edit(ed, docs, "权利要求书");
                 frmEditSheet sheet = ed.MdiChildren.OfType<frmEditSheet>().Single();
@@ -519,10 +525,9 @@ namespace Tests.Editor
                 frmEditor ed = NewInvention(main, out dockcontrol docs);
                 Edit(ed, docs, "发明专利请求书");
                 frmEditSheet sheet = ed.MdiChildren.OfType<frmEditSheet>().Single();
-                DataGridView lines = Get<AxforApplication>(sheet, "axforApplication1").Controls.OfType<DataGridView>().Single();
                 Func<string, string, string> menu = (label, caption) =>
                 {
-                    lines.CurrentCell = lines.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == label).Cells[1];
+                    DataGridView lines = Select(sheet, label);
                     lines.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
                     return (string)lines.CurrentRow.Cells[1].Value;
                 };
