@@ -4,8 +4,8 @@
 // elements of that name), saves the XML, reports Saved and its Version, and raises the events of
 // __forApplication and __brasatixOA to the sinks connected to it. In place of the Word window it
 // shows the active document's text-bearing elements as labelled lines to edit, with the
-// document's own menu (导入文件清单, 导入代理人, 插入特殊字符) on a right-click. Members no caller
-// uses throw NotSupportedException.
+// document's own menu (导入文件清单, 导入代理人, 插入特殊字符) on a right-click, whose answer fills
+// the fields it names or goes into the clicked line. Members no caller uses throw NotSupportedException.
 namespace EvneTroStandIn
 {
     using System;
@@ -311,17 +311,44 @@ namespace EvneTroStandIn
         }
 
         /// <summary>
-        /// The answer of the host to one of the document's menu items goes into the selected line.
+        /// The answer of the host to one of the document's menu items. One in the auto-fill format
+        /// ("field:value;", as openDocumentXml takes) fills the fields it names, each looked up first
+        /// within the group of the selected line, then in the groups around it; a field is filled
+        /// once, so a name given again takes the next field of that name in its group, if there is
+        /// one. Any other answer goes into the selected line.
         /// </summary>
         private void MenuItemClicked(string caption)
         {
             XmlElement line = this.lines.CurrentRow == null ? null : this.lines.CurrentRow.Tag as XmlElement;
             string answer = this.ClickMenu(caption);
-            if (line != null && !string.IsNullOrEmpty(answer) && answer != caption)
+            if (line == null || string.IsNullOrEmpty(answer) || answer == caption)
+            {
+                return;
+            }
+            List<XmlElement> filled = new List<XmlElement>();
+            foreach (string pair in answer.Split(';'))
+            {
+                int colon = pair.IndexOf(':');
+                for (XmlElement group = line.ParentNode as XmlElement; colon > 0 && group != null; group = group.ParentNode as XmlElement)
+                {
+                    List<XmlElement> fields = group.GetElementsByTagName("*").Cast<XmlElement>().Where(e => e.LocalName == pair.Substring(0, colon)).ToList();
+                    if (fields.Count > 0)
+                    {
+                        XmlElement field = fields.Except(filled).FirstOrDefault();
+                        if (field != null)
+                        {
+                            field.InnerText = pair.Substring(colon + 1);
+                            filled.Add(field);
+                        }
+                        break;
+                    }
+                }
+            }
+            if (filled.Count == 0)
             {
                 line.InnerText = answer;
-                this.Changed();
             }
+            this.Changed();
         }
 
         /// <summary>

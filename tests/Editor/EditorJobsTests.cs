@@ -514,12 +514,13 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job32_the_documents_menu_is_answered_with_the_file_list_an_agent_and_a_special_character()
+        public void Job32_the_documents_menu_is_answered_with_the_file_list_the_agents_fields_and_a_special_character()
         {
             string jpg = Picture();
             IDelegateCompany agency = new IDelegateCompany();
             agency.Insert("11001", "某代理所");
             agency.InsertPerson(new clsDelegatePerson { DAILIJGDM = "11001", XINGMING = "李四", GONGZUOZH = "G1", DIANHUA = "123" });
+            agency.InsertPerson(new clsDelegatePerson { DAILIJGDM = "11001", XINGMING = "王五", GONGZUOZH = "G2", DIANHUA = "456" });
             using (frmMain main = Start())
             {
                 frmEditor ed = NewInvention(main, out dockcontrol docs);
@@ -535,14 +536,16 @@ namespace Tests.Editor
                 Assert.Equal("0,1,110101,发明专利请求书,0,;0,2,100002,说明书,0,;0,3,100001,权利要求书,0,0;", menu("申请文件清单/申请文件信息", "导入文件清单"));
                 string agent = null;
                 Action<Form> none = f => Call(f, "btnOK_Click", null, EventArgs.Empty), cancel = Close(DialogResult.Cancel);
-                Assert.Contains("请选择代理人!", Answer(() => agent = menu("国际申请号", "导入代理人"), ("frmDelegateInfo", none), ("MessageBoxForm", Close(DialogResult.OK)), ("frmDelegateInfo", cancel))[1]);
+                Assert.Contains("请选择代理人!", Answer(() => agent = menu("专利代理机构/代理人/电话", "导入代理人"), ("frmDelegateInfo", none), ("MessageBoxForm", Close(DialogResult.OK)), ("frmDelegateInfo", cancel))[1]);
                 Assert.Equal("", agent);
-                Answer(() => agent = menu("国际申请号", "导入代理人"), ("frmDelegateInfo", f =>
+                // The answer fills the agency's fields and its agent's, not the applicant's phone or
+                // the inventor's name; the second agent finds no second agent's fields in the form.
+                Answer(() => agent = menu("专利代理机构/代理人/电话", "导入代理人"), ("frmDelegateInfo", f =>
                 {
-                    Get<ListView>(f, "lvPerson").Items[0].Checked = true;
+                    foreach (ListViewItem person in Get<ListView>(f, "lvPerson").Items) person.Checked = true;
                     Call(f, "btnOK_Click", null, EventArgs.Empty);
                 }));
-                Assert.Equal("名称:某代理所;代码:11001;姓名:李四;工作证号:G1;电话:123;", agent);
+                Assert.Equal("123", agent);
                 Action<Form> pick = f =>
                 {
                     Call(f, "btnAdd_Click", null, EventArgs.Empty);
@@ -558,7 +561,9 @@ namespace Tests.Editor
                 Answer(() => Call(ed, "bbiSave_ItemClick", null, null), ("frmVerify", Close(DialogResult.OK)));
                 string saved = File.ReadAllText(AppDir + Path.ChangeExtension(sheet.Tsq.CUNCHULJ, ".xml"));
                 Assert.Contains("<申请文件信息>0,1,110101,", saved);
-                Assert.Contains("<国际申请号>" + agent + "</国际申请号>", saved);
+                Assert.Contains("<专利代理机构><名称>某代理所</名称><代码>11001</代码><代理人><姓名>李四</姓名><工作证号>G1</工作证号><电话>123</电话></代理人></专利代理机构>", saved);
+                Assert.Contains("<电话></电话><用户代码>", saved);
+                Assert.Contains("<第一发明人><姓名></姓名>", saved);
                 Assert.Contains("<内部编号>" + character + "</内部编号>", saved);
                 ed.Dispose();
             }
