@@ -125,13 +125,12 @@ namespace EvneTroStandIn
             {
                 return false;
             }
-            foreach (string pair in (paraList ?? "").Split(';'))
+            foreach (KeyValuePair<string, string> pair in FieldValues(paraList))
             {
-                int colon = pair.IndexOf(':');
-                XmlElement field = colon > 0 ? this.Field(pair.Substring(0, colon)) : null;
-                if (field != null && field.InnerText != pair.Substring(colon + 1))
+                XmlElement field = this.Field(pair.Key);
+                if (field != null && field.InnerText != pair.Value)
                 {
-                    field.InnerText = pair.Substring(colon + 1);
+                    field.InnerText = pair.Value;
                     this.active.Saved = false;
                 }
             }
@@ -326,18 +325,17 @@ namespace EvneTroStandIn
                 return;
             }
             List<XmlElement> filled = new List<XmlElement>();
-            foreach (string pair in answer.Split(';'))
+            foreach (KeyValuePair<string, string> pair in FieldValues(answer))
             {
-                int colon = pair.IndexOf(':');
-                for (XmlElement group = line.ParentNode as XmlElement; colon > 0 && group != null; group = group.ParentNode as XmlElement)
+                for (XmlElement group = line.ParentNode as XmlElement; group != null; group = group.ParentNode as XmlElement)
                 {
-                    List<XmlElement> fields = group.GetElementsByTagName("*").Cast<XmlElement>().Where(e => e.LocalName == pair.Substring(0, colon)).ToList();
+                    List<XmlElement> fields = group.GetElementsByTagName("*").Cast<XmlElement>().Where(e => e.LocalName == pair.Key).ToList();
                     if (fields.Count > 0)
                     {
                         XmlElement field = fields.Except(filled).FirstOrDefault();
                         if (field != null)
                         {
-                            field.InnerText = pair.Substring(colon + 1);
+                            field.InnerText = pair.Value;
                             filled.Add(field);
                         }
                         break;
@@ -349,6 +347,22 @@ namespace EvneTroStandIn
                 line.InnerText = answer;
             }
             this.Changed();
+        }
+
+        /// <summary>
+        /// The field name and value of each "field:value" pair of an auto-fill list
+        /// ("field:value;field:value").
+        /// </summary>
+        private static IEnumerable<KeyValuePair<string, string>> FieldValues(string list)
+        {
+            foreach (string pair in (list ?? "").Split(';'))
+            {
+                int colon = pair.IndexOf(':');
+                if (colon > 0)
+                {
+                    yield return new KeyValuePair<string, string>(pair.Substring(0, colon), pair.Substring(colon + 1));
+                }
+            }
         }
 
         /// <summary>
