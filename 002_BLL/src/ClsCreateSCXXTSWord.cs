@@ -172,8 +172,7 @@ namespace BLL
 			}
 			string attribute = getValue(tag, "attribute");
             
-			// An attribute matching none of these names leaves the text unchanged, so that tag
-			// stays in the output.
+			// An attribute matching none of these names removes that tag from the output.
 			if(attribute.Equals("FAWENR") )
 			{
 				output = fileStr.Replace(tag, convertTime(xmlMap.SelectSingleNode("data-bus/FAWENR").InnerText));
@@ -236,6 +235,10 @@ namespace BLL
 			{
                  
 				output = fileStr.Replace(tag,"<p class=MsoNormal><b><span style='font-family:宋体'>回执发送时间："+convertTime(xmlMap.SelectSingleNode("data-bus/HUIZHIFSSJ").InnerText)+"</span></b></p>");
+			}
+			if(output == fileStr)
+			{
+				output = fileStr.Replace(tag, "");
 			}
               
 			return output;
