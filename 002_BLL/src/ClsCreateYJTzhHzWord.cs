@@ -61,6 +61,8 @@ namespace BLL
         private string getFirstCmsTag(string fileStr)
         {
             int tag_star = fileStr.IndexOf("<cms:");
+            if (tag_star == -1)
+                return null;
             int tag_end = fileStr.IndexOf("/>", tag_star) + 2;
             if (tag_star == -1 || tag_end == 0)
                 return null;
@@ -144,6 +146,8 @@ namespace BLL
         {
             string result = fileStr;
             string firstTag = this.getFirstCmsTag(fileStr);
+            if (firstTag == null)
+                return result;
             string attribute = this.getValue(firstTag, "attribute");
 
             // Under "200112", every data-bus element this branch reads except DAILIJGNBBH must
