@@ -97,9 +97,8 @@ namespace BLL
                         Common.AppendDeletedFile(ConstClass.GetDeletedXmlPath(), EmDeleteType.Project, projectPath);
                         return -100;
                     }
-                    // The flag is set as soon as the statement succeeds, before the commit at the
+                    // The flags of newly inserted objects are set only after the commit at the
                     // end.
-                    sqxx.IsSaved = true;
                 }
                 else
                 {
@@ -162,10 +161,9 @@ namespace BLL
                     {
                         sqlExt.RollbackTransaction(tran);
                         projectPath = root + ConstClass.Get_Store_Base_Path(sqxx.ShenQingLX) + sqxx.ShenQingBH.ToString();
-                        Common.AppendDeletedFile(ConstClass.GetDeletedXmlPath(), EmDeleteType.Project, projectPath);
+                        if (!sqxx.IsSaved) Common.AppendDeletedFile(ConstClass.GetDeletedXmlPath(), EmDeleteType.Project, projectPath);
                         return -200;
                     }
-                    anjuan.IsSaved = true;
                 }
                 else
                 {
@@ -231,14 +229,13 @@ namespace BLL
                     {
                         sqlExt.RollbackTransaction(tran);
                         projectPath = root + ConstClass.Get_Store_Base_Path(sqxx.ShenQingLX) + sqxx.ShenQingBH.ToString();
-                        Common.AppendDeletedFile(ConstClass.GetDeletedXmlPath(), EmDeleteType.Project, projectPath);
+                        if (!sqxx.IsSaved) Common.AppendDeletedFile(ConstClass.GetDeletedXmlPath(), EmDeleteType.Project, projectPath);
                         return -300;
                     }
                     else
                     {
                         num = findIndex;
                     }
-                    sqwj.IsSaved = true;
 
                     //通知书处理
                     TongZhiShu tzs = sqwj.ReplyTZS;
@@ -296,17 +293,20 @@ namespace BLL
                 }
                 
                 sqlExt.CommitTransaction(tran);
+                sqxx.IsSaved = true;
+                anjuan.IsSaved = true;
+                sqwj.IsSaved = true;
                 return num;
             }
             catch (Exception e)
             {
                 LogHelper.DataError("操作失败-----------", e);
                 // This path is also reached when an exception is thrown in a step that is only an
-                // update. The application folder is still queued for deletion and the method still
-                // returns -100.
+                // update. The application folder is queued for deletion only when the application
+                // was not stored before, and the method still returns -100.
                 sqlExt.RollbackTransaction(tran);
                 projectPath = root + ConstClass.Get_Store_Base_Path(sqxx.ShenQingLX) + sqxx.ShenQingBH.ToString();
-                Common.AppendDeletedFile(ConstClass.GetDeletedXmlPath(), EmDeleteType.Project, projectPath);
+                if (!sqxx.IsSaved) Common.AppendDeletedFile(ConstClass.GetDeletedXmlPath(), EmDeleteType.Project, projectPath);
                 return -100;
             }
         }
