@@ -155,6 +155,10 @@ namespace BLL
                         strRet = strRet + Environment.NewLine + strMessage;
                     }
                     strMessage = checkPictureOnlyZj(curSQLF, listPath);//检查权要书和说明书规则
+                    if (strMessage != "")
+                    {
+                        strRet = strRet + Environment.NewLine + strMessage;
+                    }
                 }
 				//检查签章
                 strMessage = checkCertName(curSQLF.AJ.ANJUANBH, curSQLF.AJ.ANJUANMC,DataPath, qqsStr, listPath, curCertName);//检查文件中的签章与签证证书名称是否一致
@@ -186,7 +190,7 @@ namespace BLL
         private string checkZJTranslateSQS100039(Model.AnJuan anJuan)
         {
             string strRet = "";
-            if (anJuan.ANJUANLX == Model.EmAJLX.FMZL)
+            if (anJuan.ANJUANLX == Model.EmAJLX.ZJWJ)
             {
                 int iCount = anJuan.Files.Count;
                 foreach (Model.ShenQingWJ obj in anJuan.Files)
@@ -194,7 +198,7 @@ namespace BLL
                     if (obj.BIAOGEDM.Equals("100039", StringComparison.CurrentCultureIgnoreCase))
                     {
                         // iCount counts every file in the package. A 100039 form is rejected as
-                        // soon as any other file is present, and the check applies only to FMZL
+                        // soon as any other file is present, and the check applies only to ZJWJ
                         // packages.
                         if (iCount > 1)
                         {
@@ -278,6 +282,7 @@ namespace BLL
                         if (Usercode == null)
                         {
                             totalMeg = totalMeg + Environment.NewLine + "该案卷的用户注册代码和证书代码不一致或注册用户不是代表人，请更正后再签名发送";
+                            return "";
                         }
                         code = Usercode.InnerText;
                     }
@@ -287,6 +292,7 @@ namespace BLL
                         if (Usercode == null)
                         {
                             totalMeg = totalMeg + Environment.NewLine + "该案卷的用户注册代码和证书代码不一致或注册用户不是代表人，请更正后再签名发送";
+                            return "";
                         }
                         code = Usercode.InnerText;
                     }
@@ -313,6 +319,7 @@ namespace BLL
                     if (Usercode == null)
                     {
                         totalMeg = totalMeg + Environment.NewLine + "该案卷的用户注册代码和证书代码不一致或注册用户不是代表人，请更正后再签名发送";
+                        return "";
                     }
                     code = Usercode.InnerText;
                 }
@@ -326,6 +333,7 @@ namespace BLL
                     if (Usercode == null)
                     {
                         totalMeg = totalMeg + Environment.NewLine + "该案卷的用户注册代码和证书代码不一致或注册用户不是代表人，请更正后再签名发送";
+                        return "";
                     }
                     code = Usercode.InnerText;
                 }
@@ -654,8 +662,8 @@ namespace BLL
                     {
                         if (c.SelectSingleNode("页数|项数") != null && c.SelectSingleNode("页数|项数").InnerText != "")
                         {
-                            // The test above accepts 项数, but the value read here is 页数 only.
-                            pagesPic = c.SelectSingleNode("页数").InnerText;
+                            // The value is read from 页数 or 项数, as in the test above.
+                            pagesPic = c.SelectSingleNode("页数|项数").InnerText;
                             bgdm = c.SelectSingleNode("表格代码").InnerText;
                             list = xml.SelectNodes("data-bus/WENJIANBYSXX/BAONEIWJXX");
                             foreach (XmlNode node in list)
