@@ -49,6 +49,8 @@ namespace BLL
         private string getPath(string  bgdm)
         {
             string ReturnVal = "";
+            dtdFilepath = "";
+            schemaFilepath = "";
            XmlNodeList nodelist = DsDoc.SelectNodes("valXml/bgdm");
            foreach (XmlNode node in nodelist)
            {
@@ -225,7 +227,7 @@ namespace BLL
                             // characters or fewer.
                             if (xmlDoc.InnerText.Length <= 2)
                             {
-                                dtdErr = "Validation文件的外观简要说明内容不能为空";
+                                dtdErr = "Validation文件的外观简要说明内容不能为空" + System.Environment.NewLine + dtdErr;
                             }
                         }
                     }
@@ -239,7 +241,7 @@ namespace BLL
                             // The 注册代码 node must both exist and have non-empty text.
                             if (xmlDoc.SelectSingleNode("著录项目变更申报书/变更后提交人/注册代码") == null || xmlDoc.SelectSingleNode("著录项目变更申报书/变更后提交人/注册代码").InnerText == "")
                             {
-                                dtdErr = "Validation文件的著录项目变更申报书的变更后注册代码内容不能为空";
+                                dtdErr = "Validation文件的著录项目变更申报书的变更后注册代码内容不能为空" + System.Environment.NewLine + dtdErr;
                             }
                         }
                     }
@@ -303,7 +305,7 @@ namespace BLL
                             xmlDoc.Load(str.Replace(".doc", ".xml").Replace(".DOC", ".xml"));
                             if (xmlDoc.InnerText.Length<=2)
                             {
-                                dtdErr = "Validation文件的外观简要说明内容不能为空";
+                                dtdErr = "Validation文件的外观简要说明内容不能为空" + System.Environment.NewLine + dtdErr;
                             }
                         }
                     }
@@ -321,7 +323,7 @@ namespace BLL
                             xmlDoc.Load(md.Replace(".doc", ".xml").Replace(".DOC", ".xml"));
                             if (xmlDoc.SelectSingleNode("著录项目变更申报书/变更后提交人/注册代码") == null || xmlDoc.SelectSingleNode("著录项目变更申报书/变更后提交人/注册代码").InnerText == "")
                             {
-                                dtdErr = "Validation文件的著录项目变更申报书的变更后注册代码内容不能为空";
+                                dtdErr = "Validation文件的著录项目变更申报书的变更后注册代码内容不能为空" + System.Environment.NewLine + dtdErr;
                             }
                         }
                     }
@@ -517,8 +519,8 @@ namespace BLL
                         return System.Text.Encoding.Default;
                 }
             }
-            // A buffer with no byte at or above 0x80 also yields Encoding.Default.
-            return Encoding.Default;
+            // A buffer with no byte at or above 0x80 is plain ASCII, which is valid UTF8.
+            return System.Text.Encoding.UTF8;
 
         }
         //验证图片的dpi
