@@ -391,8 +391,8 @@ namespace BLL
         {
             List<ReturnCheckString> lsresult = new List<ReturnCheckString>();
             ReturnCheckString returnstring = new ReturnCheckString();
-            // The same ReturnCheckString is reused for every node in the loops below, so the list
-            // holds one object several times and all entries end with the last node's state.
+            // The per-node loops below create a fresh ReturnCheckString for each node, so every
+            // entry keeps its own state.
             returnstring.CheckString = "命令:" + keyword;
             returnstring.XPath = xpath;
             try
@@ -419,6 +419,7 @@ namespace BLL
                         var tempresult = xmldoc.SelectNodes(xpath);
                         foreach (XmlNode node in tempresult)
                         {
+                            returnstring = new ReturnCheckString() { CheckString = "命令:" + keyword, XPath = xpath };
                             string xmlvalue = node.InnerText;
                             var temp = bool.Parse(strvalue);
                             // required(true) fails a node whose trimmed text is empty;
@@ -463,6 +464,7 @@ namespace BLL
                         bool isok = true;
                         foreach (XmlNode node in tempresult)
                         {
+                            returnstring = new ReturnCheckString() { CheckString = "命令:" + keyword, XPath = xpath };
                             string xmlvalue = node.InnerText;
                             if (strvalue == "int")
                             {
@@ -547,6 +549,7 @@ namespace BLL
                     var tempresult = xmldoc.SelectNodes(xpath);
                     foreach (XmlNode node in tempresult)
                     {
+                        returnstring = new ReturnCheckString() { CheckString = "命令:" + keyword, XPath = xpath };
                         string xmlvalue = node.InnerText;
                         // length is a maximum on untrimmed text. A non-numeric or negative limit
                         // becomes 0, which allows only empty values.
@@ -644,6 +647,7 @@ namespace BLL
                     var tempresult = xmldoc.SelectNodes(xpath);
                     foreach (XmlNode node in tempresult)
                     {
+                        returnstring = new ReturnCheckString() { CheckString = "命令:" + keyword, XPath = xpath };
                         string xmlvalue = node.InnerText.Trim();
                         // Empty values are skipped, so length_equals constrains only filled
                         // fields.
@@ -695,6 +699,7 @@ namespace BLL
                     var tempresult = xmldoc.SelectNodes(xpath);
                     foreach (XmlNode node in tempresult)
                     {
+                        returnstring = new ReturnCheckString() { CheckString = "命令:" + keyword, XPath = xpath };
                         string xmlvalue = node.InnerText;
                         returnstring.ReturnValue = lstemp.Contains(xmlvalue);
                         if (returnstring.ReturnValue == false)
@@ -736,6 +741,7 @@ namespace BLL
                     var tempresult = xmldoc.SelectNodes(xpath);
                     foreach (XmlNode node in tempresult)
                     {
+                        returnstring = new ReturnCheckString() { CheckString = "命令:" + keyword, XPath = xpath };
                         string xmlvalue = node.InnerText;
                         // Blank values are skipped, so include and notinclude never fire on an
                         // empty field.
@@ -842,6 +848,7 @@ namespace BLL
                     var tempresult = xmldoc.SelectNodes(xpath);
                     foreach (XmlNode node in tempresult)
                     {
+                        returnstring = new ReturnCheckString() { CheckString = "命令:" + keyword, XPath = xpath };
                         string xmlvalue = node.InnerText;
                         if (string.IsNullOrEmpty(xmlvalue.Trim()))
                         {
@@ -1143,7 +1150,7 @@ namespace BLL
                         foreach (XmlNode node in tempresult)
                         {
                             string xmlvalue = node.InnerText;
-                            if (string.IsNullOrEmpty(xmlvalue.Trim())) tempisok = 0;
+                            tempisok = string.IsNullOrEmpty(xmlvalue.Trim()) ? 0 : 1;
                             if (tempvalue == -1) tempvalue = tempisok;
                             else
                             {
