@@ -84,7 +84,7 @@ public class DownLoadFiles
                 lDownloadFile = wr.GetResponse().ContentLength;
                 if (lStartPos > 0)
                     wr.AddRange((int)lStartPos);
-                if (lStartPos < lDownloadFile)
+                if (lStartPos < lDownloadFile || lDownloadFile < 0)
                 {
                     Stream wrs = wr.GetResponse().GetResponseStream();
                     Byte[] btContent = new Byte[512];
@@ -197,7 +197,7 @@ public class DownLoadFiles
                 lDownloadFile = wr.GetResponse().ContentLength;
                 if (lStartPos > 0)
                     wr.AddRange((int)lStartPos);
-                if (lStartPos < lDownloadFile)
+                if (lStartPos < lDownloadFile || lDownloadFile < 0)
                 {
                     Stream wrs = wr.GetResponse().GetResponseStream();
                     Byte[] btContent = new Byte[512];
