@@ -28,7 +28,7 @@ namespace clHttpControl
 
         public static string GetFileNameInURL(String FullURL)
         {
-            Regex reg = new Regex(@"\\[^/]*$");	
+            Regex reg = new Regex(@"/[^/]*$");	
             Match m=reg.Match(FullURL);
             if(m.Success)
                 return m.Value.Substring(1);
