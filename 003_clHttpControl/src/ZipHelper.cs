@@ -59,7 +59,7 @@ namespace clHttpControl
                 else //创建文件夹
                 {
                     //创建一个文件夹
-                    Directory.CreateDirectory(path + "/" + zipEntry.Name);
+                    Directory.CreateDirectory(destPath + "/" + zipEntry.Name);
                 }
 
             }
@@ -108,7 +108,7 @@ namespace clHttpControl
                 else //创建文件夹
                 {
                     //创建一个文件夹
-                    Directory.CreateDirectory(path + "/" + zipEntry.Name);
+                    Directory.CreateDirectory(destPath + "/" + zipEntry.Name);
                 }
             }
             inputStream.Close();
