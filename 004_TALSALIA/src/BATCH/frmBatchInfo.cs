@@ -42,7 +42,7 @@ namespace TALSALIA.BATCH
         private void lvMain_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             ListViewItem lvi = this.lvMain.GetItemAt(e.X, e.Y);
-            if (lvi.Tag != null && lvi.Tag.GetType() == typeof(JuanInfo))
+            if (lvi != null && lvi.Tag != null && lvi.Tag.GetType() == typeof(JuanInfo))
             {
                 JuanInfo ajAn = (JuanInfo)lvi.Tag;
                 frmBatchDescription frmBatD = new frmBatchDescription(ajAn.ErrorInfo);
