@@ -163,9 +163,10 @@ namespace TALSALIA.COMMON
             }
             catch (Exception ex)
             {
-                // A failed statement is caught here and its message is kept only in this local
-                // variable.
+                // A failed statement is caught here, its message is kept in this local variable,
+                // and the error is passed on to the caller.
                 strSql = ex.Message;
+                throw;
                 
             }
             finally
