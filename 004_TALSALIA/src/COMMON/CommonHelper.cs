@@ -722,12 +722,12 @@ namespace TALSALIA.COMMON
                 newTZS.XIAZAIRQ = DateTime.Now;
 
                 newTZS.GongBuH = GongBuH;
-                newTZS.GongBuR = DateTime.Parse(GongBuR);
-                newTZS.JinRuSSR = DateTime.Parse(JinRuSSR);
+                newTZS.GongBuR = GongBuR != "" ? DateTime.Parse(GongBuR) : DateTime.Parse("1970-01-01");
+                newTZS.JinRuSSR = JinRuSSR != "" ? DateTime.Parse(JinRuSSR) : DateTime.Parse("1970-01-01");
                 newTZS.ShouCiNFND = ShouCiNFND;
                 newTZS.WaiGuanFLH = WaiGuanFLH;
                 newTZS.ShouQuanGGH = ShouQuanGGH;
-                newTZS.ShouQuanGGR = DateTime.Parse(ShouQuanGGR);
+                newTZS.ShouQuanGGR = ShouQuanGGR != "" ? DateTime.Parse(ShouQuanGGR) : DateTime.Parse("1970-01-01");
 
 
                 if (!tzsS.Exists(TONGZHISID))
@@ -1386,11 +1386,13 @@ namespace TALSALIA.COMMON
                         int draftFileCount = 0;
                         foreach (string formDir in Directory.GetDirectories(dist))
                         {
+                            draftFileCount = 0;
                             if (Directory.GetFiles(formDir).Length > 1)
                             {
+                                string formName = formDir + "\\" + Path.GetFileName(formDir);
                                 foreach (string formFile in Directory.GetFiles(formDir))
                                 {
-                                    if (formFile.IndexOf(formDir + ".xml") > 0 || formFile.IndexOf(formDir + ".doc") > 0)
+                                    if (formFile.Equals(formName + ".xml", StringComparison.OrdinalIgnoreCase) || formFile.Equals(formName + ".doc", StringComparison.OrdinalIgnoreCase))
                                         draftFileCount++;
                                 }
                                 if (draftFileCount >= 2)
@@ -1448,7 +1450,10 @@ namespace TALSALIA.COMMON
                         }
                         else
                         {
-                            sqBH = new ShenQingXXS().GetBH(yewuLX, shenQingH);
+                            if (yewuLX == "3" || yewuLX == "4")
+                                sqBH = new ShenQingXXS().GetBH(yewuLX, guoJiSQH);
+                            else
+                                sqBH = new ShenQingXXS().GetBH(yewuLX, shenQingH);
                             if (sqBH.Equals(Guid.Empty))
                             {
                                 sqBH = Guid.NewGuid();
