@@ -287,6 +287,11 @@ namespace TALSALIA.COMMON
                 }
 
                 //-----------初始检查PDF文件是否可用，不可用返回提示
+                if (!Directory.Exists(AJ_Store_Path))
+                {
+                    tsslStatus.Text = "案卷不存在，可能已被删除!";
+                    return;
+                }
                 DirectoryInfo dir_Info = new DirectoryInfo(AJ_Store_Path);
                 FileInfo[] fileArr = dir_Info.GetFiles("*.pdf", SearchOption.AllDirectories);
                 bool flg_pdf = false;
