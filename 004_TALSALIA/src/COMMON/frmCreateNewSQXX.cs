@@ -90,6 +90,7 @@ namespace TALSALIA.COMMON
                 }
             }
 
+            sqh = wnbh = gjsqh = "";
             if (this.cmbSQH.Text == "申请号")
                 sqh = this.return_sqh;
             else if (this.cmbSQH.Text == "国际申请号")
