@@ -143,12 +143,15 @@ namespace TALSALIA.COMMON
             Notice currentLog = null;
 
             // 找到需要下载的内容
-            foreach (Notice fi in notices) {
-                // The first waiting notice wins. It is switched to Downloading straight after, so
-                // later scans pass over it.
-                if (fi.Status == DownloadStaus.WaitDownload) {
-                    currentLog = fi;
-                    break;
+            lock (notices) {
+                foreach (Notice fi in notices) {
+                    // The first waiting notice wins. It is switched to Downloading straight away, so
+                    // later scans pass over it.
+                    if (fi.Status == DownloadStaus.WaitDownload) {
+                        currentLog = fi;
+                        fi.Status = DownloadStaus.Downloading;
+                        break;
+                    }
                 }
             }
 
@@ -534,29 +537,31 @@ namespace TALSALIA.COMMON
                 // RefreshInfo.
                 ChangeNoticeViewStatus(currentLog);
                 // 移除已经下载完成的内容
-                notices.Remove(currentLog);
-
-                //是否都关闭了
                 bool bAllClose = true;
-                foreach (Notice nt in notices) {
-                    if (nt.Status == DownloadStaus.WaitDownload || nt.Status == DownloadStaus.Downloading) {
-                        bAllClose = false;
-                        break;
+                bool bAllComplete = true;
+                lock (notices) {
+                    notices.Remove(currentLog);
+
+                    //是否都关闭了
+                    foreach (Notice nt in notices) {
+                        if (nt.Status == DownloadStaus.WaitDownload || nt.Status == DownloadStaus.Downloading) {
+                            bAllClose = false;
+                            break;
+                        }
+                    }
+
+                    //是否都完成
+                    // Completed notices are removed just above, so an empty queue also counts as all
+                    // complete and disables the start button.
+                    foreach (Notice nt in notices) {
+                        if (nt.Status != DownloadStaus.DownloadComplete) {
+                            bAllComplete = false;
+                            break;
+                        }
                     }
                 }
                 if (bAllClose)
                     btnStopDownload.Enabled = false;
-
-                //是否都完成
-                bool bAllComplete = true;
-                // Completed notices are removed just above, so an empty queue also counts as all
-                // complete and disables the start button.
-                foreach (Notice nt in notices) {
-                    if (nt.Status != DownloadStaus.DownloadComplete) {
-                        bAllComplete = false;
-                        break;
-                    }
-                }
                 if (bAllComplete)
                     btnStartDownload.Enabled = false;
                 this.lveDownloadFileList.Refresh();
