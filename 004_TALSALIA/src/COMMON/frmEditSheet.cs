@@ -127,9 +127,8 @@ namespace TALSALIA.COMMON
                 DockTop = User32.FindWindowEx((IntPtr)wordHwnd, IntPtr.Zero, "MsoCommandBarDock", "MsoDockTop");
                 if (DockTop != IntPtr.Zero)
                 {
-                    // Puts this form under the top dock and sends WM_CLOSE to the dock and every
-                    // child of it, so the top command bars are removed rather than hidden.
-                    User32.SetParent(this.Handle, DockTop);
+                    // Sends WM_CLOSE to the dock and every child of it, so the top command bars
+                    // are removed rather than hidden.
                     lsHWnd.Clear();
 
                     User32.EnumChildWindows(DockTop.ToInt32(), myCallBack, 0);
@@ -143,10 +142,9 @@ namespace TALSALIA.COMMON
                 }
 
                 lsHWnd.Clear();
-                // Enumerating from handle 0 walks all top-level windows, so every window of class
-                // MsoCommandBar on the desktop gets WM_CLOSE, not only those belonging to this
-                // control.
-                User32.EnumChildWindows(0, myCallBack, 0);
+                // Enumerating from the embedded word window walks only its descendants, so only
+                // windows of class MsoCommandBar belonging to this control get WM_CLOSE.
+                User32.EnumChildWindows(wordHwnd, myCallBack, 0);
                 foreach (int hwnd in lsHWnd)
                 {
                     //获取类名
