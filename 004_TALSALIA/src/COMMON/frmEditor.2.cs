@@ -659,8 +659,8 @@ namespace TALSALIA.COMMON
         bool AddTempAloneForm(ShenQingWJ tsf)
         {
             // Reuses the form whose Tag is this same file object; the match is by reference. A
-            // hidden match is shown and then the loop breaks, but the code still goes on to create
-            // a new form. A visible match returns false and nothing is opened.
+            // hidden match is shown and returned without creating a new form. A visible match
+            // returns false and nothing is opened.
             if (childform_getallform().Length > 0)
             {
                 //窗体内部小窗体计数
@@ -674,7 +674,7 @@ namespace TALSALIA.COMMON
                         {
                             tmpForm.Show();
                             childform_setactiveform(tmpForm);
-                            break;//切回之后要跳出循环，但要跳过AddTempForm(tsf)执行
+                            return true;//切回之后要跳出循环，但要跳过AddTempForm(tsf)执行
                         }
                         else
                         {
@@ -739,7 +739,7 @@ namespace TALSALIA.COMMON
                         {
                             tmpForm.Show();
                             childform_setactiveform(tmpForm);
-                            break;//切回之后要跳出循环，但要跳过AddTempForm(tsf)执行
+                            return true;//切回之后要跳出循环，但要跳过AddTempForm(tsf)执行
                         }
                         else
                         {
@@ -898,7 +898,7 @@ namespace TALSALIA.COMMON
                         {
                             tmpForm.Show();
                             childform_setactiveform(tmpForm);
-                            break;//切回之后要跳出循环，但要跳过AddTempForm(tsf)执行
+                            return true;//切回之后要跳出循环，但要跳过AddTempForm(tsf)执行
                         }
                         else
                         {
