@@ -99,6 +99,7 @@ namespace TALSALIA.COMMON
         private void dcExtraDocument_NewClick(object sender, EventArgs e)
         {
             //附加文书的新增
+            if (pubSQXX == null) return;
             TALSALIA.PCT.frmSelectPCTExtraFile fanj = new TALSALIA.PCT.frmSelectPCTExtraFile( pubSQXX.ShenQingLX);
 
             if (DialogResult.OK == fanj.ShowDialog())
