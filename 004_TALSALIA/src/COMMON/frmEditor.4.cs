@@ -436,8 +436,10 @@ namespace TALSALIA.COMMON
                 else
                 {
                     // Stand-alone editor forms carry their document in Tag, so a reference match
-                    // against the selected list item picks the window to dispose.
-                    if (fm.Tag == pcPatchControl.Lists.SelectedItems[0].Tag)
+                    // against the selected list item's document picks the window to dispose.
+                    object selTag = pcPatchControl.Lists.SelectedItems[0].Tag;
+                    BLL.TZSReplyFile selReply = selTag as BLL.TZSReplyFile;
+                    if (fm.Tag == selTag || (selReply != null && fm.Tag == (object)selReply.SQWJ))
                         fm.Dispose();
                 }
             }
