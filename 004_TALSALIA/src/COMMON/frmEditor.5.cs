@@ -153,9 +153,9 @@ namespace TALSALIA.COMMON
                     string sqxxname = sqwj.WENJIANMC;
                     string prjname = "";
                     if (pubSQXX != null) prjname = pubSQXX.ZhuanLiMC;
-                    // Unlike the name lookup just above, this line reads pubSQXX without a null
-                    // check, so it must be set here.
-                    VerifyObject vo = new VerifyObject(pubSQXX.RelatedAnJuan.ANJUANLX);
+                    // The case type comes from pubSQXX when it is set, otherwise from the saved
+                    // file's own case.
+                    VerifyObject vo = new VerifyObject(pubSQXX != null ? pubSQXX.RelatedAnJuan.ANJUANLX : sqwj.RelatedAnJuan.ANJUANLX);
                     vo.SqwjName = sqxxname;
                     vo.SqxxName = prjname;
                     vo.FilePath = filefullname;
@@ -210,7 +210,7 @@ namespace TALSALIA.COMMON
                     string sqxxname = sqwj.WENJIANMC;
                     string prjname = "";
                     if (pubSQXX != null) prjname = pubSQXX.ZhuanLiMC;
-                    VerifyObject vo = new VerifyObject(pubSQXX.RelatedAnJuan.ANJUANLX);
+                    VerifyObject vo = new VerifyObject(pubSQXX != null ? pubSQXX.RelatedAnJuan.ANJUANLX : sqwj.RelatedAnJuan.ANJUANLX);
                     vo.SqwjName = sqxxname;
                     vo.SqxxName = prjname;
                     vo.FilePath = filefullname;
@@ -271,8 +271,8 @@ namespace TALSALIA.COMMON
         {
             Form f = childform_getactiveform();
             // Only the patch sheet editor supports paragraph replacement; any other active form is
-            // ignored. The active form must not be null, because its Name is read here.
-            if (f.Name == this.SUBFORMNAME_FRMEDITPATCHSHEET)
+            // ignored, as is the case of no active form.
+            if (f != null && f.Name == this.SUBFORMNAME_FRMEDITPATCHSHEET)
             {
                 frmEditPatchSheet fep = (frmEditPatchSheet)f;
                 fep.MdiParent = this;
@@ -407,6 +407,7 @@ namespace TALSALIA.COMMON
         {
             // The choices offered depend on the application type, so pubSQXX must be set before
             // this dialog opens.
+            if (pubSQXX == null) return;
             frmSelectPCTExtraFile fsef = new frmSelectPCTExtraFile(pubSQXX.ShenQingLX);
             if (DialogResult.OK == fsef.ShowDialog())
             {
