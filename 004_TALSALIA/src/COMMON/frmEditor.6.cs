@@ -345,7 +345,7 @@ namespace TALSALIA.COMMON
                 }
             }
 
-            List<EmWJLX> temp = new List<EmWJLX>(new EmWJLX[] { EmWJLX.附加申请文件 });
+            List<EmWJLX> temp = new List<EmWJLX>(new EmWJLX[] { EmWJLX.变更后申请文件 });
             RefreshSQFileList(curaj, dcModifyText, temp);
         }
 
@@ -355,7 +355,13 @@ namespace TALSALIA.COMMON
         {
             string filename = e.Filename;
             Model.ShenQingWJ sq = (Model.ShenQingWJ)dcFSWXExtraFiles.Lists.SelectedItems[0].Tag;
-            AddTempAloneForm_new(sq, "");
+            if (sq.CHUANGJIANLX != Model.EmCJLX.操作制作)
+                AddTempAloneForm_new(sq, "");
+            else
+            {
+                string abosepath = Program.STORE_ROOT_PATH + sq.CUNCHULJ;
+                CommonHelper.OpenOutsideDocument(abosepath);
+            }
         }
 
         /// <summary>
