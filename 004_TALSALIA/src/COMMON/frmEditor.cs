@@ -133,7 +133,9 @@ namespace TALSALIA.COMMON
             int i = 1;
             // The list comes from GetListViewItemList, which returns null for show types its
             // switch does not handle.
-            foreach (ListViewItem item in GetListViewItemList(this.showtype, false))
+            var itemList = GetListViewItemList(this.showtype, false);
+            if (itemList == null) return "";
+            foreach (ListViewItem item in itemList)
             {
                 ShenQingWJ sqwj = null;
                 // In the TZS modes the items are tagged with TZSReplyFile rather than ShenQingWJ,
