@@ -452,7 +452,7 @@ namespace TALSALIA.COMMON {
                                     // and dates must all match as well. Each blank field matches
                                     // everything.
                                     str1 = ssoi.SQH;
-                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX);
+                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX) ?? "";
                                     if (!str2.Contains(str1)) {
                                         continue;
                                     }
@@ -959,7 +959,7 @@ namespace TALSALIA.COMMON {
                                         continue;
                                     }
                                     str1 = ssoi.SQH;
-                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX);
+                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX) ?? "";
                                     if (!str2.Contains(str1)) {
                                         continue;
                                     }
@@ -1455,7 +1455,7 @@ namespace TALSALIA.COMMON {
                                         continue;
                                     }
                                     str1 = ssoi.SQH;
-                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX);
+                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX) ?? "";
                                     if (!str2.Contains(str1)) {
                                         continue;
                                     }
@@ -1889,7 +1889,7 @@ namespace TALSALIA.COMMON {
                                         continue;
                                     }
                                     str1 = ssoi.SQH;
-                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX);
+                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX) ?? "";
                                     if (!str2.Contains(str1)) {
                                         continue;
                                     }
@@ -2316,7 +2316,7 @@ namespace TALSALIA.COMMON {
                                         continue;
                                     }
                                     str1 = ssoi.SQH;
-                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX);
+                                    str2 = BLL.SQWJClass.GetCommonSQH(p.SQXX) ?? "";
                                     if (!str2.Contains(str1)) {
                                         continue;
                                     }
@@ -2587,9 +2587,9 @@ namespace TALSALIA.COMMON {
                             string fmmc = "";
                             EmSQLX? emSQLX = null;
                             // s is never null here because of the skip above. ssh can still be
-                            // null or empty when the application has no common number.
+                            // empty when the application has no common number.
                             if (s != null) {
-                                ssh = BLL.SQWJClass.GetCommonSQH(s);
+                                ssh = BLL.SQWJClass.GetCommonSQH(s) ?? "";
                                 emSQLX = s.ShenQingLX;
                             }
 
