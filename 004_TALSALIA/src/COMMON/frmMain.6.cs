@@ -83,7 +83,10 @@ namespace TALSALIA.COMMON
 
             if (cancelsignwindow != null && !cancelsignwindow.IsDisposed)
             {
+                cancelsignwindow.Close();
+                cancelsignwindow = new frmCancelSign(lssqlf);
                 cancelsignwindow.Tag = this;
+                cancelsignwindow.Show(this);
             }
             else
             {
