@@ -76,6 +76,11 @@ namespace TALSALIA.COMMON
                 //-------------验证案卷包的格式,单个案卷，不包括通知书目录判断----------
 
                 XmlNode _tmpNode = xmlDoc.SelectSingleNode("data-bus/TONGZHISID");
+                if (_tmpNode == null)
+                {
+                    MessageBox.Show("案卷包的格式不符合要求!!");
+                    break;
+                }
                 String tzsId = _tmpNode.InnerText;//用文件ID作为文件夹的名称  
 
                 //解压缩一个通知书
