@@ -78,7 +78,7 @@ namespace TALSALIA.COMMON
                                 // One file whose case cannot be resolved aborts the whole export,
                                 // and the zip is not made.
                                 if (tempSQList == null) return false;
-                                tempSQFile = (ShenQingWJ)selectnodeTag;
+                                tempSQFile = selectnodeTag as ShenQingWJ;
                                 if (tempSQFile == null) return false;
                                 ShenQingXX sqOrignal = tempSQList.SQXX;
                                 AnJuan ajOrignal = tempSQList.AJ;
@@ -146,7 +146,8 @@ namespace TALSALIA.COMMON
                                         if (tempSQaj == null) return false;
 
                                         if (tempSQList == null) return false;
-                                        tempSQFile = (ShenQingWJ)selectnodeTag;
+                                        tempSQFile = selectnodeTag as ShenQingWJ;
+                                        if (tempSQFile == null) return false;
                                         ShenQingXX sqOrignal = tempSQList.SQXX;
                                         AnJuan ajOrignal = tempSQaj;
                                         string returnLocalPath = Program.STORE_ROOT_PATH + ConstClass.Get_Store_Base_Path(sqOrignal.ShenQingLX) + sqOrignal.ShenQingBH.ToString() + GetAGLXStorePath(ajOrignal.ANJUANLX, ajOrignal.ANJUANBH.ToString(), false) + "\\" + tempSQFile.BIAOGEDM;
