@@ -124,10 +124,12 @@ namespace TALSALIA.COMMON
                     }
                     else
                     {
-                        // Any non-file selection is taken to be ShenQingListFiles. A node carrying
-                        // other data makes this cast throw.
+                        // Any non-file selection must be ShenQingListFiles with a volume, or
+                        // nothing is deleted.
                         MemberData = GetDataTag(TreeNode[0].Tag);
-                        ShenQingListFiles SQLM = (ShenQingListFiles)MemberData;
+                        ShenQingListFiles SQLM = MemberData as ShenQingListFiles;
+                        if (SQLM == null || SQLM.AJ == null)
+                            return;
                         AnJuan aj = SQLM.AJ;
                         aj.RelatedSQXX = SQLM.SQXX;
                         if (!ajList.Contains(aj))
@@ -193,10 +195,10 @@ namespace TALSALIA.COMMON
 
                         try
                         {
-                            // If the project folder has exactly one subfolder, it is taken to hold
-                            // only this volume, so the whole project folder is removed. Any loose
+                            // If the project folder's only subfolder is this volume's, the whole
+                            // project folder is removed. Any loose
                             // files in it go too.
-                            if (Directory.GetDirectories(projectDir).Length == 1)
+                            if (Directory.GetDirectories(projectDir).Length == 1 && Directory.Exists(dirToDelete))
                                 Directory.Delete(projectDir, true);
                             if (Directory.Exists(dirToDelete))
                                 Directory.Delete(dirToDelete, true);
@@ -424,10 +426,10 @@ namespace TALSALIA.COMMON
 
                             try
                             {
-                                // If "others" holds exactly one subfolder, it is taken to be this
-                                // volume's and the whole "others" folder is removed. The later
+                                // If this volume's folder is the only subfolder of "others", the
+                                // whole "others" folder is removed. The later
                                 // Exists check then finds nothing to remove.
-                                if (Directory.GetDirectories(othersDir).Length == 1)
+                                if (Directory.GetDirectories(othersDir).Length == 1 && Directory.Exists(dirToDelete))
                                     Directory.Delete(othersDir, true);
                                 if (Directory.Exists(dirToDelete))
                                     Directory.Delete(dirToDelete, true);
@@ -528,10 +530,11 @@ namespace TALSALIA.COMMON
                         try
                         {
                             string DirPath = Program.STORE_ROOT_PATH + ConstClass.Get_Notice_Base_Path() + tzs.TONGZHISBH + @"\";
-                            // This has no Exists check, so a missing folder throws. The catch then
-                            // stops the loop, and that notice and all later notices keep their
+                            // A missing folder is skipped. Other errors are caught and then
+                            // stop the loop, and that notice and all later notices keep their
                             // records.
-                            Directory.Delete(DirPath, true);
+                            if (Directory.Exists(DirPath))
+                                Directory.Delete(DirPath, true);
                         }
                         catch (Exception ex)
                         {
