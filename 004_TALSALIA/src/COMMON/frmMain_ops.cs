@@ -288,6 +288,11 @@ namespace TALSALIA.COMMON
                                                 return;
                                             if (AJ == null)
                                                 return;
+                                            if (Program.m_Current_SQXX != null && SQXX.ShenQingBH == Program.m_Current_SQXX.ShenQingBH)
+                                            {
+                                                MessageBox.Show("已打开编辑器编辑", "提示");
+                                                return;
+                                            }
                                             #endregion
 
                                             //删除目录
@@ -374,7 +379,7 @@ namespace TALSALIA.COMMON
                                                         LogHelper.UIError("操作失败-----------", ex);
                                                     }
                                                     //删除主件
-                                                    AJ = SQListFiles.AJ;
+                                                    AJ = (AnJuan)oSubRootObj;
                                                     if (-1 == SQWJS.Delete(SQWJ.BIAOGEDM, AJ.ANJUANBH))     //申请件与卷因为存在一对多关系：当根文件删除时：后代文件只删除根文件对应的
                                                     {
                                                         MessageBox.Show("数据库删除内容出错", "出错提示");
@@ -561,9 +566,9 @@ namespace TALSALIA.COMMON
 
                                 //删除目录
                                 string strInnerAbsolutePath = CommonHelper.Get_ZJWJ_Case_FullPath(SQXX.ShenQingLX, SQXX.ShenQingBH.ToString(), AJ.ANJUANBH.ToString());
-                                // The parent here is the case root, not the volume folder, so a
-                                // case with a single subfolder loses its whole tree.
-                                string strParentDirectroy = CommonHelper.Get_Project_FullPath(SQXX.ShenQingLX, SQXX.ShenQingBH.ToString());
+                                // The parent here is the folder that directly holds the volume
+                                // folder.
+                                string strParentDirectroy = CommonHelper.Get_Project_FullPath(SQXX.ShenQingLX, SQXX.ShenQingBH.ToString()) + @"others\";
                                 try
                                 {
                                     if (Directory.GetDirectories(strParentDirectroy).Length == 1)//父目录下：只有一个连接档案文件夹
