@@ -357,7 +357,16 @@ namespace TALSALIA.COMMON
                 strProtocol = "https://";
             }
             string strurl = strProtocol + txtServerIP.Text + ":" + txtServerPort.Text + "/index.jsp";
-            WebRequest wReq = WebRequest.Create(strurl);
+            WebRequest wReq;
+            try
+            {
+                wReq = WebRequest.Create(strurl);
+            }
+            catch
+            {
+                MessageBox.Show("连接失败！");
+                return;
+            }
 
             try
             {
