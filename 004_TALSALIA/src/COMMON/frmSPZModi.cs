@@ -135,11 +135,11 @@ namespace TALSALIA.COMMON
                     if (isModify)
                     {
                         // The picture is replaced only when the name changed. The old file is
-                        // deleted before the copy, so a failed copy leaves neither.
+                        // deleted after the copy, so a failed copy keeps the old picture.
                         if (!this.beFileName.Text.Trim().Equals(oldSPZ.Picname, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            File.Delete(storePath + "\\" + oldSPZ.Picname);
                             CopyPicture();
+                            File.Delete(storePath + "\\" + oldSPZ.Picname);
                         }
                     }
                     else
@@ -160,7 +160,7 @@ namespace TALSALIA.COMMON
                 if (isModify)
                 {
                     newSPZ = new Model.SPZ();
-                    newSPZ.Filedname = oldSPZ.Picname;
+                    newSPZ.Filedname = oldSPZ.Filedname;
                     newSPZ.Sn = teXuHao.Value.ToString();
                     newSPZ.Picname = dstfilename;
 
