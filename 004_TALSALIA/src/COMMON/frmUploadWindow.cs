@@ -9,6 +9,7 @@ namespace TALSALIA.COMMON
     {
         List<Model.ShenQingListFiles> lsSQLF;
         List<ListViewItem> lsNeedDownloadHZ = null;
+        readonly object hzLock = new object();
         ListViewItem cur_download_lvi = null;
 
         UploadManager um;
@@ -254,7 +255,7 @@ namespace TALSALIA.COMMON
         {
             while (lsNeedDownloadHZ != null && lsNeedDownloadHZ.Count > 0)
             {
-                cur_download_lvi = lsNeedDownloadHZ[0];
+                lock (hzLock) cur_download_lvi = lsNeedDownloadHZ[0];
 
                 Model.ShenQingListFiles sq = (Model.ShenQingListFiles)cur_download_lvi.Tag;
                 string zipId = sq.AJ.ANJUANBBH;
@@ -267,29 +268,36 @@ namespace TALSALIA.COMMON
                 if (!scSign.SetCurrentCert(username))
                 {
                     string str = "没有找到" + username + "证书,请安装证书后重新下载回执！";
-                    this.tsslStatus.Text = str;
-                    cur_download_lvi.SubItems[3].Text = str;
-                    lsNeedDownloadHZ.Remove(cur_download_lvi);
+                    ShowHZStatus(cur_download_lvi, str);
+                    lock (hzLock) lsNeedDownloadHZ.Remove(cur_download_lvi);
                     continue;
                 }
                 string strResult = getfileNamelist(username, zipId);
                 if (strResult == "")
                 {
                     string str = "没有找到" + ajmc + "的回执！";
-                    this.tsslStatus.Text = str;
-                    cur_download_lvi.SubItems[3].Text = str;
-                    lsNeedDownloadHZ.Remove(cur_download_lvi);
+                    ShowHZStatus(cur_download_lvi, str);
+                    lock (hzLock) lsNeedDownloadHZ.Remove(cur_download_lvi);
                     continue;
                 }
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
-                xmlDoc.LoadXml(strResult);
+                try
+                {
+                    xmlDoc.LoadXml(strResult);
+                }
+                catch (System.Xml.XmlException ex)
+                {
+                    Utility.LogHelper.UIError("操作失败-----------", ex);
+                    ShowHZStatus(cur_download_lvi, "没有找到" + ajmc + "的回执！");
+                    lock (hzLock) lsNeedDownloadHZ.Remove(cur_download_lvi);
+                    continue;
+                }
                 System.Xml.XmlNodeList xnl = xmlDoc.SelectNodes("//File");
                 if (xnl.Count <= 0)
                 {
                     string str = "没有找到" + ajmc + "的回执！";
-                    this.tsslStatus.Text = str;
-                    cur_download_lvi.SubItems[3].Text = str;
-                    lsNeedDownloadHZ.Remove(cur_download_lvi);
+                    ShowHZStatus(cur_download_lvi, str);
+                    lock (hzLock) lsNeedDownloadHZ.Remove(cur_download_lvi);
                     continue;
                 }
                 // Only the first File node is used as the notice id.
@@ -298,9 +306,8 @@ namespace TALSALIA.COMMON
                 if (string.IsNullOrEmpty(tongzhiId))
                 {
                     string str = "没有找到" + ajmc + "的回执！";
-                    this.tsslStatus.Text = str;
-                    cur_download_lvi.SubItems[3].Text = str;
-                    lsNeedDownloadHZ.Remove(cur_download_lvi);
+                    ShowHZStatus(cur_download_lvi, str);
+                    lock (hzLock) lsNeedDownloadHZ.Remove(cur_download_lvi);
                     continue;
                 }
                 Model.HNotice hn = new Model.HNotice(tongzhiId);
@@ -333,8 +340,19 @@ namespace TALSALIA.COMMON
                 dm.DownloadThread();
                 // The row is removed only after DownloadThread returns, so it stays the current
                 // row for all of its events.
-                lsNeedDownloadHZ.Remove(cur_download_lvi);
+                lock (hzLock) lsNeedDownloadHZ.Remove(cur_download_lvi);
             }
+        }
+
+        private void ShowHZStatus(ListViewItem lvi, string str)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate { ShowHZStatus(lvi, str); }));
+                return;
+            }
+            this.tsslStatus.Text = str;
+            lvi.SubItems[3].Text = str;
         }
 
         /// <summary>
@@ -509,7 +527,7 @@ namespace TALSALIA.COMMON
                     lsNeedDownloadHZ = new List<ListViewItem>();
                 // Accepted rows are queued here on the UI thread and drained by DownloadHZ once
                 // the batch ends.
-                lsNeedDownloadHZ.Add(cur_lvi);
+                lock (hzLock) lsNeedDownloadHZ.Add(cur_lvi);
                 //修改数据库值
                 Model.ShenQingListFiles sqlf = (Model.ShenQingListFiles)cur_lvi.Tag;
                 BLL.Models.AnJuanS ajsBLL = new BLL.Models.AnJuanS();
