@@ -439,6 +439,7 @@ namespace TALSALIA.INV
                 if (strExt.ToLower() == ".doc")
                 {
                     cbTransXML.Checked = false;
+                    cbTransXML.Enabled = true;
                 }
                 else
                 {
