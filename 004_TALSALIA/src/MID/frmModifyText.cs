@@ -406,7 +406,16 @@ namespace TALSALIA.MID
             if (tempnode.Tag == null || tempnode.Tag.ToString() != "temp") return;
             String path = node.FullPath;
             DirectoryInfo directoryinfo = new DirectoryInfo(path);
-            DirectoryInfo[] directories = directoryinfo.GetDirectories();
+            DirectoryInfo[] directories;
+            try
+            {
+                directories = directoryinfo.GetDirectories();
+            }
+            catch (UnauthorizedAccessException)
+            {
+                node.Nodes.Remove(tempnode);
+                return;
+            }
             foreach (DirectoryInfo directory in directories)
             {
                 TreeNode newnode = new TreeNode();
@@ -439,6 +448,15 @@ namespace TALSALIA.MID
             }
             String path = node.FullPath;
             DirectoryInfo directoryinfo = new DirectoryInfo(path);
+            FileInfo[] files;
+            try
+            {
+                files = directoryinfo.GetFiles("*.xml", SearchOption.TopDirectoryOnly);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
             // m_SHOW_STATUS records which source filled lvModify. lvModify_MouseDoubleClick reads
             // it to know the Tag type: 0 is WenJianFJ, 1 is ShenQingWJ, 2 is a full path string.
             m_SHOW_STATUS = 2;
@@ -446,7 +464,7 @@ namespace TALSALIA.MID
             lvModify.BeginUpdate();
             // Only .xml files directly in the selected folder are listed. The Tag holds the full
             // path.
-            foreach (FileInfo fileinfo in directoryinfo.GetFiles("*.xml", SearchOption.TopDirectoryOnly))
+            foreach (FileInfo fileinfo in files)
             {
                 ListViewItem lvi = new ListViewItem();
                 lvi.Text = fileinfo.Name;
