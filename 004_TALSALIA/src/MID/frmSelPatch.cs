@@ -559,6 +559,8 @@ namespace TALSALIA.MID
                         s_text = dlg.Title + "-" + DateTime.Now.ToString("yyyyMMddHHmmss");
                         m_filePath = filePath;
                     }
+                    else
+                        return;
                 }
 
                 // An empty code shows the message and keeps the dialog open without a result.
@@ -623,7 +625,17 @@ namespace TALSALIA.MID
                 return;
             string strFullPath = node.Name;
             DirectoryInfo df = new DirectoryInfo(strFullPath);
-            DirectoryInfo[] drTemp = df.GetDirectories();
+            DirectoryInfo[] drTemp;
+            try
+            {
+                drTemp = df.GetDirectories();
+            }
+            catch (UnauthorizedAccessException ex)
+            {
+                LogHelper.UIError("操作失败-----------", ex);
+                e.Cancel = true;
+                return;
+            }
             foreach (DirectoryInfo di in drTemp)
             {
                 TreeNode tnTemp1 = new TreeNode();
@@ -667,7 +679,16 @@ namespace TALSALIA.MID
             this.lvModify.BeginUpdate();
             FileInfo[] subsFiles;
             // Only top-level .xml files are listed, and each Tag holds the full path.
-            subsFiles = df.GetFiles("*.xml", SearchOption.TopDirectoryOnly);
+            try
+            {
+                subsFiles = df.GetFiles("*.xml", SearchOption.TopDirectoryOnly);
+            }
+            catch (UnauthorizedAccessException ex)
+            {
+                LogHelper.UIError("操作失败-----------", ex);
+                this.lvModify.EndUpdate();
+                return;
+            }
             ListViewItem l;
             foreach (FileInfo sf in subsFiles)
             {
