@@ -1136,6 +1136,8 @@ namespace TALSALIA.MID
                         s_text = frmSelectBD.Title + "-" +  DateTime.Now.ToString("yyyyMMddHHmmss");
                         m_filePath = file;
                     }
+                    else
+                        return;
                 }
 
                 if (s_bgdm == "")
@@ -1197,7 +1199,15 @@ namespace TALSALIA.MID
                 string sFullPath = tnRealPath.FullPath;
                 System.IO.DirectoryInfo Dirc = new System.IO.DirectoryInfo(sFullPath);
                 //获取子目录  
-                System.IO.DirectoryInfo[] DirS = Dirc.GetDirectories();
+                System.IO.DirectoryInfo[] DirS;
+                try
+                {
+                    DirS = Dirc.GetDirectories();
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    DirS = new System.IO.DirectoryInfo[0];
+                }
                 foreach (System.IO.DirectoryInfo drc in DirS)
                 {
                     System.Windows.Forms.TreeNode tnRealPath2 = new System.Windows.Forms.TreeNode();
@@ -1241,8 +1251,16 @@ namespace TALSALIA.MID
 
             m_SHOW_STATUS = 2;
             lvModify.Items.Clear();
+            System.IO.FileInfo[] fiArray2;
+            try
+            {
+                fiArray2 = Dirc.GetFiles("*.xml", System.IO.SearchOption.TopDirectoryOnly);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
             lvModify.BeginUpdate();
-            System.IO.FileInfo[] fiArray2 = Dirc.GetFiles("*.xml", System.IO.SearchOption.TopDirectoryOnly);
             foreach (System.IO.FileInfo fileInfo in fiArray2)
             {
                 ListViewItem lv = new ListViewItem();
