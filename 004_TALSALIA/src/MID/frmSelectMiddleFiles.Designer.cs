@@ -313,7 +313,7 @@ namespace TALSALIA.MID
             this.listView_fs.Size = new System.Drawing.Size(533, 340);
             this.listView_fs.TabIndex = 1;
             this.listView_fs.UseCompatibleStateImageBehavior = false;
-            this.listView_fs.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseDoubleClick);
+            this.listView_fs.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseDoubleClick);
             this.listView_fs.SelectedIndexChanged += new System.EventHandler(this.listView_SelectedIndexChanged);
             // 
             // columnHeader3
@@ -345,7 +345,7 @@ namespace TALSALIA.MID
             this.listView_wx.Size = new System.Drawing.Size(533, 340);
             this.listView_wx.TabIndex = 2;
             this.listView_wx.UseCompatibleStateImageBehavior = false;
-            this.listView_wx.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseDoubleClick);
+            this.listView_wx.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseDoubleClick);
             this.listView_wx.SelectedIndexChanged += new System.EventHandler(this.listView_SelectedIndexChanged);
             // 
             // columnHeader4
