@@ -26,6 +26,7 @@ namespace TALSALIA.MID
         public frmSelectMiddleFiles(BLL.EmShowType showtype, Model.EmSQLX sqlx)
         {
             InitializeComponent();
+            m_showtype = showtype;
             m_sqlx = sqlx;
         }
 
@@ -41,9 +42,7 @@ namespace TALSALIA.MID
 
         private void frmSelectMiddleFiles_Load(object sender, EventArgs e)
         {
-            // This value alone decides the branch below; the constructor's showtype argument is
-            // not stored.
-            m_showtype = BLL.EmShowType.三机关;
+            // The showtype argument given to the constructor decides the branch below.
             if (m_showtype == BLL.EmShowType.司法保护 || m_showtype == BLL.EmShowType.三机关)
             {
                 // Every tab is removed and only the one matching the case type passed in is added
