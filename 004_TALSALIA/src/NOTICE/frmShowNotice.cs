@@ -98,9 +98,10 @@ namespace TALSALIA.NOTICE
         /// </summary>
         public void LoadImages(string strPath)
         {
-            // Only the list is cleared. ilPreview keeps thumbnails from notices shown earlier.
+            // The list and the thumbnails of notices shown earlier are cleared.
             m_picCount = 0;
             lvImgList.Items.Clear();
+            ilPreview.Images.Clear();
 
             DirectoryInfo dirInfo = new DirectoryInfo(strPath);
             if (!dirInfo.Exists)
