@@ -326,8 +326,8 @@ namespace TALSALIA.NOTICE
             pictureBox1.Image = null;
             pictureBox1.Width *= 2;
             pictureBox1.Height *= 2;
-            // CenterImage draws the picture unscaled in the middle of the doubled box.
-            pictureBox1.SizeMode = PictureBoxSizeMode.CenterImage;
+            // StretchImage draws the picture scaled to fill the doubled box.
+            pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
             pictureBox1.Load(cur_filename);
             ResizeImage();
         }
@@ -335,8 +335,8 @@ namespace TALSALIA.NOTICE
         private void llSmaller_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (cur_img_index == 0 || picCount == 0) return;
-            pictureBox1.Image = null;
             if (pictureBox1.Width <= 1 || pictureBox1.Height <= 1) return;
+            pictureBox1.Image = null;
             // Halving stops once a side is 1 pixel. Convert.ToInt32 rounds halves to even, so a
             // width of 3 becomes 2 and a width of 5 becomes 2.
             pictureBox1.Width = Convert.ToInt32(0.5 * pictureBox1.Width);
