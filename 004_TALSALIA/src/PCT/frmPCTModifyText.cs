@@ -284,6 +284,7 @@ namespace TALSALIA.PCT
                 // what closes this modal form.
                 if (this.beSelectFile.EditValue == null) return;
             }
+            if (listView_modify.SelectedItems.Count == 0) return;
             importfile = new ImportedFile();
             importfile.FileType = s_text;
             importfile.FileBGDM = s_bgdm;
@@ -411,6 +412,7 @@ namespace TALSALIA.PCT
                 if (extname.ToLower() == ".doc")
                 {
                     this.cbTransXML.Checked = false;
+                    this.cbTransXML.Enabled = true;
                 }
                 else
                 {
