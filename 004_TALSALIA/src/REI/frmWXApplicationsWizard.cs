@@ -2888,7 +2888,7 @@ namespace TALSALIA.REI
         /// </summary>
         private void claimerProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cbContactPro.SelectedValue == null)
+            if (claimerProvince.SelectedValue == null)
                 return;
             // Rebinding the city list sets only DisplayMember. ValueMember stays as set in Load.
             string pid = claimerProvince.SelectedValue.ToString();
@@ -2949,7 +2949,7 @@ namespace TALSALIA.REI
         {
             // A skeleton document is loaded from the schema path. The fixed nodes are appended
             // before getXml runs, so they come before whatever getXml adds.
-            XmlDocument doc = clsGuideModel.DataToXml(Program.STORE_ROOT_PATH + tsq.XSDPath);
+            XmlDocument doc = clsGuideModel.DataToXml(Program.TEMPLE_ROOT_PATH + tsq.XSDPath);
             //生成多对象节点
             XmlNode root = doc.SelectSingleNode("专利权无效宣告请求书");
             XmlElement element3 = doc.CreateElement("案件编号");
@@ -3125,6 +3125,7 @@ namespace TALSALIA.REI
             claimerArea.Text = clsApplicant.COUNTRY;
             claimerType.Text = clsApplicant.APPLICANTCLASS;
             claimerAddr2.Text = clsApplicant.AREANAME;
+            claimerProvince.Text = clsApplicant.PRONAME;
             claimerCity.Text = clsApplicant.CITYNAME;
             claimerAddr1.Text = clsApplicant.CONTACTADDRESS;
             claimerMail.Text = clsApplicant.CONTACTMAIL;
@@ -3132,7 +3133,6 @@ namespace TALSALIA.REI
             claimerPhone.Text = clsApplicant.CONTACTTEL;
             claimerArea.Text = clsApplicant.COUNTRY;
             claimerCode.Text = clsApplicant.PERSONCODE;
-            claimerProvince.Text = clsApplicant.PRONAME;
             claimerId.Text = clsApplicant.INNO;
 
 
@@ -3197,9 +3197,9 @@ namespace TALSALIA.REI
                     ListViewItem lv = new ListViewItem();
                     lv.Text = myxml.SelectSingleNode("附件名称").InnerText;
                     lv.SubItems.Add(fileType(myxml.SelectSingleNode("附件名称").InnerText));
-                    // Copies and pages are restored as 1 and 1, whatever the saved XML held.
-                    lv.SubItems.Add("1");
-                    lv.SubItems.Add("1");
+                    // Copies and pages are restored from the saved XML.
+                    lv.SubItems.Add(myxml.SelectSingleNode("份数").InnerText);
+                    lv.SubItems.Add(myxml.SelectSingleNode("页数").InnerText);
                     listView2.Items.Add(lv);
                 }
             }
