@@ -752,6 +752,7 @@ namespace DAL
             catch(Exception ex)
             {
                 LogHelper.DataError("操作失败-----------", ex);
+                throw new Exception(ex.Message);
             }
             finally
             {
