@@ -376,10 +376,15 @@ namespace DAL
             objConn.Open();
             OleDbCommand myCommand = new OleDbCommand(strSql, objConn);
             OleDbDataAdapter myDataAdpter = new OleDbDataAdapter(myCommand);
-            myDataAdpter.Fill(myDataSet, tableName);
-            // No try/finally, so if Fill throws the connection stays open and the next Open on
-            // this instance fails.
-            objConn.Close();
+            try
+            {
+                myDataAdpter.Fill(myDataSet, tableName);
+            }
+            finally
+            {
+                // Closed in finally, so the connection is released even when Fill throws.
+                objConn.Close();
+            }
             return myDataSet;
         }
         /// <summary>
@@ -392,14 +397,21 @@ namespace DAL
         {
             DataSet myDataSet = new DataSet();
             objConn.Open();
-            OleDbCommand myCommand = new OleDbCommand(strSql, objConn);
-            foreach (OleDbParameter parameter in parameters)
+            OleDbDataAdapter myDataAdpter;
+            try
             {
-                myCommand.Parameters.Add(parameter);
+                OleDbCommand myCommand = new OleDbCommand(strSql, objConn);
+                foreach (OleDbParameter parameter in parameters)
+                {
+                    myCommand.Parameters.Add(parameter);
+                }
+                myDataAdpter = new OleDbDataAdapter(myCommand);
+                myDataAdpter.Fill(myDataSet, tableName);
             }
-            OleDbDataAdapter myDataAdpter = new OleDbDataAdapter(myCommand);
-            myDataAdpter.Fill(myDataSet, tableName);
-            objConn.Close();
+            finally
+            {
+                objConn.Close();
+            }
             myDataAdpter.Dispose();
 
             return myDataSet;
@@ -422,8 +434,14 @@ namespace DAL
             // Skips the earlier pages client-side. For example, pageSize 20 and currentPageIndex 3
             // skip 40 rows and take rows 41–60. Page numbers start at 1; page 0 gives a negative
             // start row, which Fill rejects.
-            myDataAdapter.Fill(myDataSet, pageSize * (currentPageIndex - 1), pageSize, tableName);
-            objConn.Close();
+            try
+            {
+                myDataAdapter.Fill(myDataSet, pageSize * (currentPageIndex - 1), pageSize, tableName);
+            }
+            finally
+            {
+                objConn.Close();
+            }
             return myDataSet;
 
         }
@@ -499,11 +517,16 @@ namespace DAL
             objConn.Open();
             OleDbCommand myCommand = new OleDbCommand(storeName, objConn);
             myCommand.CommandType = CommandType.StoredProcedure;
-            // Unlike RunSql, exceptions are not caught here. An error propagates and the
-            // connection stays open.
-            temp = myCommand.ExecuteNonQuery();
-
-            objConn.Close();
+            // Unlike RunSql, exceptions are not caught here. An error propagates after the
+            // connection is closed.
+            try
+            {
+                temp = myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                objConn.Close();
+            }
             return temp;
         }
         /// <summary>
@@ -538,10 +561,16 @@ namespace DAL
             objConn.Open();
             OleDbCommand myCommand = new OleDbCommand(storeName, objConn);
             myCommand.CommandType = CommandType.StoredProcedure;
-            // No catch: a non-Int32 or null first column throws to the caller and leaves the
-            // connection open.
-            temp = (int)myCommand.ExecuteScalar();
-            objConn.Close();
+            // No catch: a non-Int32 or null first column throws to the caller after the
+            // connection is closed.
+            try
+            {
+                temp = (int)myCommand.ExecuteScalar();
+            }
+            finally
+            {
+                objConn.Close();
+            }
             return temp;
         }
         /// <summary>
@@ -554,15 +583,21 @@ namespace DAL
         {
             int temp = -1;
             objConn.Open();
-            OleDbCommand myCommand = new OleDbCommand(storeName, objConn);
-            myCommand.CommandType = CommandType.StoredProcedure;
-            foreach (OleDbParameter parameter in parameters)
+            try
             {
-                myCommand.Parameters.Add(parameter);
+                OleDbCommand myCommand = new OleDbCommand(storeName, objConn);
+                myCommand.CommandType = CommandType.StoredProcedure;
+                foreach (OleDbParameter parameter in parameters)
+                {
+                    myCommand.Parameters.Add(parameter);
+                }
+                // Same as above: the cast failure propagates after Close runs.
+                temp = (int)myCommand.ExecuteScalar();
             }
-            // Same as above: the cast failure propagates and skips Close.
-            temp = (int)myCommand.ExecuteScalar();
-            objConn.Close();
+            finally
+            {
+                objConn.Close();
+            }
             return temp;
         }
         /// <summary>
@@ -594,15 +629,21 @@ namespace DAL
         {
             DataSet myDataSet = new DataSet();
             objConn.Open();
-            OleDbCommand myCommand = new OleDbCommand(storeName, objConn);
-            myCommand.CommandType = CommandType.StoredProcedure;
-            foreach (OleDbParameter parameter in parameters)
+            try
             {
-                myCommand.Parameters.Add(parameter);
+                OleDbCommand myCommand = new OleDbCommand(storeName, objConn);
+                myCommand.CommandType = CommandType.StoredProcedure;
+                foreach (OleDbParameter parameter in parameters)
+                {
+                    myCommand.Parameters.Add(parameter);
+                }
+                OleDbDataAdapter myDataAdpter = new OleDbDataAdapter(myCommand);
+                myDataAdpter.Fill(myDataSet, tableName);
             }
-            OleDbDataAdapter myDataAdpter = new OleDbDataAdapter(myCommand);
-            myDataAdpter.Fill(myDataSet, tableName);
-            objConn.Close();
+            finally
+            {
+                objConn.Close();
+            }
             return myDataSet;
         }
         //本类的私有变量，数据库对象
