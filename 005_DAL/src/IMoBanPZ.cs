@@ -139,7 +139,7 @@ namespace DAL
             string strsql = "Select * From [DZSQ_KHD_MOBANPZ] Where shifouzx='1' and biaogemc=@BiaoGeMC";
 
             OleDbParameter[] parameters ={
-                        new OleDbParameter("@BiaoGeMC",OleDbType.VarChar,10)
+                        new OleDbParameter("@BiaoGeMC",OleDbType.VarChar)
                                           };
             parameters[0].Value = BiaoGeMC;
 
@@ -152,6 +152,8 @@ namespace DAL
                 }
                 else
                 {
+                    objReader.Close();
+                    objConn.Close();
                     return null;
                 }
             }
