@@ -173,7 +173,7 @@ namespace Model
 				case "1":
 				case "2":
 				{
-					if (shenqingh.Trim() == "")   isEmptySQH = true;
+					if ((shenqingh ?? "").Trim() == "")   isEmptySQH = true;
 				}
 					break;
 				// Types 3 and 4 accept either number, and GuoJiSQH is only read when ShenQingH is
@@ -181,14 +181,14 @@ namespace Model
 				case "3":
 				case "4":
 				{
-					if (shenqingh.Trim() == "" && guojisqh.Trim() == "")	isEmptySQH = true;
+					if ((shenqingh ?? "").Trim() == "" && (guojisqh ?? "").Trim() == "")	isEmptySQH = true;
 				}
 					break;
 				// Types 5 and 6 are checked against WeiNeiBH instead of an application number.
 				case "5":
 				case "6":
 				{
-					if (weineibh.Trim() == "")	isEmptySQH = true;
+					if ((weineibh ?? "").Trim() == "")	isEmptySQH = true;
 				}
 					break;
 			}
