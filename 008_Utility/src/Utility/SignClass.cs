@@ -64,6 +64,7 @@ namespace Utility
 
             // The first certificate whose common name matches exactly, case-sensitive, is chosen;
             // later duplicates are ignored.
+            cur_cert = null;
             for (int i = 0; i < certs.Count; i++)
             {
                 Certificate tmp = (Certificate)certs[i];
@@ -74,8 +75,7 @@ namespace Utility
                 }
             }
 
-            // cur_cert is not reset before the search, so a certificate chosen by an earlier call
-            // still makes this return true when no name matches.
+            // cur_cert is reset before the search, so this returns false when no name matches.
             if (cur_cert != null)
                 return true;
             return false;
