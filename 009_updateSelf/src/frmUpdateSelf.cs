@@ -60,12 +60,12 @@ namespace updateSelf
                         if (!Directory.Exists(path + "Temp"))
                         {
                             Directory.CreateDirectory(path + "Temp");
-                            XCopyHelper.Copy(path + @"PackageFilePath\self", path + "Temp", true);
+                            BackupInstalledFiles();
                            
                         }
                         else
                         {
-                            XCopyHelper.Copy(path + @"PackageFilePath\self", path + "Temp", true);
+                            BackupInstalledFiles();
                         }
                     }
                     else
@@ -98,6 +98,18 @@ namespace updateSelf
             catch (Exception ex)
             {
                 log.Error("升级系统自动更新---------StartExe is failed" + ex.Message);
+            }
+        }
+
+        private void BackupInstalledFiles()
+        {
+            foreach (string str in Directory.GetFiles(path + @"PackageFilePath\self"))
+            {
+                string fileName = Path.GetFileName(str);
+                if (File.Exists(path + fileName))
+                {
+                    File.Copy(path + fileName, path + @"Temp\" + fileName, true);
+                }
             }
         }
 
@@ -221,8 +233,8 @@ namespace updateSelf
             {
                 log.Error("升级系统自动更新---------KillExe is failed" + ex.Message);
             }
-            // On timeout the install folder is overwritten from Temp, which holds the package
-            // files copied at load.
+            // On timeout the install folder is overwritten from Temp, which holds the original
+            // installed files copied at load.
             if (interval >= 20000) {
                 label1.Text = "更新失败，请查看日志文件";
                 log.Error("升级系统自动更新---------UpdateSelf is failed自我升级超时");
