@@ -52,6 +52,8 @@ namespace BLL
         private string getFirstCmsTag(string fileStr)
         {
             int tag_star = fileStr.IndexOf("<cms:");
+            if (tag_star == -1)
+                return null;
             int tag_end = fileStr.IndexOf("/>", tag_star) + 2;
             if (tag_star == -1 || tag_end == 0)
                 return null;
@@ -131,6 +133,8 @@ namespace BLL
         {
             string result = fileStr;
             string firstTag = this.getFirstCmsTag(fileStr);
+            if (firstTag == null)
+                return result;
             string attribute = this.getValue(firstTag, "attribute");
             // TZSTITLE and TZSEND produce HTML blocks whose wording depends on flag.
             if (attribute.Equals("TZSTITLE"))
@@ -198,6 +202,8 @@ namespace BLL
             {
                 result = fileStr.Replace(firstTag, this.getEnd(flag));
             }
+            if (result == fileStr)
+                result = fileStr.Replace(firstTag, "");
             return result;
         }
 

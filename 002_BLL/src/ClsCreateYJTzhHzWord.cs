@@ -261,6 +261,8 @@ namespace BLL
                     result = fileStr.Replace(firstTag, this.xmlMap.SelectSingleNode("data-bus/RI").InnerText);
                 }
             }
+            if (result == fileStr)
+                result = fileStr.Replace(firstTag, "");
                 return result;
         }
 
