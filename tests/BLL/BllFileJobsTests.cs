@@ -46,6 +46,8 @@ namespace Tests.BLL
             Assert.Empty(Verify(Form110101("一种装置", "2010100123450", "1"), rules, "110101", KeyWords));
             Assert.Equal(new[] { "必填内容为空或不应填写的内容已填写", "申请号验证失败", "内容含有不允许的字符" },
                 Verify(Form110101(" ", "2010100123451", "一"), rules, "110101", KeyWords));
+            // each node keeps its own result: the empty first one fails though the last one is filled
+            Assert.Equal(new[] { "必填内容为空或不应填写的内容已填写" }, Verify("<r><x> </x><x>1</x></r>", "{/r/x} required(true)", "110101", KeyWords));
         }
 
         [Fact]

@@ -117,13 +117,13 @@ namespace Tests.Send
             return main;
         }
 
-        // A notice's list.xml, naming its signature file
-        static string NoticeList(string id, string code)
+        // A notice's list.xml, naming its signature file; the publication, entry and grant dates are optional
+        static string NoticeList(string id, string code, bool dates = true)
         {
             return "<data-bus><TONGZHISID>" + id + "</TONGZHISID><FAWENXLH>X" + id + "</FAWENXLH><TONGZHISXJ><SHUXINGXX><TONGZHISBM>" + code
                 + "</TONGZHISBM><TONGZHISMC>受理通知书</TONGZHISMC><FAMINGMC>一种杯子</FAMINGMC><FAMINGLX>0</FAMINGLX><SHENQINGH>2024100000001</SHENQINGH>"
-                + "<SHENQINGR>20240102</SHENQINGR><FAWENR>20240105</FAWENR><QIXIAN>60</QIXIAN></SHUXINGXX><ADDITIONAL><GONGBUR>19700101</GONGBUR>"
-                + "<JINRUSSR>19700101</JINRUSSR><SHOUQUANGGR>19700101</SHOUQUANGGR></ADDITIONAL><QIANMINGXX>" + id + ".txt</QIANMINGXX></TONGZHISXJ></data-bus>";
+                + "<SHENQINGR>20240102</SHENQINGR><FAWENR>20240105</FAWENR><QIXIAN>60</QIXIAN></SHUXINGXX>" + (dates ? "<ADDITIONAL><GONGBUR>19700101</GONGBUR>"
+                + "<JINRUSSR>19700101</JINRUSSR><SHOUQUANGGR>19700101</SHOUQUANGGR></ADDITIONAL>" : "") + "<QIANMINGXX>" + id + ".txt</QIANMINGXX></TONGZHISXJ></data-bus>";
         }
 
         // A page of a notice
@@ -137,14 +137,14 @@ namespace Tests.Send
 
         // A notice package as the office sends it: list.xml (the server adds the signature file it names), and
         // <id>.zip holding <id>.zip with the notice's TIFF page.
-        static void NoticePackage(string zip, string id, string code)
+        static void NoticePackage(string zip, string id, string code, bool dates = true)
         {
             MemoryStream pages = new MemoryStream(), inner = new MemoryStream();
             using (ZipFile z = new ZipFile()) { z.AddEntry("00001.tif", Tiff()); z.Save(pages); }
             using (ZipFile z = new ZipFile()) { z.AddEntry(id + ".zip", pages.ToArray()); z.Save(inner); }
             using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
             {
-                z.AddEntry("list.xml", NoticeList(id, code));
+                z.AddEntry("list.xml", NoticeList(id, code, dates));
                 z.AddEntry(id + ".zip", inner.ToArray());
                 z.Save();
             }
@@ -304,6 +304,21 @@ namespace Tests.Send
             Assert.Equal("2024100000001", new ShenQingXXS().GetShenQingXX(tzs.SHENQINGBH).ShenQingH);
             Assert.True(File.Exists(Path.Combine(AppDir, "cases", "notices", "N1", "N1", "N1", "00001.tif")));
             Assert.True(File.Exists(Path.Combine(fs.Filing, "received", CN, "N1.zip")));
+        }
+
+        [Fact]
+        public void Receive_stores_a_notice_whose_list_has_none_of_the_optional_dates()
+        {
+            Directory.CreateDirectory(Path.Combine(fs.Filing, "notices", CN));
+            NoticePackage(Path.Combine(fs.Filing, "notices", CN, "N1.zip"), "N1", "200101", false);
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Download(main);
+                main.Close();
+            }
+            Assert.Equal("N1", new TongZhiShuS().GetTongZhiShuList().Single().TONGZHISBH);
         }
 
         // The jobs the default printer has finished (CUPS' PDF printer, which .ci/run sets up)

@@ -197,6 +197,15 @@ namespace Tests.Update
             Zip(Path.Combine(dir, "good.zip"), "a.txt", "a");
             ZipHelper.UnZip(Path.Combine(dir, "good.zip"), dest);
             Assert.Equal("a", File.ReadAllText(Path.Combine(dir, "out", "a.txt")));
+            // a folder entry is made inside the target, named here as callers do, without a closing separator
+            using (ZipOutputStream z = new ZipOutputStream(File.Create(Path.Combine(dir, "tree.zip"))))
+            {
+                z.PutNextEntry(new ZipEntry("sub/"));
+                z.PutNextEntry(new ZipEntry("sub/b.txt"));
+                z.Write(new byte[] { 98 }, 0, 1);
+            }
+            ZipHelper.UnZip(Path.Combine(dir, "tree.zip"), dir + "\\out");
+            Assert.Equal("b", File.ReadAllText(Path.Combine(dir, "out", "sub", "b.txt")));
             foreach (string entry in new[] { "../evil.txt", "..\\evil.txt", "../out2/evil.txt" })
             {
                 string zip = Path.Combine(dir, Guid.NewGuid() + ".zip");
