@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Tests.Editor
 {
-    // Jobs 20-34: intermediate documents and the editor, started from the main window's menu
+    // Intermediate documents and the editor, started from the main window's menu
     // handlers, with their dialogs answered as the user would.
     [Collection("Database")]
     public class EditorJobsTests : TalsaliaApp
@@ -96,7 +96,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job20_a_reply_to_a_notice_is_a_new_intermediate_case_filled_from_the_notice()
+        public void a_reply_to_a_notice_is_a_new_intermediate_case_filled_from_the_notice()
         {
             ShenQingXX sq = FiledApplication();
             Offer("100010", "恢复权利请求书");
@@ -133,7 +133,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job20_a_reply_waits_for_the_application_number_and_keeps_to_one_application()
+        public void a_reply_waits_for_the_application_number_and_keeps_to_one_application()
         {
             ShenQingXX a = FiledApplication(), b = FiledApplication("", "T2");
             FiledApplication("2020100012351", "T3");
@@ -162,7 +162,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job21_a_voluntary_submission_registers_the_application_and_adds_a_document_to_it()
+        public void a_voluntary_submission_registers_the_application_and_adds_a_document_to_it()
         {
             using (frmMain main = Start())
             {
@@ -195,7 +195,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job22_a_quick_request_is_made_for_the_chosen_application_and_saved_as_its_own_case()
+        public void a_quick_request_is_made_for_the_chosen_application_and_saved_as_its_own_case()
         {
             ShenQingXX sq = FiledApplication();
             using (frmMain main = Start())
@@ -231,7 +231,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job23_a_title_and_claims_typed_into_the_documents_are_saved_exported_and_imported_back()
+        public void a_title_and_claims_typed_into_the_documents_are_saved_exported_and_imported_back()
         {
             using (frmMain main = Start())
             {
@@ -294,7 +294,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job24_an_added_document_is_copied_from_its_template_once_per_form()
+        public void an_added_document_is_copied_from_its_template_once_per_form()
         {
             using (frmMain main = Start())
             {
@@ -313,7 +313,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job25_an_attachment_chosen_under_more_is_offered_from_then_on_and_added_to_the_extra_list()
+        public void an_attachment_chosen_under_more_is_offered_from_then_on_and_added_to_the_extra_list()
         {
             using (frmMain main = Start())
             {
@@ -342,7 +342,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job26_an_amended_translation_is_added_to_a_PCT_application_from_its_template()
+        public void an_amended_translation_is_added_to_a_PCT_application_from_its_template()
         {
             using (frmMain main = Start())
             {
@@ -361,7 +361,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job27_a_deleted_document_leaves_the_case_but_the_request_form_stays()
+        public void a_deleted_document_leaves_the_case_but_the_request_form_stays()
         {
             using (frmMain main = Start())
             {
@@ -384,7 +384,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job29_save_writes_the_form_takes_its_title_and_pages_and_shows_the_format_check()
+        public void save_writes_the_form_takes_its_title_and_pages_and_shows_the_format_check()
         {
             using (frmMain main = Start())
             {
@@ -425,7 +425,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job30_the_correction_dialog_browses_folders_and_a_correction_made_from_an_earlier_text_opens_side_by_side_and_saves_the_amended_XML()
+        public void the_correction_dialog_browses_folders_and_a_correction_made_from_an_earlier_text_opens_side_by_side_and_saves_the_amended_XML()
         {
             ShenQingXX sq = FiledApplication();
             AnJuan aj = NewCase(sq);
@@ -484,7 +484,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job31_a_rare_character_picture_is_kept_with_the_case()
+        public void a_rare_character_picture_is_kept_with_the_case()
         {
             string jpg = Picture();
             using (frmMain main = Start())
@@ -514,7 +514,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job32_the_documents_menu_is_answered_with_the_file_list_the_agents_fields_and_a_special_character()
+        public void the_documents_menu_is_answered_with_the_file_list_the_agents_fields_and_a_special_character()
         {
             string jpg = Picture();
             IDelegateCompany agency = new IDelegateCompany();
@@ -576,7 +576,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job33_the_invalidation_wizard_writes_the_request_from_its_tabs_and_saves_it()
+        public void the_invalidation_wizard_writes_the_request_from_its_tabs_and_saves_it()
         {
             GuideMode(true);
             try
@@ -613,7 +613,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job34_leaving_the_editor_with_nothing_written_drops_the_new_application()
+        public void leaving_the_editor_with_nothing_written_drops_the_new_application()
         {
             using (frmMain main = Start())
             {
@@ -654,7 +654,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job17_a_new_application_gets_its_forms_and_in_guide_mode_its_request_is_written_by_the_wizard()
+        public void a_new_application_gets_its_forms_and_in_guide_mode_its_request_is_written_by_the_wizard()
         {
             GuideMode(true);
             try
@@ -697,7 +697,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job18_a_PCT_national_phase_entry_gets_its_declaration_written_by_the_wizard()
+        public void a_PCT_national_phase_entry_gets_its_declaration_written_by_the_wizard()
         {
             GuideMode(true);
             try
@@ -731,7 +731,7 @@ namespace Tests.Editor
         }
 
         [Fact]
-        public void Job19_the_disabled_reexamination_request_still_runs_through_its_wizard_when_called()
+        public void the_disabled_reexamination_request_still_runs_through_its_wizard_when_called()
         {
             GuideMode(true);
             try

@@ -86,7 +86,7 @@ namespace Tests.Main
         static string[] Roots(frmMain main) { return List(main).Nodes.Cast<TreeListNode>().Select(n => n.GetDisplayText(0)).ToArray(); }
 
         [Fact]
-        public void Job1_a_folder_lists_its_drafts_the_type_combo_filters_them_and_the_box_counts_them()
+        public void a_folder_lists_its_drafts_the_type_combo_filters_them_and_the_box_counts_them()
         {
             NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             NewDraft(EmSQLX.PTSQXX, "一种工具", "120101");
@@ -106,7 +106,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job2_quick_search_by_title_lists_the_matching_drafts_only()
+        public void quick_search_by_title_lists_the_matching_drafts_only()
         {
             NewDraft(EmSQLX.PTSQFM, "一种装置", "110101");
             NewDraft(EmSQLX.PTSQFM, "一种工具", "110101");
@@ -121,7 +121,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job3_advanced_search_filters_by_the_title_and_type_given_in_its_window()
+        public void advanced_search_filters_by_the_title_and_type_given_in_its_window()
         {
             NewDraft(EmSQLX.PTSQFM, "一种装置", "110101");
             NewDraft(EmSQLX.PTSQFM, "一种工具", "110101");
@@ -141,7 +141,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job4_the_case_manager_finds_applications_and_lists_the_cases_of_the_chosen_one()
+        public void the_case_manager_finds_applications_and_lists_the_cases_of_the_chosen_one()
         {
             NewDraft(EmSQLX.PTSQFM, "一种装置", "110101");
             NewDraft(EmSQLX.PTSQFM, "一种工具", "110101");
@@ -165,7 +165,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job5_viewing_a_signed_case_shows_its_documents()
+        public void viewing_a_signed_case_shows_its_documents()
         {
             ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             new AnJuanS().UpdateAJZT(EmAJZT.emAJZTYQM, "pkg", DateTime.Now, "CN", sq.RelatedAnJuan.ANJUANBH);
@@ -184,7 +184,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job6_editing_a_draft_document_reopens_the_editor_on_that_application()
+        public void editing_a_draft_document_reopens_the_editor_on_that_application()
         {
             ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             using (frmMain main = Open("DraftBox", "DraftXSQ"))
@@ -200,7 +200,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job7_renaming_an_intermediate_case_saves_the_new_name()
+        public void renaming_an_intermediate_case_saves_the_new_name()
         {
             ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101");
             AnJuan mid = SQWJClass.CreateTempNewApply(TALSALIA.Program.STORE_ROOT_PATH, sq).RelatedAnJuan;
@@ -221,7 +221,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job8_changing_the_internal_number_writes_it_into_the_request_form_and_the_case()
+        public void changing_the_internal_number_writes_it_into_the_request_form_and_the_case()
         {
             ShenQingXX sq = SQWJClass.CreateTempNewApply(TALSALIA.Program.STORE_ROOT_PATH, EmSQLX.PTSQFM);
             ShenQingWJ request = AddForm(sq.RelatedAnJuan, "110101", "<发明专利请求书><内部编号>N-1</内部编号></发明专利请求书>");
@@ -242,7 +242,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job9_deleting_an_application_is_refused_while_the_editor_is_open_and_done_once_it_is_closed()
+        public void deleting_an_application_is_refused_while_the_editor_is_open_and_done_once_it_is_closed()
         {
             ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             string folder = CommonHelper.Get_Project_FullPath(sq.ShenQingLX, sq.ShenQingBH.ToString());
@@ -300,7 +300,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job10_the_fee_estimate_of_a_checked_application_charges_the_pages_over_the_threshold()
+        public void the_fee_estimate_of_a_checked_application_charges_the_pages_over_the_threshold()
         {
             ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101");
             // The description, edited to 35 pages and saved as the editor saves it.
@@ -318,7 +318,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job11_the_format_check_lists_the_rules_a_checked_request_form_breaks()
+        public void the_format_check_lists_the_rules_a_checked_request_form_breaks()
         {
             ShenQingXX sq = SQWJClass.CreateTempNewApply(TALSALIA.Program.STORE_ROOT_PATH, EmSQLX.PTSQFM);
             AddForm(sq.RelatedAnJuan, "110101", "<发明专利请求书><发明名称></发明名称><申请人><第一申请人><姓名或名称>张三</姓名或名称></第一申请人></申请人><代表人/></发明专利请求书>");
@@ -337,7 +337,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job12_the_selection_column_header_checks_every_row_then_none()
+        public void the_selection_column_header_checks_every_row_then_none()
         {
             NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             NewDraft(EmSQLX.PTSQXX, "一种工具", "120101");
@@ -361,7 +361,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job13_exporting_a_checked_signed_case_zips_its_documents_with_a_list()
+        public void exporting_a_checked_signed_case_zips_its_documents_with_a_list()
         {
             ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             ShenQingXX other = NewDraft(EmSQLX.PTSQFM, "一种工具", "110101");
@@ -383,7 +383,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job14_exporting_checked_documents_of_a_draft_zips_each_with_its_list()
+        public void exporting_checked_documents_of_a_draft_zips_each_with_its_list()
         {
             NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             string zip = Path.Combine(AppDir, "files.zip"), unzip = Path.Combine(AppDir, "unzip");
@@ -402,7 +402,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job15_importing_an_exported_case_adds_it_as_a_new_draft_application()
+        public void importing_an_exported_case_adds_it_as_a_new_draft_application()
         {
             ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             string zip = Path.Combine(AppDir, "cases.zip");
@@ -422,7 +422,7 @@ namespace Tests.Main
         }
 
         [Fact]
-        public void Job16_documents_exported_from_one_case_import_into_another_case_and_open_there()
+        public void documents_exported_from_one_case_import_into_another_case_and_open_there()
         {
             NewDraft(EmSQLX.PTSQFM, "一种装置", "110101", "100001");
             ShenQingXX sq = NewDraft(EmSQLX.PTSQFM, "一种工具", "110101");

@@ -21,7 +21,7 @@ using Xunit;
 
 namespace Tests.Settings
 {
-    // Jobs 44-57 (batch interface, certificates, settings, maintenance, help), each from its menu item in the main window.
+    // The batch interface, certificates, settings, maintenance and help, each from its menu item in the main window.
     [Collection("Database")]
     public class SettingsJobsTests : TalsaliaApp, IDisposable
     {
