@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests.Win32
 {
-    // The Word-hang watchdog (frmMain.9.cs tmrHandleWordProcess_Tick), on a program named WINWORD
+    // The Word-hang watchdog (frmMain.LinksAndTools.cs tmrHandleWordProcess_Tick), on a program named WINWORD
     // that answers nothing (Mono reports no process as responding).
     [Collection("Database")]
     public class HandleProcessTests : TalsaliaApp
