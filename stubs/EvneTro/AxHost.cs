@@ -1,5 +1,5 @@
 // Stand-in for System.Windows.Forms.AxHost, the base of the editor control's wrappers in
-// 001_AxEvneTro. Mono cannot show an AxHost (its CreateHandle throws NotSupportedException), so the
+// AxEvneTro. Mono cannot show an AxHost (its CreateHandle throws NotSupportedException), so the
 // wrappers, which name their base "AxHost" inside namespace AxEvneTro, get this plain Control
 // instead. It holds the managed editor object of EvneTroStandIn in place of the ActiveX control,
 // shows what that object shows, with only the AxHost members the wrappers and their forms use.

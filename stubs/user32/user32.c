@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows user32.dll: the window calls the program declares
- * (004_TALSALIA frmMain.cs, Utility.User32), done over X11 so that Mono finds
+ * (TALSALIA frmMain.cs, Utility.User32), done over X11 so that Mono finds
  * a library for "User32.dll"/"user32.dll" and the calls return real answers.
  *
  * - A window handle (HWND) is an X11 window id.

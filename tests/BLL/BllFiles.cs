@@ -8,11 +8,11 @@ namespace Tests.BLL
     static class BllFiles
     {
         /// <summary>
-        /// A run-time file shipped under 004_TALSALIA.
+        /// A run-time file shipped under TALSALIA.
         /// </summary>
         public static string Shipped(string relative, [CallerFilePath] string here = "")
         {
-            return Path.Combine(Path.GetDirectoryName(here), "..", "..", "004_TALSALIA", relative);
+            return Path.Combine(Path.GetDirectoryName(here), "..", "..", "TALSALIA", relative);
         }
 
         public static string TempDir()

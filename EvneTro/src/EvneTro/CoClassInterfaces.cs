@@ -1,6 +1,6 @@
 // Written for the editor control's type library where the imported files lack it: the three
 // coclass interfaces, and the properties of _doubleApplication and _brasatixOA that the wrappers in
-// 001_AxEvneTro call (DispIds as those wrappers give them).
+// AxEvneTro call (DispIds as those wrappers give them).
 namespace EvneTro
 {
     using System;

@@ -1,6 +1,6 @@
 -- Schema of Data\cpms.mdb, the program's database, in SQLite's dialect. It ships beside the
 -- database; the OleDb stand-in (stubs/OleDb) makes cpms.mdb from this file when it is missing.
--- Derived from the SQL in the code (005_DAL, 002_BLL SQWJClass, 004 ClBlob).
+-- Derived from the SQL in the code (DAL, BLL SQWJClass, 004 ClBlob).
 --  * Enum columns (…LX, …ZT, …MS, SHIFOUSC, SHIFOUZX) hold the enum's integer as text ('0','1',…).
 --  * Declared types map back to the .NET types Jet gave (Mono.Data.Sqlite, BinaryGUID=False):
 --    GUID -> Guid (stored as text), DATETIME -> DateTime, VARCHAR/TEXT -> string, INT -> Int32,
@@ -159,7 +159,7 @@ CREATE TABLE IF NOT EXISTS DZSQ_KHD_GJXZQH (
 );
 CREATE INDEX IF NOT EXISTS IX_GJXZQH_SJ ON DZSQ_KHD_GJXZQH(GJXZQHSJ);
 
--- Used only by 004_TALSALIA/src/COMMON/ClBlob.cs (rare-character images), listed so one file
+-- Used only by TALSALIA/src/COMMON/ClBlob.cs (rare-character images), listed so one file
 -- serves the whole program.  ClBlob.cs:45-75,130
 CREATE TABLE IF NOT EXISTS T_ShengPiZi (
     ID            GUID PRIMARY KEY NOT NULL,            -- GUID
