@@ -439,7 +439,7 @@ namespace TALSALIA.COMMON
                     // against the selected list item's document picks the window to dispose.
                     object selTag = pcPatchControl.Lists.SelectedItems[0].Tag;
                     BLL.TZSReplyFile selReply = selTag as BLL.TZSReplyFile;
-                    if (fm.Tag == selTag || (selReply != null && fm.Tag == (object)selReply.SQWJ))
+                    if (fm.Tag == selTag || (selReply != null && fm.Tag == selReply.SQWJ))
                         fm.Dispose();
                 }
             }
