@@ -361,6 +361,11 @@ namespace TALSALIA.COMMON
         /// </summary>
         void dm_ReplyFailure(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(dm_ReplyFailure), sender, e);
+                return;
+            }
             try
             {
                 Utility.DownloadManager dm = (Utility.DownloadManager)sender;
@@ -435,6 +440,11 @@ namespace TALSALIA.COMMON
 
         void dm_DownloadBytes(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(dm_DownloadBytes), sender, e);
+                return;
+            }
             try
             {
                 Utility.DownloadManager dm = (Utility.DownloadManager)sender;
@@ -481,6 +491,11 @@ namespace TALSALIA.COMMON
 
         void dm_UnZipEvent(object sender, UnZipFileInfoEvent e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Utility.DownloadManager.UnZipEventHandler(dm_UnZipEvent), sender, e);
+                return;
+            }
             Utility.DownloadManager dm = (Utility.DownloadManager)sender;
             // An unzip error is shown, but HandleTongZhiShu still runs. Only its exact "SUCCESS"
             // result marks the row as downloaded.
