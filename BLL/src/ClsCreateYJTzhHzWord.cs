@@ -64,7 +64,7 @@ namespace BLL
             if (tag_star == -1)
                 return null;
             int tag_end = fileStr.IndexOf("/>", tag_star) + 2;
-            if (tag_star == -1 || tag_end == 0)
+            if (tag_end == 0)
                 return null;
             else
                 return fileStr.Substring(tag_star, tag_end - tag_star);

@@ -158,7 +158,6 @@ namespace TALSALIA.COMMON
             // 如果还存在没有下载的日志,则开始下载
             if (currentLog != null) {
                 // 更改状态
-                currentLog.Status = DownloadStaus.Downloading;
                 ChangeNoticeViewStatus(currentLog);
 
                 // 初始化下载对象
