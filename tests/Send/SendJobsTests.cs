@@ -259,10 +259,10 @@ namespace Tests.Send
         }
 
         // 接收 of the notice N1, put on the server
-        ListView Receive(frmMain main)
+        ListView Receive(frmMain main, bool dates = true)
         {
             Directory.CreateDirectory(Path.Combine(fs.Filing, "notices", CN));
-            NoticePackage(Path.Combine(fs.Filing, "notices", CN, "N1.zip"), "N1", "200101");
+            NoticePackage(Path.Combine(fs.Filing, "notices", CN, "N1.zip"), "N1", "200101", dates);
             return Download(main);
         }
 
@@ -309,13 +309,11 @@ namespace Tests.Send
         [Fact]
         public void Receive_stores_a_notice_whose_list_has_none_of_the_optional_dates()
         {
-            Directory.CreateDirectory(Path.Combine(fs.Filing, "notices", CN));
-            NoticePackage(Path.Combine(fs.Filing, "notices", CN, "N1.zip"), "N1", "200101", false);
             using (frmMain main = new frmMain())
             {
                 main.Show();
                 Application.DoEvents();
-                Download(main);
+                Receive(main, false);
                 main.Close();
             }
             Assert.Equal("N1", new TongZhiShuS().GetTongZhiShuList().Single().TONGZHISBH);
