@@ -33,13 +33,25 @@ namespace Tests.Utility
         }
 
         [Fact]
-        public void SignFile_signature_verifies_only_for_the_unchanged_file()
+        public void SignFile_signature_verifies_only_for_the_unchanged_file_and_the_chosen_certificate()
         {
             SignClass sign = new SignClass(Issuer);
             Assert.True(sign.SetCurrentCert(CN));
             Assert.Equal("张三", sign.GetCurCertName());
             string sig = sign.SignFile(file);
             Assert.True(sign.VerifyFile(file, sig));
+            // signed by another user's certificate of the same CA
+            X509Certificate2 other = Tests.Transfer.FilingServer.UserCertificate(dir, "54321_李四");
+            try
+            {
+                SignClass signer = new SignClass(Issuer);
+                signer.SetCurrentCert("54321_李四");
+                Assert.False(sign.VerifyFile(file, signer.SignFile(file)));
+            }
+            finally
+            {
+                Tests.Transfer.FilingServer.RemoveCertificate(other);
+            }
             File.AppendAllText(file, "!");
             Assert.False(sign.VerifyFile(file, sig));
             Assert.DoesNotContain(CN, new SignClass("CN=ZLJ CA, OU=ZLJ, O=ZLJ, C=CN").GetCommandNameList() ?? new string[0]);

@@ -199,12 +199,11 @@ namespace Utility
         /// <returns>成功true,失败false</returns>
         public bool VerifyFile(string path,string encryptString)
         {
-            // Success means only that the library returned a certificate; which certificate signed
-            // is not checked against cur_cert or the issuer filter.
+            // The signer must be the current certificate, or, with none chosen, one of the filter's issuer.
             Certificate pCert = sign.VerifyEnvFile(encryptString, 
                                                    0, 
                                                    path);
-            if (pCert != null)
+            if (pCert != null && (cur_cert != null ? pCert.SerialNumber == cur_cert.SerialNumber && pCert.Issuer == cur_cert.Issuer : pCert.Issuer == sign.Filter.Issuer))
             {
                 return true;
             }
