@@ -193,6 +193,24 @@ namespace Tests.Settings
         }
 
         [Fact]
+        public void Options_confirmed_while_the_stored_mode_is_0_apply_the_chosen_role()
+        {
+            // the stored mode "0", as frmMain_Load reads it on a start
+            new RegisterHelper("LOCAL_MACHINE").SetRegVal("gwssi\\TALSALIA", "SetupMode", "0");
+            Call(main, "GetRegisterInfo");
+            Click("bbiOptions_ItemClick",
+                ("frmOptions", f =>
+                {
+                    Get<CheckBox>(f, "ckbAllFunctions").Checked = false;
+                    Get<CheckBox>(f, "ckbEditor").Checked = true;
+                    Call(f, "btnOK_Click", null, EventArgs.Empty);
+                    // should the dialog open a second time, it is cancelled
+                    f.VisibleChanged += (s, e) => { if (f.Visible) f.BeginInvoke(new Action(f.Close)); };
+                }));
+            Assert.Equal(BarItemVisibility.Never, Get<BarItem>(main, "bsiTZSManager").Visibility);
+        }
+
+        [Fact]
         public void Agency_and_agent_are_saved_and_the_agent_belongs_to_the_agency()
         {
             Click("bbiAgencyOrganSet_ItemClick",

@@ -109,10 +109,9 @@ namespace TALSALIA.COMMON
             fOptions.LsPreCompute = lsPreCompute;
             // Pre-compute can only be set when PC_XML has at least one node.
             fOptions.CanSetPreCompute = (PC_XML.GetNodesCount() > 0);
-            // The second condition is checked only after the dialog closes with OK. SetupMode is
-            // copied and FunctionLoad rerun only when the stored mode is not "0". When the mode is
-            // "0", the options dialog is shown a second time.
-            if (DialogResult.OK == fOptions.ShowDialog() && setupMode != "0")
+            // With OK, the chosen SetupMode is copied and FunctionLoad rerun. When the dialog is
+            // cancelled while the stored mode is "0", the options dialog is shown a second time.
+            if (DialogResult.OK == fOptions.ShowDialog())
             {
                 setupMode = fOptions.SetupMode;
                 FunctionLoad();
