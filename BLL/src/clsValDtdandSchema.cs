@@ -97,8 +97,8 @@ namespace BLL
                File.WriteAllText(destPath, "", UTF8Encoding.UTF8);
             else
             {
-                // Retries until the delete and the rewrite both succeed, for example while a
-                // previous reader still holds the file. There is no retry limit.
+                // Retries until the delete and the rewrite both succeed, for example while another
+                // program still holds the file. There is no retry limit.
                 while (true)
                 {
                     try
@@ -136,11 +136,18 @@ namespace BLL
             settings.ValidationType = ValidationType.DTD;
             settings.ValidationEventHandler += new System.Xml.Schema.ValidationEventHandler(MyValidationEventHandler);
             XmlReader reader = XmlReader.Create(destPath, settings);
-            while (reader.Read())
+            // Closed in finally, so a reader that throws leaves the scratch file free for the next check.
+            try
             {
+                while (reader.Read())
+                {
                 
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
                 Thread.Sleep(500);
             }
           
