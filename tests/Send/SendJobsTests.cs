@@ -289,7 +289,11 @@ namespace Tests.Send
             {
                 main.Show();
                 Application.DoEvents();
-                ListView list = Receive(main);
+                // the download threads leave the window's controls to the UI thread
+                Control.CheckForIllegalCrossThreadCalls = true;
+                ListView list;
+                try { list = Receive(main); }
+                finally { Control.CheckForIllegalCrossThreadCalls = false; }
                 Assert.Equal(new[] { "下载完成", "一种杯子", "2024100000001", "受理通知书", "100.0", "N1.zip" }, list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
 
                 OpenAndCheck(main, 2, 0);

@@ -196,6 +196,10 @@ namespace TALSALIA.COMMON
         private void dm_ReplyFailure(object sender, EventArgs e) {
 
             try {
+                if (this.InvokeRequired) {
+                    this.Invoke(new EventHandler(dm_ReplyFailure), sender, e);
+                    return;
+                }
                 Utility.DownloadManager dm_file = (Utility.DownloadManager)sender;
                 Notice currentLog = (Notice)dm_file.Tag;
                 //反馈失败
@@ -243,6 +247,10 @@ namespace TALSALIA.COMMON
         /// <param name="nt"></param>
         private void ChangeNoticeViewStatus(Notice nt)
         {
+            if (this.InvokeRequired) {
+                this.Invoke(new Action<Notice>(ChangeNoticeViewStatus), nt);
+                return;
+            }
             // A notice without a row yet (Tag null) is skipped.
             if (nt == null || nt.Tag == null)
                 return;
@@ -427,6 +435,11 @@ namespace TALSALIA.COMMON
 
         private void dm_UnZipEvent(object sender, Utility.Controls.UnZipFileInfoEvent e)
         {
+            // Raised on the worker thread, like the other download events: run on the UI thread.
+            if (this.InvokeRequired) {
+                this.Invoke(new Utility.DownloadManager.UnZipEventHandler(dm_UnZipEvent), sender, e);
+                return;
+            }
             Utility.DownloadManager dm = (Utility.DownloadManager)sender;
             if (dm.ErrCode != 0) {
                 this.tsslStatus.Text = dm.ErrorDesc;
@@ -462,6 +475,10 @@ namespace TALSALIA.COMMON
         private void dm_DownloadStop(object sender, EventArgs e)
         {
             try {
+                if (this.InvokeRequired) {
+                    this.Invoke(new EventHandler(dm_DownloadStop), sender, e);
+                    return;
+                }
                 Utility.DownloadManager dm_file = (Utility.DownloadManager)sender;
 
                 // The manager is stopped and disposed before the notice is marked StopDownload.
@@ -485,6 +502,10 @@ namespace TALSALIA.COMMON
         private void dm_DownloadBytes(object sender, EventArgs e)
         {
             try {
+                if (this.InvokeRequired) {
+                    this.Invoke(new EventHandler(dm_DownloadBytes), sender, e);
+                    return;
+                }
                 Utility.DownloadManager dm_file = (Utility.DownloadManager)sender;
                 string process = dm_file.Progress;                       // 获得进度值
 
@@ -517,6 +538,10 @@ namespace TALSALIA.COMMON
         private void dm_DownloadComplete(object sender, EventArgs e)
         {
             try {
+                if (this.InvokeRequired) {
+                    this.Invoke(new EventHandler(dm_DownloadComplete), sender, e);
+                    return;
+                }
                 Utility.DownloadManager dm_file = (Utility.DownloadManager)sender;
                 Notice currentLog = (Notice)dm_file.Tag;
 
