@@ -117,12 +117,13 @@ namespace Tests.Send
             return main;
         }
 
-        // A notice's list.xml, naming its signature file; the publication, entry and grant dates are optional
-        static string NoticeList(string id, string code, bool dates = true)
+        // A notice's list.xml, naming its signature file; the publication, entry and grant dates are optional.
+        // With a package number (ZIPBID) it is the notice of that signed case, here without a filing date.
+        static string NoticeList(string id, string code, bool dates = true, string zipbid = null)
         {
             return "<data-bus><TONGZHISID>" + id + "</TONGZHISID><FAWENXLH>X" + id + "</FAWENXLH><TONGZHISXJ><SHUXINGXX><TONGZHISBM>" + code
                 + "</TONGZHISBM><TONGZHISMC>受理通知书</TONGZHISMC><FAMINGMC>一种杯子</FAMINGMC><FAMINGLX>0</FAMINGLX><SHENQINGH>2024100000001</SHENQINGH>"
-                + "<SHENQINGR>20240102</SHENQINGR><FAWENR>20240105</FAWENR><QIXIAN>60</QIXIAN></SHUXINGXX>" + (dates ? "<ADDITIONAL><GONGBUR>19700101</GONGBUR>"
+                + (zipbid == null ? "<SHENQINGR>20240102</SHENQINGR>" : "<ZIPBID>" + zipbid + "</ZIPBID>") + "<FAWENR>20240105</FAWENR><QIXIAN>60</QIXIAN></SHUXINGXX>" + (dates ? "<ADDITIONAL><GONGBUR>19700101</GONGBUR>"
                 + "<JINRUSSR>19700101</JINRUSSR><SHOUQUANGGR>19700101</SHOUQUANGGR></ADDITIONAL>" : "") + "<QIANMINGXX>" + id + ".txt</QIANMINGXX></TONGZHISXJ></data-bus>";
         }
 
@@ -137,14 +138,14 @@ namespace Tests.Send
 
         // A notice package as the office sends it: list.xml (the server adds the signature file it names), and
         // <id>.zip holding <id>.zip with the notice's TIFF page.
-        static void NoticePackage(string zip, string id, string code, bool dates = true)
+        static void NoticePackage(string zip, string id, string code, bool dates = true, string zipbid = null)
         {
             MemoryStream pages = new MemoryStream(), inner = new MemoryStream();
             using (ZipFile z = new ZipFile()) { z.AddEntry("00001.tif", Tiff()); z.Save(pages); }
             using (ZipFile z = new ZipFile()) { z.AddEntry(id + ".zip", pages.ToArray()); z.Save(inner); }
             using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
             {
-                z.AddEntry("list.xml", NoticeList(id, code, dates));
+                z.AddEntry("list.xml", NoticeList(id, code, dates, zipbid));
                 z.AddEntry(id + ".zip", inner.ToArray());
                 z.Save();
             }
@@ -323,6 +324,27 @@ namespace Tests.Send
             Assert.Equal("N1", new TongZhiShuS().GetTongZhiShuList().Single().TONGZHISBH);
         }
 
+        [Fact]
+        public void Received_or_imported_200905_notice_without_a_filing_date_numbers_the_sent_application()
+        {
+            ShenQingXX sq = NewApplication();
+            // sent as the package BBH1, as the upload records it
+            string bbh = "BBH1";
+            new AnJuanS().UpdateAJZT(EmAJZT.已上传, bbh, sq.RelatedAnJuan.ANJUANBH);
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Directory.CreateDirectory(Path.Combine(fs.Filing, "notices", CN));
+                NoticePackage(Path.Combine(fs.Filing, "notices", CN, "N1.zip"), "N1", "200905", true, bbh);
+                Download(main);
+                Assert.Equal("2024100000001", new ShenQingXXS().GetShenQingXX(sq.ShenQingBH).ShenQingH);
+                Assert.Empty(Answer(() => Call(main, "bbiTZSImport_ItemClick", null, null), ("DialogForm", Choose(NoticesZip("N2", "200905", bbh)))).Skip(1));
+                main.Close();
+            }
+            Assert.Equal(new[] { "N1", "N2" }, new TongZhiShuS().GetTongZhiShuList(sq.ShenQingBH).Select(t => t.TONGZHISBH).OrderBy(t => t));
+        }
+
         // The jobs the default printer has finished (CUPS' PDF printer, which .ci/run sets up)
         static int PrintedJobs()
         {
@@ -369,9 +391,9 @@ namespace Tests.Send
         }
 
         // Notices as another client exports them: a folder per notice
-        string NoticesZip(string id)
+        string NoticesZip(string id, string code = "200101", string zipbid = null)
         {
-            string zip = Path.Combine(AppDir, "notices.zip"), list = NoticeList(id, "200101");
+            string zip = Path.Combine(AppDir, "notices.zip"), list = NoticeList(id, code, true, zipbid);
             using (ZipFile z = new ZipFile(zip, System.Text.Encoding.UTF8))
             {
                 z.AddEntry(id + "/list.xml", list);

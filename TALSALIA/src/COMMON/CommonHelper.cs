@@ -599,8 +599,8 @@ namespace TALSALIA.COMMON
                         case "200101":
                         case "200905":
                         case "250302":
-                            //X申请信息中的ShenQingR为DateTime
-                            DateTime tmpT = DateTime.Parse(SHENQINGR);
+                            //X申请信息中的ShenQingR为DateTime; 200905 may come without one, and the application keeps its own
+                            DateTime tmpT = SHENQINGR != "" ? DateTime.Parse(SHENQINGR) : sqLF.SQXX.ShenQingR;
                             if (-1 == sqs.UpdateSQH(SHENQINGH, WEINEIBH, tmpT, EmSQXXZT.BeiShouLi,sqLF.SQXX.ShenQingBH))
                             {
                                 returnString = "受理状态更新失败";
@@ -664,7 +664,7 @@ namespace TALSALIA.COMMON
                                 break;
                             case "250302":
                             case "200905":
-                                DateTime tmpT = DateTime.Parse(SHENQINGR);
+                                DateTime tmpT = SHENQINGR != "" ? DateTime.Parse(SHENQINGR) : sqLF1.SQXX.ShenQingR;
                                 if (-1 == sqs.UpdateSQH(SHENQINGH, WEINEIBH, tmpT, EmSQXXZT.BeiShouLi, PCTSHENQINGH))
                                 {
                                     returnString = "受理状态更新失败";

@@ -397,8 +397,9 @@ namespace TALSALIA.COMMON
                             case "200101":
                             case "200905":
                             case "250302":
-                                // 在原申请信息中设定申请号、委内编号和申请日。
-                                DateTime setShenQingR = DateTime.Parse(shenqingR);
+                                // 在原申请信息中设定申请号、委内编号和申请日。200905 may come
+                                // without a filing date; the application then keeps its own.
+                                DateTime setShenQingR = shenqingR != "" ? DateTime.Parse(shenqingR) : ytSQ.SQXX.ShenQingR;
 
                                 if (sqxxs.UpdateSQH(
                                     shenqingH,
