@@ -20,8 +20,8 @@ namespace TALSALIA.COMMON
         {
             string Rejian;
             // The code is the first 5 hex characters of a new GUID, e.g. "3f2a9", sized to fit the
-            // VarChar(5) ZIFUGSDM column.
-            Rejian = Guid.NewGuid().ToString().Substring(0, 5);
+            // VarChar(5) ZIFUGSDM column, and held by no other row.
+            Rejian = NewCode();
 
             string path = name;
             // When the file does not exist nothing is inserted, but the generated code is still
@@ -77,6 +77,17 @@ namespace TALSALIA.COMMON
             }
             return Rejian;
         }
+        /// <summary>
+        /// A new 5-character code, drawn again while a row of T_ShengPiZi already holds it.
+        /// </summary>
+        private string NewCode()
+        {
+            string code;
+            do
+                code = Guid.NewGuid().ToString().Substring(0, 5);
+            while (RunSql("select ID from [T_ShengPiZi] where ZIFUGSDM=@ZIFUGSDM", "T_ShengPiZi", new IDataParameter[] { new OleDbParameter("@ZIFUGSDM", code) }).Tables[0].Rows.Count > 0);
+            return code;
+        }
         private byte[] jpgdata = null;
         private Stream sr = null;
         /// <summary>
@@ -85,7 +96,7 @@ namespace TALSALIA.COMMON
         /// </summary>
         public string getBlob(byte[] Data, int i)
         {
-            string Rejian = Guid.NewGuid().ToString().Substring(0, 5);
+            string Rejian = NewCode();
             byte[] MyData = Data;
             // These eight parameters follow the placeholder order of the insert below, as OleDb
             // binds by position.
