@@ -172,69 +172,70 @@ namespace BLL
 			}
 			string attribute = getValue(tag, "attribute");
             
-			// An attribute matching none of these names removes that tag from the output.
+			// An attribute matching none of these names removes that tag from the output. An element
+			// the data lacks gives no text: a bare field's tag is removed, a labelled one keeps its label.
 			if(attribute.Equals("FAWENR") )
 			{
-				output = fileStr.Replace(tag, convertTime(xmlMap.SelectSingleNode("data-bus/FAWENR").InnerText));
+				output = fileStr.Replace(tag, convertTime(xmlMap.SelectSingleNode("data-bus/FAWENR")?.InnerText));
 			}
 			if(attribute.Equals("SHENQINGH"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/SHENQINGH").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/SHENQINGH")?.InnerText);
 			}
 			if(attribute.Equals("SHENQINGR"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/SHENQINGR").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/SHENQINGR")?.InnerText);
 			}
 			if(attribute.Equals("FAMINGCZMC"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/FAMINGCZMC").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/FAMINGCZMC")?.InnerText);
 			}
 			if(attribute.Equals("JUAN"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/JUAN").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/JUAN")?.InnerText);
 			}
 			if(attribute.Equals("HAO"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/HAO").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/HAO")?.InnerText);
 			}
 			if(attribute.Equals("GONGGAOR") )
 			{
-				output = fileStr.Replace(tag,convertTime(xmlMap.SelectSingleNode("data-bus/GONGGAOR").InnerText));
+				output = fileStr.Replace(tag,convertTime(xmlMap.SelectSingleNode("data-bus/GONGGAOR")?.InnerText));
 			}
 			if(attribute.Equals("GONGGAOH"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/GONGGAOH").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/GONGGAOH")?.InnerText);
 			}
 			if(attribute.Equals("SHENCHAY"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/SHENCHAY").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/SHENCHAY")?.InnerText);
 			}
 			if(attribute.Equals("SHENCHABM"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/SHENCHABM").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/SHENCHABM")?.InnerText);
 			}
 			if(attribute.Equals("DIANHUA"))
 			{
-				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/DIANHUA").InnerText);
+				output = fileStr.Replace(tag,xmlMap.SelectSingleNode("data-bus/DIANHUA")?.InnerText);
 			}
 			// Recipient, postcode, address and receipt-time values are wrapped in their own bold
 			// paragraph with a Chinese label. The other fields are inserted as bare text.
 			if(attribute.Equals("SHOUJIANRMC") )
 			{
-				output = fileStr.Replace(tag,"<p class=MsoNormal><b><span style='font-family:宋体'>收件人名称："+xmlMap.SelectSingleNode("data-bus/SHOUJIANRMC").InnerText+"</span></b></p>");
+				output = fileStr.Replace(tag,"<p class=MsoNormal><b><span style='font-family:宋体'>收件人名称："+xmlMap.SelectSingleNode("data-bus/SHOUJIANRMC")?.InnerText+"</span></b></p>");
 			}
 			if(attribute.Equals("YOUBIAN"))
 			{
-				output = fileStr.Replace(tag,"<p class=MsoNormal><b><span style='font-family:宋体'>邮编："+xmlMap.SelectSingleNode("data-bus/YOUBIAN").InnerText+"</span></b></p>" );
+				output = fileStr.Replace(tag,"<p class=MsoNormal><b><span style='font-family:宋体'>邮编："+xmlMap.SelectSingleNode("data-bus/YOUBIAN")?.InnerText+"</span></b></p>" );
 			}
 			if(attribute.Equals("DIZHI"))
 			{
-				output = fileStr.Replace(tag, "<p class=MsoNormal><b><span style='font-family:宋体'>地址："+xmlMap.SelectSingleNode("data-bus/DIZHI").InnerText+"</span></b></p>" );
+				output = fileStr.Replace(tag, "<p class=MsoNormal><b><span style='font-family:宋体'>地址："+xmlMap.SelectSingleNode("data-bus/DIZHI")?.InnerText+"</span></b></p>" );
 			}
 			if(attribute.Equals("HUIZHIFSSJ"))
 			{
                  
-				output = fileStr.Replace(tag,"<p class=MsoNormal><b><span style='font-family:宋体'>回执发送时间："+convertTime(xmlMap.SelectSingleNode("data-bus/HUIZHIFSSJ").InnerText)+"</span></b></p>");
+				output = fileStr.Replace(tag,"<p class=MsoNormal><b><span style='font-family:宋体'>回执发送时间："+convertTime(xmlMap.SelectSingleNode("data-bus/HUIZHIFSSJ")?.InnerText)+"</span></b></p>");
 			}
 			if(output == fileStr)
 			{

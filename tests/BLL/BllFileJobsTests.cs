@@ -85,7 +85,7 @@ namespace Tests.BLL
 
         void WriteNotice(string code, string data)
         {
-            File.Copy(Shipped("template/" + code + "/" + code + ".htm"), dir + "/" + code + ".htm");
+            File.Copy(Shipped("template/" + code + "/" + code + ".htm"), dir + "/" + code + ".htm", true);
             File.WriteAllText(dir + "/" + code + ".xml", "<?xml version=\"1.0\" encoding=\"GBK\"?><data-bus>" + data + "</data-bus>", Encoding.GetEncoding("GBK"));
         }
 
@@ -114,6 +114,11 @@ namespace Tests.BLL
             doc = Doc("200603", (x, t) => new ClsCreateSCXXTSWord().outFile(x, t, "200603"));
             Assert.Contains("申请号：2010100123450", doc);
             Assert.Contains("收件人名称：张三", doc);
+            // a notice whose data lacks some of the fields: those stay empty
+            WriteNotice("200603", "<SHENQINGH>2010100123450</SHENQINGH><FAMINGCZMC>一种装置</FAMINGCZMC>");
+            doc = Doc("200603", (x, t) => new ClsCreateSCXXTSWord().outFile(x, t, "200603"));
+            Assert.Contains("发文日：</span>", doc);
+            Assert.Contains("申请号：2010100123450", doc);
 
             WriteNotice("200112", "<YINGJIJSAJBH>YJ9</YINGJIJSAJBH><FAMINGMC>一种装置</FAMINGMC><TIJIAORENXMHMC>张三</TIJIAORENXMHMC><SHOUDAOSJ>20200102040506</SHOUDAOSJ>"
                 + "<WENJIANQK><WENJIAN><WENJIANMC>请求书</WENJIANMC><GESHI>XML</GESHI><DAXIAO>2KB</DAXIAO></WENJIAN></WENJIANQK><NIAN>2020</NIAN><YUE>01</YUE><RI>02</RI>");
