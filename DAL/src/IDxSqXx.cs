@@ -34,10 +34,20 @@ namespace DAL
         protected OleDbDataReader RunOleDbDataReader(string strSql)
         {
             // The connection is left open so the reader can stream rows. The caller must close
-            // objConn (or the reader) after reading, or the next helper call fails on Open.
+            // objConn (or the reader) after reading, or the next helper call fails on Open. When
+            // the query fails there is no reader, so the connection is closed here.
             OleDbCommand myCommand = new OleDbCommand(strSql, objConn);
             objConn.Open();
-            OleDbDataReader dr = myCommand.ExecuteReader();
+            OleDbDataReader dr;
+            try
+            {
+                dr = myCommand.ExecuteReader();
+            }
+            catch
+            {
+                objConn.Close();
+                throw;
+            }
 
             return dr;
         }
@@ -62,7 +72,15 @@ namespace DAL
             {
                 myCommand.Parameters.Add(parameter);
             }
-            dr = myCommand.ExecuteReader();
+            try
+            {
+                dr = myCommand.ExecuteReader();
+            }
+            catch
+            {
+                objConn.Close();
+                throw;
+            }
 
             return dr;
         }

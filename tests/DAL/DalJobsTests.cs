@@ -32,6 +32,13 @@ namespace Tests.DAL
 
             Assert.Equal(1, dal.Delete(sq.ShenQingBH));
             Assert.Null(dal.GetShenQingXX(sq.ShenQingBH));
+
+            // a query that fails (its table is gone) leaves the connection closed for the next call
+            var other = new IShenQingXX();
+            other.RunSql("ALTER TABLE DZSQ_KHD_SHENQINGXX RENAME TO GONE", new IDataParameter[0]);
+            Assert.ThrowsAny<Exception>(() => dal.GetShenQingXX(sq.ShenQingBH));
+            other.RunSql("ALTER TABLE GONE RENAME TO DZSQ_KHD_SHENQINGXX", new IDataParameter[0]);
+            Assert.Null(dal.GetShenQingXX(sq.ShenQingBH));
         }
 
         [Fact]
