@@ -1371,8 +1371,9 @@ namespace BLL
             XmlDocument xml1 = new XmlDocument();
             xml1.XmlResolver = null;
             xml1.Load(Listpath + "\\list.xml");
-            // FAMINGMC must exist in list.xml; this lookup runs outside the try block.
+            // Without FAMINGMC in list.xml there is no title to compare, as in checkFmMc.
             XmlNode CodeNode = xml1.SelectSingleNode("data-bus/QINGQIUXX/FAMINGMC");    
+            if (CodeNode == null) return;
             string nameFromCode = CodeNode.InnerText.Trim();
             string nameFromXML="";
             XmlNode code=null;

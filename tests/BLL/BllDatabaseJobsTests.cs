@@ -79,7 +79,7 @@ namespace Tests.BLL
 
         static string CheckSign(ShenQingListFiles sqlf, string data, string pkg, string listTitle)
         {
-            Put(pkg + "\\list.xml", "<data-bus><QINGQIUXX><FAMINGMC>" + listTitle + "</FAMINGMC><SHENQINGH></SHENQINGH></QINGQIUXX><WENJIANBYSXX><BAONEIWJXX>"
+            Put(pkg + "\\list.xml", "<data-bus><QINGQIUXX>" + (listTitle == null ? "" : "<FAMINGMC>" + listTitle + "</FAMINGMC>") + "<SHENQINGH></SHENQINGH></QINGQIUXX><WENJIANBYSXX><BAONEIWJXX>"
                 + "<XIANGDUILJ>110101\\110101.xml</XIANGDUILJ><GESHILX>.xml</GESHILX><BIAOGEDM>110101</BIAOGEDM><PAGES>1</PAGES><COUNTS>0</COUNTS></BAONEIWJXX></WENJIANBYSXX></data-bus>");
             return new clsSignVal1().checkSign(sqlf, Shipped("Config/请求书.xml"), "11001", data, pkg, "张三");
         }
@@ -106,6 +106,8 @@ namespace Tests.BLL
             {
                 Assert.Equal("", CheckSign(sqlf, data, pkg, "一种装置"));
                 Assert.Contains("请求书的发明名称和数据库中请求书发明名称不一致", CheckSign(sqlf, data, pkg, "另一种装置"));
+                // a list without the title: there is none to compare
+                Assert.Equal("", CheckSign(sqlf, data, pkg, null));
             }
             finally
             {
