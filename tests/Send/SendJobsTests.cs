@@ -118,7 +118,7 @@ namespace Tests.Send
         }
 
         // A notice's list.xml, naming its signature file; the publication, entry and grant dates are optional.
-        // With a package number (ZIPBID) it is the notice of that signed case, here without a filing date.
+        // With a package number (ZIPBID) it is the notice of that sent case, here without a filing date.
         static string NoticeList(string id, string code, bool dates = true, string zipbid = null)
         {
             return "<data-bus><TONGZHISID>" + id + "</TONGZHISID><FAWENXLH>X" + id + "</FAWENXLH><TONGZHISXJ><SHUXINGXX><TONGZHISBM>" + code
